@@ -1,0 +1,44 @@
+using AutoCorrect.Core.FileHelper;
+using AutoCorrect.Core.StorageInMemory;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+
+namespace AutoCorrect.Core.Storage
+{
+    public class CryptoZip : IReadZip
+    {
+        private readonly IReadZip zip;
+        private readonly IEncryptionServices encryptionServices;
+
+        public CryptoZip(IReadZip zip, IEncryptionServices encryptionServices)
+        {
+            if (zip == null) throw new ArgumentNullException(nameof(zip));
+            if (encryptionServices == null) throw new ArgumentNullException(nameof(encryptionServices));
+
+            this.zip = zip;
+            this.encryptionServices = encryptionServices;
+        }
+
+        public void Dispose()
+        {
+            zip.Dispose();
+        }
+
+        public Stream OpenForRead(string zipFile)
+        {
+            return new CryptoStream(zip.OpenForRead(zipFile), encryptionServices.Decrypt , CryptoStreamMode.Read);
+        }
+
+        public void ExtractFileFromZip(string locationInZip, string outputLocation)
+        {
+            throw new NotImplementedException();
+        }
+
+        public IEnumerable<string> All
+        {
+            get { return zip.All; }
+        }
+    }
+}

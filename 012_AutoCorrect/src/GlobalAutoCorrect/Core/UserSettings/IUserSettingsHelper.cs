@@ -1,0 +1,7 @@
+namespace GlobalAutoCorrect.Core.UserSettings
+{
+    public interface IUserSettingsHelper
+    {
+        bool EqualCaseInsensitive(string item, string itemToBeComparedTo);
+    }
+}
