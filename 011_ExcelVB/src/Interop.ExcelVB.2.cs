@@ -36,7 +36,7 @@ namespace ExcelVB
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void add_Error(ExcelVB.__GetCellContent_ErrorEventHandler handler)
+        public event ExcelVB.__GetCellContent_ErrorEventHandler Error { add
         {
             bool lockTaken = false;
             try
@@ -57,7 +57,7 @@ namespace ExcelVB
                 this.m_ConnectionPoint.Advise(temp, out cookie);
                 // The cookie is kept so that remove_Error can Unadvise exactly this sink.
                 temp.m_dwCookie = cookie;
-                temp.m_ErrorDelegate = handler;
+                temp.m_ErrorDelegate = value;
                 this.m_aEventSinkHelpers.Add(temp);
             }
             finally
@@ -69,8 +69,7 @@ namespace ExcelVB
             }
         }
 
-        public void remove_Error(ExcelVB.__GetCellContent_ErrorEventHandler
-                                 handler)
+        remove
         {
             bool lockTaken = false;
             try
@@ -86,7 +85,7 @@ namespace ExcelVB
                         // Matching uses delegate equality, so an equal delegate finds the sink,
                         // not only the same instance.
                         if (((helper.m_ErrorDelegate != null)
-                                    && helper.m_ErrorDelegate.Equals(handler)))
+                                    && helper.m_ErrorDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -114,7 +113,7 @@ namespace ExcelVB
                     System.Threading.Monitor.Exit(this);
                 }
             }
-        }
+        } }
 
         public __GetCellContent_EventProvider(object pInterface)
         {

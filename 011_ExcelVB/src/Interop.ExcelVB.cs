@@ -38,7 +38,7 @@ public sealed class __GetCellContent_SinkHelper : __GetCellContent
 [ComSourceInterfaces("ExcelVB.__GetCellContent\x0\0")]
 [TypeLibType(TypeLibTypeFlags.FCanCreate)]
 [Guid("DC0D6284-DAE1-4C3F-A2E5-AD7FE77A2DFB")]
-public class GetCellContentClass :
+public partial class GetCellContentClass :
       _GetCellContent,
       GetCellContent,
       __GetCellContent_Event

@@ -192,7 +192,7 @@ namespace FactFinderWizard2
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("FactFinderWizard2.__clsFactFinderWizard2\0\0")]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class clsFactFinderWizard2Class : _clsFactFinderWizard2, clsFactFinderWizard2, __clsFactFinderWizard2_Event
+	public partial class clsFactFinderWizard2Class : _clsFactFinderWizard2, clsFactFinderWizard2, __clsFactFinderWizard2_Event
 	{
 		/// <summary>
 		/// Each DispId here must equal the one on the matching member of _clsFactFinderWizard2, or

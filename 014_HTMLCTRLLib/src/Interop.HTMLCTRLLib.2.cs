@@ -17,7 +17,7 @@ namespace HTMLCTRLLib
     [System.Runtime.InteropServices.GuidAttribute("3DC2F4CE-D68B-49F4-AC73-EC7340FAB57C")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _DHtmlctrl
+    public partial interface _DHtmlctrl
     {
         
         /// <summary>

@@ -28,7 +28,7 @@ namespace HTMLCTRLLib {
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
-        public void add_generalMessage(_DHtmlctrlEvents_generalMessageEventHandler handler) {
+        public event _DHtmlctrlEvents_generalMessageEventHandler generalMessage { add {
             // Locking on the provider serializes every add and remove, so Init, Advise and the
             // final release never interleave. Outside code that locks this same instance contends
             // with them.
@@ -47,7 +47,7 @@ namespace HTMLCTRLLib {
                 helper.m_dwCookie = cookie;
                 // Only this delegate field is set on the helper, which is how the remove methods
                 // tell which notification the helper belongs to.
-                helper.m_generalMessageDelegate = handler;
+                helper.m_generalMessageDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
             finally {
@@ -55,7 +55,7 @@ namespace HTMLCTRLLib {
             }
         }
         
-        public void remove_generalMessage(_DHtmlctrlEvents_generalMessageEventHandler handler) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_aEventSinkHelpers != null)) {
@@ -74,7 +74,7 @@ namespace HTMLCTRLLib {
                             // delegate for the same method and instance matches the one that was
                             // added.
                             if (((helper.m_generalMessageDelegate != null) 
-                                        && helper.m_generalMessageDelegate.Equals(handler))) {
+                                        && helper.m_generalMessageDelegate.Equals(value))) {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 // Detaches exactly the sink registered under this helper's cookie.
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -99,13 +99,13 @@ namespace HTMLCTRLLib {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same sequence as add_generalMessage; the handler is kept in m_statusChangeDelegate,
         /// which remove_statusChange matches on.
         /// </summary>
-        public void add_statusChange(_DHtmlctrlEvents_statusChangeEventHandler handler) {
+        public event _DHtmlctrlEvents_statusChangeEventHandler statusChange { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_ConnectionPoint == null)) {
@@ -115,7 +115,7 @@ namespace HTMLCTRLLib {
                 int cookie;
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_statusChangeDelegate = handler;
+                helper.m_statusChangeDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
             finally {
@@ -123,7 +123,7 @@ namespace HTMLCTRLLib {
             }
         }
         
-        public void remove_statusChange(_DHtmlctrlEvents_statusChangeEventHandler handler) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_aEventSinkHelpers != null)) {
@@ -135,7 +135,7 @@ namespace HTMLCTRLLib {
                         for (; (i < count); i = (i + 1)) {
                             _DHtmlctrlEvents_SinkHelper helper = ((_DHtmlctrlEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                             if (((helper.m_statusChangeDelegate != null) 
-                                        && helper.m_statusChangeDelegate.Equals(handler))) {
+                                        && helper.m_statusChangeDelegate.Equals(value))) {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -152,13 +152,13 @@ namespace HTMLCTRLLib {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same sequence as add_generalMessage; the handler is kept in m_haltDelegate, which
         /// remove_halt matches on.
         /// </summary>
-        public void add_halt(_DHtmlctrlEvents_haltEventHandler handler) {
+        public event _DHtmlctrlEvents_haltEventHandler halt { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_ConnectionPoint == null)) {
@@ -168,7 +168,7 @@ namespace HTMLCTRLLib {
                 int cookie;
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_haltDelegate = handler;
+                helper.m_haltDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
             finally {
@@ -176,7 +176,7 @@ namespace HTMLCTRLLib {
             }
         }
         
-        public void remove_halt(_DHtmlctrlEvents_haltEventHandler handler) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_aEventSinkHelpers != null)) {
@@ -188,7 +188,7 @@ namespace HTMLCTRLLib {
                         for (; (i < count); i = (i + 1)) {
                             _DHtmlctrlEvents_SinkHelper helper = ((_DHtmlctrlEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                             if (((helper.m_haltDelegate != null) 
-                                        && helper.m_haltDelegate.Equals(handler))) {
+                                        && helper.m_haltDelegate.Equals(value))) {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -205,13 +205,13 @@ namespace HTMLCTRLLib {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same sequence as add_generalMessage; the handler is kept in m_navStartDelegate, which
         /// remove_navStart matches on.
         /// </summary>
-        public void add_navStart(_DHtmlctrlEvents_navStartEventHandler handler) {
+        public event _DHtmlctrlEvents_navStartEventHandler navStart { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_ConnectionPoint == null)) {
@@ -221,7 +221,7 @@ namespace HTMLCTRLLib {
                 int cookie;
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_navStartDelegate = handler;
+                helper.m_navStartDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
             finally {
@@ -229,7 +229,7 @@ namespace HTMLCTRLLib {
             }
         }
         
-        public void remove_navStart(_DHtmlctrlEvents_navStartEventHandler handler) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_aEventSinkHelpers != null)) {
@@ -241,7 +241,7 @@ namespace HTMLCTRLLib {
                         for (; (i < count); i = (i + 1)) {
                             _DHtmlctrlEvents_SinkHelper helper = ((_DHtmlctrlEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                             if (((helper.m_navStartDelegate != null) 
-                                        && helper.m_navStartDelegate.Equals(handler))) {
+                                        && helper.m_navStartDelegate.Equals(value))) {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -258,13 +258,13 @@ namespace HTMLCTRLLib {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same sequence as add_generalMessage; the handler is kept in m_navCompleteDelegate, which
         /// remove_navComplete matches on.
         /// </summary>
-        public void add_navComplete(_DHtmlctrlEvents_navCompleteEventHandler handler) {
+        public event _DHtmlctrlEvents_navCompleteEventHandler navComplete { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_ConnectionPoint == null)) {
@@ -274,7 +274,7 @@ namespace HTMLCTRLLib {
                 int cookie;
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_navCompleteDelegate = handler;
+                helper.m_navCompleteDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
             finally {
@@ -282,7 +282,7 @@ namespace HTMLCTRLLib {
             }
         }
         
-        public void remove_navComplete(_DHtmlctrlEvents_navCompleteEventHandler handler) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_aEventSinkHelpers != null)) {
@@ -294,7 +294,7 @@ namespace HTMLCTRLLib {
                         for (; (i < count); i = (i + 1)) {
                             _DHtmlctrlEvents_SinkHelper helper = ((_DHtmlctrlEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                             if (((helper.m_navCompleteDelegate != null) 
-                                        && helper.m_navCompleteDelegate.Equals(handler))) {
+                                        && helper.m_navCompleteDelegate.Equals(value))) {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -311,13 +311,13 @@ namespace HTMLCTRLLib {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         /// Same sequence as add_generalMessage; the handler is kept in m_haltSpeechDelegate, which
         /// remove_haltSpeech matches on.
         /// </summary>
-        public void add_haltSpeech(_DHtmlctrlEvents_haltSpeechEventHandler handler) {
+        public event _DHtmlctrlEvents_haltSpeechEventHandler haltSpeech { add {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_ConnectionPoint == null)) {
@@ -327,7 +327,7 @@ namespace HTMLCTRLLib {
                 int cookie;
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_haltSpeechDelegate = handler;
+                helper.m_haltSpeechDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
             finally {
@@ -335,7 +335,7 @@ namespace HTMLCTRLLib {
             }
         }
         
-        public void remove_haltSpeech(_DHtmlctrlEvents_haltSpeechEventHandler handler) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((m_aEventSinkHelpers != null)) {
@@ -347,7 +347,7 @@ namespace HTMLCTRLLib {
                         for (; (i < count); i = (i + 1)) {
                             _DHtmlctrlEvents_SinkHelper helper = ((_DHtmlctrlEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                             if (((helper.m_haltSpeechDelegate != null) 
-                                        && helper.m_haltSpeechDelegate.Equals(handler))) {
+                                        && helper.m_haltSpeechDelegate.Equals(value))) {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -364,7 +364,7 @@ namespace HTMLCTRLLib {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
         
         /// <summary>
         ///Constructor used to initialize connection point parent object</summary>
@@ -375,9 +375,8 @@ namespace HTMLCTRLLib {
         }
         
         public void Dispose() {
-            this.Finalize();
-            // Suppressing finalization after the explicit call keeps the same cleanup from running
-            // a second time during collection.
+            // Dispose only suppresses finalization; advised sinks stay connected until their
+            // handlers are removed.
             System.GC.SuppressFinalize(this);
         }
     }

@@ -82,7 +82,7 @@ namespace HTMLCTRLLib {
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComSourceInterfaces("HTMLCTRLLib._DHtmlctrlEvents\0\0")]
-    public class HtmlctrlClass : _DHtmlctrl, Htmlctrl, _DHtmlctrlEvents_Event {
+    public partial class HtmlctrlClass : _DHtmlctrl, Htmlctrl, _DHtmlctrlEvents_Event {
         /// <summary>
         /// PreserveSig means the native return value comes back as written, so a failing HRESULT is
         /// not turned into an exception; callers must check the returned bool or int themselves.

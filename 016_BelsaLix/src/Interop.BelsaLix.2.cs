@@ -12,7 +12,7 @@ namespace BelsaLix
   [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   [Guid("738A8173-C818-457E-B9D7-2A1EA76D89D6")]
   [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden)]
-  public interface _DDalvefening
+  public partial interface _DDalvefening
   {
 
     /// <summary>

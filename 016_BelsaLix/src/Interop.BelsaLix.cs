@@ -91,7 +91,7 @@ namespace BelsaLix {
 	[global::System.Runtime.InteropServices.Guid("A4E37C13-70E2-4628-A9AC-0F91162694D8")]
 	[global::System.Runtime.InteropServices.ClassInterface(((short)(0)))]
 	[global::System.Runtime.InteropServices.ComSourceInterfaces(typeof(_DDalvefeningEvents))]
-	public class DalvefeningClass : _DDalvefening, Dalvefening, _DDalvefeningEvents_Event {
+	public partial class DalvefeningClass : _DDalvefening, Dalvefening, _DDalvefeningEvents_Event {
 		
 		/// <summary>
 		/// PreserveSig, used on every member here, hands back the native return value as is. It is

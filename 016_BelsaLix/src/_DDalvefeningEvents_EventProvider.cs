@@ -42,7 +42,7 @@ namespace BelsaLix
 		/// Each handler gets its own sink and its own Advise call. A handler added twice is
 		/// therefore advised twice and needs two removes.
 		/// </summary>
-		public void add_ocxError(_DDalvefeningEvents_ocxErrorEventHandler eventSink)
+		public event _DDalvefeningEvents_ocxErrorEventHandler ocxError { add
 		{
 			// Add and remove lock the same object, so the lazy Init and the final release cannot
 			// interleave.
@@ -58,7 +58,7 @@ namespace BelsaLix
 				// so it is stored on the helper.
 				m_ConnectionPoint.Advise(helper, out cookie);
 				helper.m_dwCookie = cookie;
-				helper.m_ocxErrorDelegate = eventSink;
+				helper.m_ocxErrorDelegate = value;
 				m_aEventSinkHelpers.Add(helper);
 			}
 		}
@@ -67,7 +67,7 @@ namespace BelsaLix
 		/// Removes only the first sink whose handler equals eventSink. Delegate equality compares
 		/// target and method. If nothing matches, or nothing was ever added, nothing changes.
 		/// </summary>
-		public void remove_ocxError(_DDalvefeningEvents_ocxErrorEventHandler eventSink)
+		remove
 		{
 			lock (this)
 			{
@@ -82,7 +82,7 @@ namespace BelsaLix
 							_DDalvefeningEvents_SinkHelper helper = ((_DDalvefeningEvents_SinkHelper)(m_aEventSinkHelpers[helperCounter2]));
 							// The null check skips sinks that were registered for the other three
 							// events, since they share this list.
-							if ((helper.m_ocxErrorDelegate != null) && helper.m_ocxErrorDelegate.Equals(eventSink))
+							if ((helper.m_ocxErrorDelegate != null) && helper.m_ocxErrorDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(helperCounter2);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -104,9 +104,9 @@ namespace BelsaLix
 					}
 				}
 			}
-		}
+		} }
 		
-		public void add_bgSpellComplete(_DDalvefeningEvents_bgSpellCompleteEventHandler eventSink)
+		public event _DDalvefeningEvents_bgSpellCompleteEventHandler bgSpellComplete { add
 		{
 			lock (this)
 			{
@@ -116,12 +116,12 @@ namespace BelsaLix
 				int cookie = 0;
 				m_ConnectionPoint.Advise(helper, out cookie);
 				helper.m_dwCookie = cookie;
-				helper.m_bgSpellCompleteDelegate = eventSink;
+				helper.m_bgSpellCompleteDelegate = value;
 				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 		
-		public void remove_bgSpellComplete(_DDalvefeningEvents_bgSpellCompleteEventHandler eventSink)
+		remove
 		{
 			lock (this)
 			{
@@ -134,7 +134,7 @@ namespace BelsaLix
 						while (true)
 						{
 							_DDalvefeningEvents_SinkHelper helper = ((_DDalvefeningEvents_SinkHelper)(m_aEventSinkHelpers[helperCounter2]));
-							if ((helper.m_bgSpellCompleteDelegate != null) && helper.m_bgSpellCompleteDelegate.Equals(eventSink))
+							if ((helper.m_bgSpellCompleteDelegate != null) && helper.m_bgSpellCompleteDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(helperCounter2);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -153,9 +153,9 @@ namespace BelsaLix
 					}
 				}
 			}
-		}
+		} }
 		
-		public void add_resuggestComplete(_DDalvefeningEvents_resuggestCompleteEventHandler eventSink)
+		public event _DDalvefeningEvents_resuggestCompleteEventHandler resuggestComplete { add
 		{
 			lock (this)
 			{
@@ -165,12 +165,12 @@ namespace BelsaLix
 				int cookie = 0;
 				m_ConnectionPoint.Advise(helper, out cookie);
 				helper.m_dwCookie = cookie;
-				helper.m_resuggestCompleteDelegate = eventSink;
+				helper.m_resuggestCompleteDelegate = value;
 				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 		
-		public void remove_resuggestComplete(_DDalvefeningEvents_resuggestCompleteEventHandler eventSink)
+		remove
 		{
 			lock (this)
 			{
@@ -183,7 +183,7 @@ namespace BelsaLix
 						while (true)
 						{
 							_DDalvefeningEvents_SinkHelper helper = ((_DDalvefeningEvents_SinkHelper)(m_aEventSinkHelpers[helperCounter2]));
-							if ((helper.m_resuggestCompleteDelegate != null) && helper.m_resuggestCompleteDelegate.Equals(eventSink))
+							if ((helper.m_resuggestCompleteDelegate != null) && helper.m_resuggestCompleteDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(helperCounter2);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -202,9 +202,9 @@ namespace BelsaLix
 					}
 				}
 			}
-		}
+		} }
 		
-		public void add_debugMsg(_DDalvefeningEvents_debugMsgEventHandler eventSink)
+		public event _DDalvefeningEvents_debugMsgEventHandler debugMsg { add
 		{
 			lock (this)
 			{
@@ -214,12 +214,12 @@ namespace BelsaLix
 				int cookie = 0;
 				m_ConnectionPoint.Advise(helper, out cookie);
 				helper.m_dwCookie = cookie;
-				helper.m_debugMsgDelegate = eventSink;
+				helper.m_debugMsgDelegate = value;
 				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 		
-		public void remove_debugMsg(_DDalvefeningEvents_debugMsgEventHandler eventSink)
+		remove
 		{
 			lock (this)
 			{
@@ -232,7 +232,7 @@ namespace BelsaLix
 						while (true)
 						{
 							_DDalvefeningEvents_SinkHelper helper = ((_DDalvefeningEvents_SinkHelper)(m_aEventSinkHelpers[helperCounter2]));
-							if ((helper.m_debugMsgDelegate != null) && helper.m_debugMsgDelegate.Equals(eventSink))
+							if ((helper.m_debugMsgDelegate != null) && helper.m_debugMsgDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(helperCounter2);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -251,7 +251,7 @@ namespace BelsaLix
 					}
 				}
 			}
-		}
+		} }
 		
 		/// <summary>
 		/// Only the container is stored here; no connection point is looked up until the first
@@ -264,7 +264,6 @@ namespace BelsaLix
 		
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -82,7 +82,7 @@ namespace TEXTCONTROLLib {
     /// runtime reads to wire up events.
     /// </summary>
     [ComImport, Guid("817DCD75-D08A-4408-9A1F-2A5FD5A9AF25"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ComSourceInterfaces("TEXTCONTROLLib._DTextcontrolEvents\0\0")]
-    public class TextcontrolClass : _DTextcontrol, Textcontrol, _DTextcontrolEvents_Event {
+    public partial class TextcontrolClass : _DTextcontrol, Textcontrol, _DTextcontrolEvents_Event {
         /// <summary>
         /// PreserveSig together with InternalCall makes the runtime dispatch each call straight to
         /// the COM object. Failure HRESULTs are therefore not turned into exceptions here, and the
@@ -143,7 +143,7 @@ namespace TEXTCONTROLLib {
         public virtual extern bool setSelectionRange();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(34)]
-        public virtual extern bool stop();
+        extern bool _DTextcontrol.stop();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(35)]
         public virtual extern bool setAllRange();

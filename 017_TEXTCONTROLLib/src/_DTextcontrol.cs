@@ -12,7 +12,7 @@ namespace TEXTCONTROLLib
 	[Guid("D3599338-A7CC-4AE1-B872-29EBDE33E337")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
-	public interface _DTextcontrol
+	public partial interface _DTextcontrol
 	{
 		/// <summary>
 		/// PreserveSig keeps the declared return as the call's result instead of converting it to

@@ -35,7 +35,7 @@ namespace TEXTCONTROLLib
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void add_stop(_DTextcontrolEvents_stopEventHandler eventSink)
+        public event _DTextcontrolEvents_stopEventHandler stop { add
         {
             // One lock covers all six add and remove pairs, because every event shares the same
             // connection point and helper list.
@@ -56,13 +56,13 @@ namespace TEXTCONTROLLib
                 // The cookie identifies this one connection, and the matching remove passes it to
                 // Unadvise.
                 tmpSinkHelper.m_dwCookie = tmpCookie;
-                tmpSinkHelper.m_stopDelegate = eventSink;
+                tmpSinkHelper.m_stopDelegate = value;
 
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
         }
 
-        public void remove_stop(_DTextcontrolEvents_stopEventHandler eventSink)
+        remove
         {
             lock (this)
             {
@@ -79,7 +79,7 @@ namespace TEXTCONTROLLib
                     // the same method on the same object still matches. Only the first match is
                     // removed, so a handler added twice needs two removes.
                     if (tmpSinkHelper.m_stopDelegate != null &&
-                         tmpSinkHelper.m_stopDelegate.Equals(eventSink))
+                         tmpSinkHelper.m_stopDelegate.Equals(value))
                     {
                         // Removing inside the loop is sound only because every path below leaves
                         // the loop at once.
@@ -102,12 +102,12 @@ namespace TEXTCONTROLLib
                     }
                 }
             }
-        }
+        } }
         /// <summary>
         /// The remaining add and remove pairs follow the same pattern as add_stop and remove_stop.
         /// Each one differs only in the delegate field it sets and compares.
         /// </summary>
-        public void add_ocxError(_DTextcontrolEvents_ocxErrorEventHandler eventSink)
+        public event _DTextcontrolEvents_ocxErrorEventHandler ocxError { add
         {
             lock (this)
             {
@@ -118,13 +118,13 @@ namespace TEXTCONTROLLib
                 int tmpCookie;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
                 tmpSinkHelper.m_dwCookie = tmpCookie;
-                tmpSinkHelper.m_ocxErrorDelegate = eventSink;
+                tmpSinkHelper.m_ocxErrorDelegate = value;
 
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
         }
 
-        public void remove_ocxError(_DTextcontrolEvents_ocxErrorEventHandler eventSink)
+        remove
         {
             lock (this)
             {
@@ -135,7 +135,7 @@ namespace TEXTCONTROLLib
                 {
                     _DTextcontrolEvents_SinkHelper tmpSinkHelper = (_DTextcontrolEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if (tmpSinkHelper.m_ocxErrorDelegate != null &&
-                         tmpSinkHelper.m_ocxErrorDelegate.Equals(eventSink))
+                         tmpSinkHelper.m_ocxErrorDelegate.Equals(value))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -150,8 +150,8 @@ namespace TEXTCONTROLLib
                     }
                 }
             }
-        }
-        public void add_pageStatus(_DTextcontrolEvents_pageStatusEventHandler eventSink)
+        } }
+        public event _DTextcontrolEvents_pageStatusEventHandler pageStatus { add
         {
             lock (this)
             {
@@ -162,13 +162,13 @@ namespace TEXTCONTROLLib
                 int tmpCookie;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
                 tmpSinkHelper.m_dwCookie = tmpCookie;
-                tmpSinkHelper.m_pageStatusDelegate = eventSink;
+                tmpSinkHelper.m_pageStatusDelegate = value;
 
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
         }
 
-        public void remove_pageStatus(_DTextcontrolEvents_pageStatusEventHandler eventSink)
+        remove
         {
             lock (this)
             {
@@ -179,7 +179,7 @@ namespace TEXTCONTROLLib
                 {
                     _DTextcontrolEvents_SinkHelper tmpSinkHelper = (_DTextcontrolEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if (tmpSinkHelper.m_pageStatusDelegate != null &&
-                         tmpSinkHelper.m_pageStatusDelegate.Equals(eventSink))
+                         tmpSinkHelper.m_pageStatusDelegate.Equals(value))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -194,8 +194,8 @@ namespace TEXTCONTROLLib
                     }
                 }
             }
-        }
-        public void add_htmlCantCope(_DTextcontrolEvents_htmlCantCopeEventHandler eventSink)
+        } }
+        public event _DTextcontrolEvents_htmlCantCopeEventHandler htmlCantCope { add
         {
             lock (this)
             {
@@ -206,13 +206,13 @@ namespace TEXTCONTROLLib
                 int tmpCookie;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
                 tmpSinkHelper.m_dwCookie = tmpCookie;
-                tmpSinkHelper.m_htmlCantCopeDelegate = eventSink;
+                tmpSinkHelper.m_htmlCantCopeDelegate = value;
 
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
         }
 
-        public void remove_htmlCantCope(_DTextcontrolEvents_htmlCantCopeEventHandler eventSink)
+        remove
         {
             lock (this)
             {
@@ -223,7 +223,7 @@ namespace TEXTCONTROLLib
                 {
                     _DTextcontrolEvents_SinkHelper tmpSinkHelper = (_DTextcontrolEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if (tmpSinkHelper.m_htmlCantCopeDelegate != null &&
-                         tmpSinkHelper.m_htmlCantCopeDelegate.Equals(eventSink))
+                         tmpSinkHelper.m_htmlCantCopeDelegate.Equals(value))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -238,8 +238,8 @@ namespace TEXTCONTROLLib
                     }
                 }
             }
-        }
-        public void add_textHasChanged(_DTextcontrolEvents_textHasChangedEventHandler eventSink)
+        } }
+        public event _DTextcontrolEvents_textHasChangedEventHandler textHasChanged { add
         {
             lock (this)
             {
@@ -250,13 +250,13 @@ namespace TEXTCONTROLLib
                 int tmpCookie;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
                 tmpSinkHelper.m_dwCookie = tmpCookie;
-                tmpSinkHelper.m_textHasChangedDelegate = eventSink;
+                tmpSinkHelper.m_textHasChangedDelegate = value;
 
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
         }
 
-        public void remove_textHasChanged(_DTextcontrolEvents_textHasChangedEventHandler eventSink)
+        remove
         {
             lock (this)
             {
@@ -267,7 +267,7 @@ namespace TEXTCONTROLLib
                 {
                     _DTextcontrolEvents_SinkHelper tmpSinkHelper = (_DTextcontrolEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if (tmpSinkHelper.m_textHasChangedDelegate != null &&
-                         tmpSinkHelper.m_textHasChangedDelegate.Equals(eventSink))
+                         tmpSinkHelper.m_textHasChangedDelegate.Equals(value))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -282,8 +282,8 @@ namespace TEXTCONTROLLib
                     }
                 }
             }
-        }
-        public void add_htmlComplete(_DTextcontrolEvents_htmlCompleteEventHandler eventSink)
+        } }
+        public event _DTextcontrolEvents_htmlCompleteEventHandler htmlComplete { add
         {
             lock (this)
             {
@@ -294,13 +294,13 @@ namespace TEXTCONTROLLib
                 int tmpCookie;
                 m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
                 tmpSinkHelper.m_dwCookie = tmpCookie;
-                tmpSinkHelper.m_htmlCompleteDelegate = eventSink;
+                tmpSinkHelper.m_htmlCompleteDelegate = value;
 
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
         }
 
-        public void remove_htmlComplete(_DTextcontrolEvents_htmlCompleteEventHandler eventSink)
+        remove
         {
             lock (this)
             {
@@ -311,7 +311,7 @@ namespace TEXTCONTROLLib
                 {
                     _DTextcontrolEvents_SinkHelper tmpSinkHelper = (_DTextcontrolEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if (tmpSinkHelper.m_htmlCompleteDelegate != null &&
-                         tmpSinkHelper.m_htmlCompleteDelegate.Equals(eventSink))
+                         tmpSinkHelper.m_htmlCompleteDelegate.Equals(value))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -326,7 +326,7 @@ namespace TEXTCONTROLLib
                     }
                 }
             }
-        }
+        } }
 
         /// <summary>
         /// EventSource must implement IConnectionPointContainer, or the cast throws

@@ -17,7 +17,7 @@ namespace TalbeDex
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("TalbeDex.__clsCalculators2\0\0")]
-    public class clsCalculators2Class : _clsCalculators2, clsCalculators2, __clsCalculators2_Event
+    public partial class clsCalculators2Class : _clsCalculators2, clsCalculators2, __clsCalculators2_Event
     {
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace PREDENGINELib
     [System.Runtime.InteropServices.GuidAttribute("AA1E6C5A-40E0-4310-961D-F2AB8CF4CACA")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4112)))]
-    public interface _DPredengine
+    public partial interface _DPredengine
     {
         /// <summary>
         /// DispIds start at 18 and are not contiguous with anything below; changing any number here

@@ -14,7 +14,7 @@ namespace PREDENGINELib
   [ClassInterface(ClassInterfaceType.None)]
   [Guid("01EE0CBB-F392-4D9E-972E-19832FAAD19E")]
   [ComImport]
-  public class PredengineClass : _DPredengine, Predengine, _DPredengineEvents_Event
+  public partial class PredengineClass : _DPredengine, Predengine, _DPredengineEvents_Event
   {
     /// <summary>
     /// PreserveSig returns the native result as written here, without turning an HRESULT into an

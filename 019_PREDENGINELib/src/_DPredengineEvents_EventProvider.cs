@@ -219,7 +219,6 @@ namespace PREDENGINELib {
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         public void Dispose() {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
