@@ -90,7 +90,8 @@ namespace Mind_Mapping.Properties.HyperlinkProperty
         protected HyperlinkProperty(SerializationInfo info,
            StreamingContext context) : base(info, context)
         {
-            m_hyperlinkPropertyRow = null;
+            // DeSerialize fills this row once the whole property has been read.
+            m_hyperlinkPropertyRow = new HyperlinkPropertyDataSet.HyperlinkPropertyDataTable().AddHyperlinkPropertyRow(Id, string.Empty);
         }
 		#endregion
 

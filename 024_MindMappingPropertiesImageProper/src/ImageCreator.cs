@@ -13,7 +13,6 @@ using RW8;
 using Jalnetro_Application_Services;
 using Jalnetro_Technical_Services.General;
 using Jalnetro_Technical_Services.Logging_Utilities;
-using Jalnetro_Technical_Services.Security_Utilities;
 using Jalnetro_Technical_Services.Resource_Utilities;
 
 using Mind_Mapping.Property_Interfaces;

@@ -106,9 +106,8 @@ namespace Mind_Mapping.Properties.ImageProperty
 		/// <param name="context">From where are we deserializing</param>
 		protected ImageProperty(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			// No row exists after this constructor; DeSerialize, Delete and the Image accessors
-			// need one, so one must be assigned before they are used.
-			m_imagePropertyRow = null;
+			// DeSerialize fills this row once the whole property has been read.
+			m_imagePropertyRow = new ImagePropertyDataSet.ImagePropertyDataTable().AddImagePropertyRow(Id, EmptyImage);
 			m_imageContentChanged = true;
 		}
 
@@ -244,7 +243,7 @@ namespace Mind_Mapping.Properties.ImageProperty
 			
 			try
 			{
-				Image image = Image.FromStream(imageStream);
+				Image image = System.Drawing.Image.FromStream(imageStream);
 				// It is always written as PNG, to match the ".png" name that ExportContentToHTML
 				// gives the file.
 				image.Save(path, System.Drawing.Imaging.ImageFormat.Png);

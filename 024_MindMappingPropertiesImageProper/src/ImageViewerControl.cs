@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using Jalnetro_Application_Services;
 using Jalnetro_Technical_Services.General;
 using Jalnetro_Technical_Services.Logging_Utilities;
-using Jalnetro_Technical_Services.Security_Utilities;
 using Jalnetro_Technical_Services.Resource_Utilities;
 
-using Mind_Mapping.Property_Interfaces.ContentViewer;
+using static Mind_Mapping.Property_Interfaces.ContentViewer;
 
 
 namespace Mind_Mapping.Properties.ImageProperty

@@ -87,8 +87,8 @@ namespace Mind_Mapping.Properties.TextProperty
         protected TextProperty(SerializationInfo info, StreamingContext context)
             : base(info, context)
             {
-            // Need to set these first in case we get an restore - without this we get an error on restore.
-            m_textPropertyRow = null;
+            // DeSerialize fills this row once the whole property has been read.
+            m_textPropertyRow = new TextPropertyDataSet.TextPropertyDataTable().AddTextPropertyRow(Id, string.Empty);
             }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
