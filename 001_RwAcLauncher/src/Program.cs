@@ -52,7 +52,7 @@ namespace RwAcLauncher
                 StartOnStartupCheck(repo);
 
                 object obj = null;
-                repo.TryGet(UserSettingKeys.StartOnStartUp, out obj);
+                repo.TryGet(UserSettingKeys.StartOnStartup, out obj);
                 conn.Close();
 
                 // Only a stored value equal to "False", in any letter case, stops the launch; any
@@ -82,7 +82,8 @@ namespace RwAcLauncher
                     shouldStartOnStartup = false;
                 }
 
-                userSettingsRepository.Set(UserSettingKeys.StartOnStartUp, shouldStartOnStartup);
+                userSettingsRepository.Set(UserSettingKeys.StartOnStartup, shouldStartOnStartup);
+                userSettingsRepository.Set(UserSettingKeys.StartupShortcutCheckedMaster, true);
             }
         }
 

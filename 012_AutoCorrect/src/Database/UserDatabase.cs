@@ -120,7 +120,7 @@ namespace AutoCorrect.Database
             sql = "insert or ignore into " + TableNames.UserSettingsTable + " (Key, Value)" + string.Format(" values ('{0}', @value) ", UserSettingKeys.Language);
             ExecuteCommand(userDbConnection, sql, initialLanguage);
 
-            sql = "insert or ignore into " + TableNames.UserSettingsTable + " (Key, Value)" + string.Format(" values ('{0}', '{1}') ", UserSettingKeys.ShareDataPrompt, ShareMyDataPrompt.ShareMyData.Null);
+            sql = "insert or ignore into " + TableNames.UserSettingsTable + " (Key, Value)" + string.Format(" values ('{0}', '{1}') ", UserSettingKeys.ShareDataPrompt, AutoCorrect.Core.ShareMyDataPrompt.ShareMyData.Null);
             ExecuteCommand(userDbConnection, sql);
 
             sql = "insert or ignore into " + TableNames.UserSettingsTable + " (Key, Value)" + string.Format(" values ('{0}', '{1}') ", UserSettingKeys.LatestVersion, assemblyInformation.VersionNumber());

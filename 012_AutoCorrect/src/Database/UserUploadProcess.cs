@@ -59,8 +59,13 @@ namespace AutoCorrect.Database
         {
             var corrections = new List<ClientUploadModel>();
 
-            // The scalar subquery repeats the same UserID value on every row; if that key is
-            // absent the column is NULL and GetString(0) below throws.
+            // The query reads the user's id under UserID, while the database is made with it under Guid.
+            if (!userSettingsRepository.HasValue(UserSettingKeys.UserID) && userSettingsRepository.TryGet(UserSettingKeys.Guid, out string guid))
+            {
+                userSettingsRepository.Set(UserSettingKeys.UserID, guid);
+            }
+
+            // The scalar subquery repeats the same UserID value on every row.
             const string sqlQuery = @"SELECT (SELECT Value FROM UserData WHERE Key = 'UserID') AS UserId
                                                     ,CorrectionCount.IncorrectWord
                                                     ,CorrectionCount.CorrectWord

@@ -187,9 +187,8 @@ namespace AutoCorrect.Core.Activation
 
                 if (key == RegistryValue.AllowSharing || key == RegistryValue.AllowUpdate || key == RegistryValue.ShowAcWindowOnStartup || key == RegistryValue.StartAcOnStartup || key == RegistryValue.DisableHotkeys)
                 {
-                    // The cast throws InvalidCastException if a flag key is given a value that is
-                    // not a bool.
-                    regKey.SetValue(mappedKey, ConvertFromBool((bool)value));
+                    // A bool is stored as "Yes"/"No"; callers may also pass that text themselves.
+                    regKey.SetValue(mappedKey, value is bool flag ? ConvertFromBool(flag) : value);
                     return;
                 }
 

@@ -11,7 +11,7 @@ namespace AutoCorrect.Core.Providers
     using AutoCorrect.Core.CorrectionHistory;
     using AutoCorrect.Core.Dto;
     using AutoCorrect.Core.RecordCorrections;
-    using GlobalAutoCorrect.Core.UserSettings;
+    using global::GlobalAutoCorrect.Core.UserSettings;
     using System.Data.Common;
     using System.Data.SqlTypes;
     using System.Linq;

@@ -4,7 +4,6 @@ using AutoCorrect.Core.Activation;
 using AutoCorrect.Core.Logging;
 using IWshRuntimeLibrary;
 using Microsoft.Win32;
-using Shell32;
 using File = System.IO.File;
 using Path = System.IO.Path;
 using Environment = System.Environment;
@@ -112,15 +111,6 @@ namespace AutoCorrect.Core.StartUp
         private bool IsFileInTheSameDirectory(string executableName)
         {
             return File.Exists(Path.Combine(GetType().Assembly.Location, @"..\", executableName));
-        }
-
-        private Folder GetShell32NameSpaceFolder(object folder)
-        {
-            Type shellAppType = Type.GetTypeFromProgID("Shell.Application");
-
-            Object shell = Activator.CreateInstance(shellAppType);
-            return (Folder)shellAppType.InvokeMember("NameSpace",
-            BindingFlags.InvokeMethod, null, shell, new[] { folder });
         }
     }
 }

@@ -10,5 +10,6 @@ namespace AutoCorrect.Windows.InputHandling
         NewCorrection = 2,
         DisableProcess = 3,
         OpenWindow = 4,
+        Unknown = -1,
     }
 }

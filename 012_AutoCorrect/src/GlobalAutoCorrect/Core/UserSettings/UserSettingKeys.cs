@@ -80,5 +80,7 @@ namespace GlobalAutoCorrect.Core.UserSettings
         UploadCorrections,
         [UserSettingsKey("DisableHotkeys")]
         DisableHotkeys,
+        [UserSettingsKey("StartupShortcutCheckedMaster")]
+        StartupShortcutCheckedMaster,
     }
 }

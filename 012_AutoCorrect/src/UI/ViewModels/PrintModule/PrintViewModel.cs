@@ -1,5 +1,4 @@
 using AutoCorrect.Core.Providers;
-using AutoCorrect.MVVM.Commands;
 using AutoCorrect.UI.ViewModels.CorrectionModule;
 using AutoCorrect.UI.ViewModels.Emailing;
 using MVVM;

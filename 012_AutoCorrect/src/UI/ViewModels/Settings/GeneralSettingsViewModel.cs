@@ -288,9 +288,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
                 // view model unchanged.
                 this.userSettings.Set(UserSettingKeys.TtsRate, value);
                 this.ttsRate = value;
-                // The notified name is the lowercase field name, not the property name, so WPF
-                // bindings on TtsRate are not refreshed by this notification.
-                this.OnPropertyChanged("ttsRate");
+                this.OnPropertyChanged(nameof(TtsRate));
             }
         }
 
@@ -305,7 +303,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
             {
                 this.userSettings.Set(UserSettingKeys.TtsVolume, value);
                 this.ttsVolume = value;
-                this.OnPropertyChanged("ttsVolume");
+                this.OnPropertyChanged(nameof(TtsVolume));
             }
         }
 

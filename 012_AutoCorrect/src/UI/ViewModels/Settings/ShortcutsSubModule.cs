@@ -33,7 +33,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
         /// <summary>
         /// Each read builds a fresh view model, so state is not kept between visits to the page.
         /// </summary>
-        public override MVVM.ViewModel ViewModel
+        public override global::MVVM.ViewModel ViewModel
         {
             get
             {

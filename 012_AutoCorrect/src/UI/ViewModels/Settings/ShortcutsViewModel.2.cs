@@ -170,8 +170,8 @@ namespace AutoCorrect.UI.ViewModels.Settings
 
         private void UpdateHotKeyStorage(HotKey newHotKey)
         {
-            UserHotKeys userHotKeys = new UserHotKeys();
-            this.userSettingsRepository.TryGet(UserSettingKeys.UserHotKeys, out userHotKeys);
+            UserHotKeys userHotKeys;
+            if (!this.userSettingsRepository.TryGet(UserSettingKeys.UserHotKeys, out userHotKeys)) userHotKeys = new UserHotKeys();
             // At most one stored binding per hotkey name is kept; SingleOrDefault throws if two
             // already share a name.
             userHotKeys.UserHotKeyList.Remove(userHotKeys.UserHotKeyList.SingleOrDefault(x => x.HotKeyName == newHotKey.Name)); // remove old user binding

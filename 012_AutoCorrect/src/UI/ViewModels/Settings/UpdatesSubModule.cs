@@ -1,5 +1,4 @@
 using GlobalAutoCorrect.Core.UserSettings;
-using Microsoft.AppCenter.Crashes;
 using MVVM;
 using System.Security;
 

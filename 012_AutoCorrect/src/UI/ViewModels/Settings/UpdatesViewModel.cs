@@ -33,7 +33,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
             };
             shareDataInitalisationAction = shareDataSetting =>
             {
-                this.sharingData = string.Compare(shareDataSetting.ToString(), ShareMyData.Agree ?? "", true, System.Globalization.CultureInfo.CurrentCulture) == 0;
+                this.sharingData = string.Compare(shareDataSetting.ToString(), AutoCorrect.Core.ShareMyDataPrompt.ShareMyData.Agree ?? "", true, System.Globalization.CultureInfo.CurrentCulture) == 0;
             };
 
             // When a key is missing, TryGet fails and the field keeps its default of false.
@@ -46,7 +46,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
         public void SetSharingDataTrue()
         {
             this.sharingData = true;
-            this.OnPropertyChanged("SetSharingDataTrue");
+            this.OnPropertyChanged("SharingData");
         }
 
         public bool SharingData
@@ -80,7 +80,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
                     // Only turning sharing off is written here; turning it on is written by the
                     // popup.
                     sharingData = value;
-                    userSettings.Set(UserSettingKeys.ShareDataPrompt, SharingData ? ShareMyData.Agree : ShareMyData.Disagree);
+                    userSettings.Set(UserSettingKeys.ShareDataPrompt, SharingData ? AutoCorrect.Core.ShareMyDataPrompt.ShareMyData.Agree : AutoCorrect.Core.ShareMyDataPrompt.ShareMyData.Disagree);
                 }
 
                 LogProvider.LogGa4Event(

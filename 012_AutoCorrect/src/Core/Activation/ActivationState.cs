@@ -1,0 +1,8 @@
+namespace AutoCorrect.Core.Activation
+{
+    public enum ActivationState
+    {
+        Invalid,
+        Valid,
+    }
+}

@@ -1,0 +1,7 @@
+namespace AutoCorrect.Core.Activation
+{
+    public interface IActivationCustomerData
+    {
+        ActivationCustomerData BuildActivationData();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace AutoCorrect.Core.Activation
+{
+    public interface IClock
+    {
+        DateTime Now { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using AutoCorrect.Core.Dto;
+
+namespace AutoCorrect.Core.Activation
+{
+    public interface ISerialNumberChecker
+    {
+        bool CheckSerialNumberMatchedChecksum(List<ISerialCheckers> serialCheckers, string serialNumber);
+        string StripSerialNumberSeparators(string serialNumber);
+        V4SerialType CheckIfV4SerialAndType(string serialNumber);
+        GlobalAutoCorrectTitle GetV4SerialTitle(V4SerialType setialType);
+    }
+}

@@ -1,0 +1,11 @@
+namespace AutoCorrect.Core.Dto
+{
+    public enum V4SerialType
+    {
+        None,
+        Invalid,
+        Normal,
+        SiteLicence,
+        Nfr,
+    }
+}

@@ -1,0 +1,7 @@
+namespace AutoCorrect.Core.Filters
+{
+    public interface ICorrectableWordFilter
+    {
+        bool IsCorrectable(string word);
+    }
+}

@@ -1,0 +1,7 @@
+namespace AutoCorrect.Core
+{
+    public interface ISystemSoftwareCheck
+    {
+        bool IsWordInstalled();
+    }
+}

@@ -1,0 +1,7 @@
+namespace AutoCorrect.Core.IntelligentWordCorrection
+{
+    public interface IIntelligentSearch
+    {
+        bool TryAutoCorrect(string possibleIncorrectWord, out string correctedWord);
+    }
+}

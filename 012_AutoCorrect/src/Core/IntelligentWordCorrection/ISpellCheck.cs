@@ -1,0 +1,7 @@
+namespace AutoCorrect.Core.IntelligentWordCorrection
+{
+    public interface ISpellCheck
+    {
+        ISuggestedCorrections GetSuggestedCorrections(string incorrectWord, int quantity, int maxDistance);
+    }
+}

@@ -1,0 +1,8 @@
+namespace AutoCorrect.Core.Language
+{
+    public enum Language
+    {
+        EnglishUK,
+        EnglishUS,
+    }
+}

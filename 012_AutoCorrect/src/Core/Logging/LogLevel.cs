@@ -1,0 +1,9 @@
+namespace AutoCorrect.Core.Logging
+{
+    public enum LogLevel
+    {
+        Verbose,
+        Warning,
+        Error,
+    }
+}

@@ -1,0 +1,8 @@
+namespace AutoCorrect.Core.RecordCorrections
+{
+    public interface IMigrateCorrectionsService
+    {
+        void ResetAllCountForCorrectWord(string word);
+        void AddToCount(int ammount);
+    }
+}

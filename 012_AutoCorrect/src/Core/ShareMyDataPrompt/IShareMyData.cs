@@ -1,0 +1,7 @@
+namespace AutoCorrect.Core.ShareMyDataPrompt
+{
+    public interface IShareMyData
+    {
+        void ShowInitialShareDataPrompt();
+    }
+}

@@ -1,0 +1,7 @@
+namespace AutoCorrect.Core.SystemInformation
+{
+    public interface IAssemblyInformation
+    {
+        string VersionNumber();
+    }
+}

@@ -1,0 +1,6 @@
+namespace AutoCorrect.Database
+{
+    public interface ISqlExecution : ISqlAsyncExecution, ISqlSynchronousExecution
+    {
+    }
+}
