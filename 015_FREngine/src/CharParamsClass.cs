@@ -10,7 +10,7 @@ namespace FREngine
     /// breaks the binding.
     /// </summary>
     [Guid("10002016-0000-1056-976E-008048D53AE3"), ClassInterface(ClassInterfaceType.None), ComImport]
-    public class CharParamsClass : CharParams, ICharParams
+    public partial class CharParamsClass : CharParams, ICharParams
     {
         /// <summary>
         /// Copies the parameters held by another character-parameters object into this one.

@@ -9,7 +9,7 @@ namespace FREngine
     /// under its own DispId.
     /// </summary>
     [Guid("10002049-0000-1056-976E-008048D53AE3"), ClassInterface(ClassInterfaceType.None), ComImport]
-    public class CheckmarkBlockClass : CheckmarkBlock, ICheckmarkBlock
+    public partial class CheckmarkBlockClass : CheckmarkBlock, ICheckmarkBlock
     {
         /// <summary>
         /// Each GetAs method asks the engine for the block under another block interface. Which

@@ -9,7 +9,7 @@ namespace FREngine
     /// carries the same GetAs and Move members.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), Guid("1000204A-0000-1056-976E-008048D53AE3"), ComImport]
-    public class CheckmarkGroupClass : CheckmarkGroup, ICheckmarkGroup
+    public partial class CheckmarkGroupClass : CheckmarkGroup, ICheckmarkGroup
     {
         /// <summary>
         /// If no region is passed, null is marshalled as an absent interface pointer and the engine

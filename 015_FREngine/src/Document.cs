@@ -55,12 +55,13 @@ namespace FREngine {
         PEM_TextOnImage = 1,
         PEM_ImageOnText = 2,
         PEM_ImageOnly = 3,
+        PEM_TextOnly = 4,
     }
     
     [System.Runtime.InteropServices.ComImport ()]
     [System.Runtime.InteropServices.Guid ("10002077-0000-1056-976E-008048D53AE3")]
     [System.Runtime.InteropServices.ClassInterface (System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class PDFExportParamsClass : IPDFExportParams, PDFExportParams {
+    public partial class PDFExportParamsClass : IPDFExportParams, PDFExportParams {
         [System.Runtime.InteropServices.DispId (9)]
         virtual extern public void CopyFrom ([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.Interface)] PDFExportParams From);
         [System.Runtime.InteropServices.DispId (10)]
@@ -254,7 +255,7 @@ namespace FREngine {
     [System.Runtime.InteropServices.ComImport ()]
     [System.Runtime.InteropServices.Guid ("10002022-0000-1056-976E-008048D53AE3")]
     [System.Runtime.InteropServices.ClassInterface (System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class PageProcessingParamsClass : IPageProcessingParams, PageProcessingParams {
+    public partial class PageProcessingParamsClass : IPageProcessingParams, PageProcessingParams {
         [System.Runtime.InteropServices.DispId (12)]
         virtual extern public void CopyFrom ([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.Interface)] PageProcessingParams From);
         [System.Runtime.InteropServices.DispId (13)]

@@ -5,7 +5,7 @@ namespace FREngine {
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.ClassInterface(((System.Int16) (0)))]
     [System.Runtime.InteropServices.Guid("10002000-0000-1056-976E-008048D53AE3")]
-    public class EngineClass : FREngine.IEngine, FREngine.Engine {
+    public partial class EngineClass : FREngine.IEngine, FREngine.Engine {
         /// <summary>
         /// Creates an instance of the BaseLanguage class to specify a certain recognition language.
         /// </summary>

@@ -217,7 +217,7 @@ namespace FREngine {
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("FREngine.DIScanManagerEvents\0" +
     "FREngine.IScanManagerEvents\0\0")]
-    public class ScanManagerClass : IScanManager, ScanManager, DIScanManagerEvents_Event, IScanManagerEvents_Event {
+    public partial class ScanManagerClass : IScanManager, ScanManager, DIScanManagerEvents_Event, IScanManagerEvents_Event {
 
         /// <summary>
         /// Scan returns a strings collection built by the engine. ScanMultiplePages decides whether
@@ -372,7 +372,7 @@ namespace FREngine {
     [ComImport]
     [Guid("1000201B-0000-1056-976E-008048D53AE3")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class SeparatorGroupClass : ISeparatorGroup, SeparatorGroup {
+    public partial class SeparatorGroupClass : ISeparatorGroup, SeparatorGroup {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(10)]
         public virtual extern void Move([In()] int deltaX, [In()] int deltaY);
@@ -500,7 +500,7 @@ namespace FREngine {
     [ComImport]
     [Guid("10002035-0000-1056-976E-008048D53AE3")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class StringsCollectionClass : IStringsCollection, StringsCollection {
+    public partial class StringsCollectionClass : IStringsCollection, StringsCollection {
         /// <summary>
         /// Item, Insert and Remove all use an Index. Insert takes the value first and the index
         /// second, which is the reverse of the usual insert-at order.

@@ -27,7 +27,7 @@ namespace FREngine {
     /// persistence, each with its own DispId numbering that must not be copied between interfaces.
     /// </summary>
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("10001021-0000-1056-976E-008048D53AE3"), System.Runtime.InteropServices.TypeLibType((short)4288)]
-    public interface IPageProcessingParams {
+    public partial interface IPageProcessingParams {
         /// <summary>
         /// CopyFrom takes the coclass type, so a managed wrapper of the same parameters object must
         /// be passed rather than an arbitrary implementation of the interface.
@@ -164,7 +164,7 @@ namespace FREngine {
     }
 
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("10001014-0000-1056-976E-008048D53AE3"), System.Runtime.InteropServices.TypeLibType((short)4288)]
-    public interface IParagraph {
+    public partial interface IParagraph {
         /// <summary>
         /// Result is an in parameter that the engine fills; the caller must create the CharParams
         /// object first and pass it in, instead of receiving a new one.
@@ -286,7 +286,7 @@ namespace FREngine {
     }
 
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("10001013-0000-1056-976E-008048D53AE3"), System.Runtime.InteropServices.TypeLibType((short)4288)]
-    public interface IParagraphs {
+    public partial interface IParagraphs {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(3)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         FREngine.Paragraph Item([System.Runtime.InteropServices.In] int Index);
 
@@ -375,7 +375,7 @@ namespace FREngine {
     /// pass the handle as an int here as well.
     /// </summary>
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("10001029-0000-1056-976E-008048D53AE3"), System.Runtime.InteropServices.TypeLibType((short)4288)]
-    public interface IRTFExportParams {
+    public partial interface IRTFExportParams {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(15)]
         void CopyFrom([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] FREngine.RTFExportParams From);
 

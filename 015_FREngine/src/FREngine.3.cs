@@ -92,7 +92,7 @@ namespace FREngine {
 
     /// <summary><para>The <c>StringsCollection</c> object provides access to string collections.</para><para>In the current version of the product, FineReader uses this interface in two cases:</para><para>1) for work with the collection of font names (see <see cref='FREngine.ITextParams.GetFontNames_'/>, <see cref='FREngine.ITextParams.SetFontNames_'/>)</para><para>2) for work with the collection of author names (see <see cref='FREngine.ISaveParamsForDocument.GetPDFAuthor'/>, <see cref='FREngine.ISaveParamsForDocument.SetPDFAuthor'/>)</para></summary>
     [ComImport, Guid("10001036-0000-1056-976E-008048D53AE3"), TypeLibType((short) 4288)]
-    public interface IStringsCollection {
+    public partial interface IStringsCollection {
         /// <summary><para>The <c>Item</c> method allows you to get a string by its number in the collection.</para></summary>
         /// <param name='Index'><para>The number of the element. Must not be negative, and must not exceed <see cref='FREngine.IStringsCollection.Count'/> - 1</para></param>
         /// <returns><para>A returned string at a specific index in a collection.</para></returns>
@@ -249,7 +249,7 @@ namespace FREngine {
 
     /// <summary><para>The <c>TableBlock</c> object provides properties and methods for working with page table blocks.</para></summary>
     [TypeLibType((short) 4288), ComImport, Guid("10001008-0000-1056-976E-008048D53AE3")]
-    public interface ITableBlock : IBlock {
+    public partial interface ITableBlock : IBlock {
         /// <summary><para>The <c>Move</c> method moves the block on (deltaX, deltaY).</para></summary>
         /// <param name='deltaX'><para>Specifies shifting along X-axis in pixels</para></param>
         /// <param name='deltaY'><para>Specifies shifting along Y-axis in pixels</para></param>
@@ -312,7 +312,7 @@ namespace FREngine {
 
     /// <summary><para>The <c>TableCell</c> object provides properties and methods for working with one page table cell.</para></summary>
     [ComImport, TypeLibType((short) 4288), Guid("1000100C-0000-1056-976E-008048D53AE3")]
-    public interface ITableCell {
+    public partial interface ITableCell {
         /// <summary><para>The <c>ChangeBlockType</c> method changes the content type of the cell</para></summary>
         /// <param name='Value'><para>new content type of the cell (set of BT_xxx constants, see <see cref='FREngine.BlockTypeEnum'/> enumeration ). You can use BT_NONE to clear the cell.</para></param>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(8)]
@@ -321,7 +321,7 @@ namespace FREngine {
 
     /// <summary><para>The <c>TableCells</c> object provides properties and methods for working with page table cells.</para></summary>
     [ComImport, TypeLibType((short) 4288), Guid("1000100B-0000-1056-976E-008048D53AE3")]
-    public interface ITableCells {
+    public partial interface ITableCells {
         /// <summary><para>The <c>Item</c> method returns a reference to the table cell at the given index.</para></summary>
         /// <param name='Index'><para>The index of the cell.</para></param>
         /// <returns><para>If successful, a reference to the TableCell object with the given index is returned; otherwise Nothing in Visual Basic.</para></returns>
@@ -382,7 +382,7 @@ namespace FREngine {
 
     /// <summary><para>The <c>Text</c> object provides properties and methods for working with text.</para></summary>
     [ComImport, Guid("10001012-0000-1056-976E-008048D53AE3"), TypeLibType((short) 4288)]
-    public interface IText {
+    public partial interface IText {
         /// <summary><para>The <c>AppendEmptyParagraph</c> method appends new empty paragraph to the end of the text.</para></summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(8)]
         void AppendEmptyParagraph();

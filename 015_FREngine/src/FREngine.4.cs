@@ -21,7 +21,7 @@ namespace FREngine
     /// COM object; changing it binds the wrapper to a different class or makes creation fail.
     /// </summary>
     [Guid("10002014-0000-1056-976E-008048D53AE3"), ClassInterface(ClassInterfaceType.None), ComImport]
-    public class ParagraphClass : IParagraph, Paragraph
+    public partial class ParagraphClass : IParagraph, Paragraph
     {
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(13)]
@@ -140,7 +140,7 @@ namespace FREngine
     }
 
     [Guid("10002013-0000-1056-976E-008048D53AE3"), ClassInterface(ClassInterfaceType.None), ComImport]
-    public class ParagraphsClass : IParagraphs, Paragraphs
+    public partial class ParagraphsClass : IParagraphs, Paragraphs
     {
         // Methods
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -273,7 +273,7 @@ namespace FREngine
     ///    saved in RTF.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), Guid("1000202A-0000-1056-976E-008048D53AE3"), ComImport]
-    public class RTFExportParamsClass : IRTFExportParams, RTFExportParams
+    public partial class RTFExportParamsClass : IRTFExportParams, RTFExportParams
     {
         // Methods
         [DispId(15), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -31,6 +31,9 @@ namespace FREngine
         FEF_XLSX = 8,
 
         FEF_PPTX = 9,
+        FEF_HTMLUnicodeDefaults = FEF_HTML,
+        FEF_TextUnicodeDefaults = FEF_Text,
+        FEF_EPUB = 10,
     }
     
     /// <summary>
@@ -405,7 +408,7 @@ namespace FREngine
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("1000202E-0000-1056-976E-008048D53AE3")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class HTMLExportParamsClass : IHTMLExportParams, FREngine.HTMLExportParams
+    public partial class HTMLExportParamsClass : IHTMLExportParams, FREngine.HTMLExportParams
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]

@@ -42,7 +42,7 @@ namespace FREngine {
   [Guid("10001082-0000-1056-976E-008048D53AE3")]
   [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   [ComImport()]
-  public interface IFRPages
+  public partial interface IFRPages
   {
     [DispId(3)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -243,7 +243,7 @@ namespace FREngine {
   [Guid("1000102D-0000-1056-976E-008048D53AE3")]
   [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport()]
-  public interface IHTMLExportParams
+  public partial interface IHTMLExportParams
   {
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     [DispId(11)]

@@ -8,7 +8,7 @@ namespace FREngine {
     [TypeLibTypeAttribute(((short)(4288)))]
     [GuidAttribute("10001003-0000-1056-976E-008048D53AE3")]
     [ComImportAttribute()]
-    public interface IBlock {
+    public partial interface IBlock {
         
         /// <summary>
         /// Shifts the block by the given offsets; both are signed, so negative values move left or

@@ -8,7 +8,7 @@ namespace FREngine {
     [TypeLibTypeAttribute(((short)(4288)))]
     [GuidAttribute("10001016-0000-1056-976E-008048D53AE3")]
     [ComImportAttribute()]
-    public interface ICharParams {
+    public partial interface ICharParams {
         
         [DispIdAttribute(12)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

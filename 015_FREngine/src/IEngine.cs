@@ -15,7 +15,7 @@ namespace FREngine
 	[Guid("10001000-0000-1056-976E-008048D53AE3")]
 	[ComImport]
 	[TypeLibType(4288)]
-	public interface IEngine
+	public partial interface IEngine
 	{
 		/// <summary>
 		/// Each member is declared with InternalCall and Runtime so the body comes from the COM
@@ -295,7 +295,7 @@ namespace FREngine
 		[DispId(61)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		StringsCollection PrepareImage([MarshalAs(UnmanagedType.BStr), In] string FileName, [MarshalAs(UnmanagedType.BStr), In] string DestinationFolder, [MarshalAs(UnmanagedType.Interface), In, Optional] PrepareImageMode PrepareMode, [In] int PageNumber = -1, [In, Optional, MarshalAs(UnmanagedType.Interface)] IImagePasswordCallback PasswordCallback, [MarshalAs(UnmanagedType.Interface), In, Optional] DocumentInfo DocumentInfo);
+		StringsCollection PrepareImage([MarshalAs(UnmanagedType.BStr), In] string FileName, [MarshalAs(UnmanagedType.BStr), In] string DestinationFolder, [MarshalAs(UnmanagedType.Interface), In, Optional] PrepareImageMode PrepareMode, [In, Optional, DefaultParameterValue(-1)] int PageNumber, [In, Optional, MarshalAs(UnmanagedType.Interface)] IImagePasswordCallback PasswordCallback, [MarshalAs(UnmanagedType.Interface), In, Optional] DocumentInfo DocumentInfo);
 		
 		[DispId(62)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

@@ -9,7 +9,7 @@ namespace FREngine
     /// library, because late-bound callers dispatch by DispId, not by member order.
     /// </summary>
     [ComImport, Guid("10001004-0000-1056-976E-008048D53AE3"), TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
-    public interface ITextBlock : IBlock
+    public partial interface ITextBlock : IBlock
     {
         /// <summary>
         /// Runtime-implemented stub; the body comes from the COM object at call time, so this

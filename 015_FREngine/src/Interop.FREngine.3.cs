@@ -300,7 +300,7 @@ namespace FREngine
     [Guid("10001001-0000-1056-976E-008048D53AE3")]
     [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport]
-    public interface ILayout
+    public partial interface ILayout
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(8)]
@@ -334,7 +334,7 @@ namespace FREngine
     [Guid("10001002-0000-1056-976E-008048D53AE3")]
     [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport]
-    public interface ILayoutBlocks
+    public partial interface ILayoutBlocks
     {
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -242,7 +242,7 @@ namespace FREngine {
     }
 
     [Guid("100010D9-0000-1056-976E-008048D53AE3"), ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
-    public interface IPDFExportParams {
+    public partial interface IPDFExportParams {
         [DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
         void CopyFrom([In, MarshalAs(UnmanagedType.Interface)] PDFExportParams From);
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]

@@ -990,7 +990,7 @@ namespace FREngine {
     /// Блоки расположения для страницы
     /// </summary>
     [ComImport, Guid("10002002-0000-1056-976E-008048D53AE3"), ClassInterface(ClassInterfaceType.None)]
-    public class LayoutBlocksClass : ILayoutBlocks, LayoutBlocks
+    public partial class LayoutBlocksClass : ILayoutBlocks, LayoutBlocks
     {
         /// <summary>
         /// Для доступа к определённому блоку расположения используйте свойство "Item[index]", где index (начиная с 0) - индекс блока.
@@ -1034,7 +1034,7 @@ namespace FREngine {
     /// Представление одной страницы
     /// </summary>
     [ComImport, Guid("10002001-0000-1056-976E-008048D53AE3"), ClassInterface(ClassInterfaceType.None)]
-    public class LayoutClass : ILayout, Layout
+    public partial class LayoutClass : ILayout, Layout
     {
         
         /// <summary>

@@ -109,7 +109,7 @@ namespace FREngine
     }
 
     [Guid("10002008-0000-1056-976E-008048D53AE3"), ComImport, ClassInterface(ClassInterfaceType.None)]
-    public class TableBlockClass : ITableBlock, TableBlock
+    public partial class TableBlockClass : ITableBlock, TableBlock
     {
         /// <summary>
         /// Offsets are whole integers in the engine's coordinate units. Negative values are passed
@@ -163,7 +163,7 @@ namespace FREngine
     }
 
     [Guid("1000200C-0000-1056-976E-008048D53AE3"), ComImport, ClassInterface(ClassInterfaceType.None)]
-    public class TableCellClass : ITableCell, TableCell
+    public partial class TableCellClass : ITableCell, TableCell
     {
         /// <summary>
         /// The ComAliasName keeps the COM type name BlockTypeEnum for the marshalled value. The
@@ -184,7 +184,7 @@ namespace FREngine
     }
 
     [Guid("1000200B-0000-1056-976E-008048D53AE3"), ComImport, ClassInterface(ClassInterfaceType.None)]
-    public class TableCellsClass : ITableCells, TableCells
+    public partial class TableCellsClass : ITableCells, TableCells
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -249,7 +249,7 @@ namespace FREngine
     /// ones.
     /// </summary>
     [Guid("10002004-0000-1056-976E-008048D53AE3"), ComImport, ClassInterface(ClassInterfaceType.None)]
-    public class TextBlockClass : ITextBlock, TextBlock, IBlock
+    public partial class TextBlockClass : ITextBlock, TextBlock, IBlock
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(10)]
         public virtual extern void Move([In] int deltaX, [In] int deltaY);
@@ -333,7 +333,7 @@ namespace FREngine
     }
 
     [Guid("10002012-0000-1056-976E-008048D53AE3"), ComImport, ClassInterface(ClassInterfaceType.None)]
-    public class TextClass : IText, Text
+    public partial class TextClass : IText, Text
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
         public virtual extern void AppendEmptyParagraph();

@@ -311,7 +311,7 @@ namespace FREngine
     [ComImport()]
     [Guid("100020A5-0000-1056-976E-008048D53AE3")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class VectorPictureBlockClass : IVectorPictureBlock, VectorPictureBlock
+    public partial class VectorPictureBlockClass : IVectorPictureBlock, VectorPictureBlock
     {
         /// <summary>
         /// <para>Allows you to move all the objects of a compound block.</para>

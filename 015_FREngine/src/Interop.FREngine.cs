@@ -610,7 +610,7 @@ namespace FREngine
     /// Represents a Barcode block of a page.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("10002005-0000-1056-976E-008048D53AE3")]
-    public class BarcodeBlockClass : IBarcodeBlock, BarcodeBlock
+    public partial class BarcodeBlockClass : IBarcodeBlock, BarcodeBlock
     {
         /// <summary>
         /// Shifts the block by the given offsets in page coordinates; negative values move left or
@@ -922,7 +922,7 @@ namespace FREngine
     /// Defines the location of the zone on the page.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("10002003-0000-1056-976E-008048D53AE3")]
-    public class BlockClass : IBlock, Block
+    public partial class BlockClass : IBlock, Block
     {
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void Move([In] int deltaX, [In] int deltaY);
