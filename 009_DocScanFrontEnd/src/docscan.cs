@@ -42,6 +42,7 @@ namespace DocScanFrontEnd
 						// The settings file is applied before any mode runs, so every mode uses
 						// args[1]. A failure here ends the process.
 						scannerComObj.settingsFile = args[1];
+						ScannerSettingsFile.Load(args[1]);
 					}
 					catch (Exception e)
 					{
@@ -61,13 +62,13 @@ namespace DocScanFrontEnd
 					{
 						case "auto=html" :
 							//Initialse OCr Object and convert all bitmaps in the folder to files
-							OCRUtils.OCR.outputTypes machineOutputType = OCRUtils.OCR.outputTypes.HTML;
-							OCRUtils.OCR OCR = new OCRUtils.OCR(scannerComObj);
+							OCRUtils.OCR.outputTypes machineOutputType = OCRUtils.OCR.outputTypes.html;
+							OCRUtils.OCR OCR = new OCRUtils.OCR();
 							// Conversion only starts after init returns true. A false result is
 							// reported and ends the process.
 							if(OCR.init())
 							{
-								OCR.convertFilesFromScanner(machineOutputType);
+								OCR.convertFilesFromScanner(OCRUtils.OCR.inputTypes.scanner, machineOutputType, ScannerSettingsFile.DestinationFile(OCR, machineOutputType));
 							}
 							else
 							{
@@ -80,11 +81,11 @@ namespace DocScanFrontEnd
 							break;
 						case "auto=word" :
 							//Initialse OCr Object and convert all bitmaps in the folder to files
-							machineOutputType = OCRUtils.OCR.outputTypes.WORD;
-							OCR = new OCRUtils.OCR(scannerComObj);
+							machineOutputType = OCRUtils.OCR.outputTypes.word;
+							OCR = new OCRUtils.OCR();
 							if(OCR.init())
 							{
-								OCR.convertFilesFromScanner(machineOutputType);
+								OCR.convertFilesFromScanner(OCRUtils.OCR.inputTypes.scanner, machineOutputType, ScannerSettingsFile.DestinationFile(OCR, machineOutputType));
 							}
 							else
 							{
@@ -97,11 +98,11 @@ namespace DocScanFrontEnd
 							break;
 						case "auto=pdf" :
 							//Initialse OCr Object and convert all bitmaps in the folder to files
-							machineOutputType = OCRUtils.OCR.outputTypes.PDF;
-							OCR = new OCRUtils.OCR(scannerComObj);
+							machineOutputType = OCRUtils.OCR.outputTypes.pdf;
+							OCR = new OCRUtils.OCR();
 							if(OCR.init())
 							{
-								OCR.convertFilesFromScanner(machineOutputType);
+								OCR.convertFilesFromScanner(OCRUtils.OCR.inputTypes.scanner, machineOutputType, ScannerSettingsFile.DestinationFile(OCR, machineOutputType));
 							}
 							else
 							{
@@ -114,11 +115,11 @@ namespace DocScanFrontEnd
 							break;
 						case "fromfile=html":
 							//Initialse OCr Object and convert all images in the folder to files
-							machineOutputType = OCRUtils.OCR.outputTypes.HTML;
-							OCR = new OCRUtils.OCR(scannerComObj);
+							machineOutputType = OCRUtils.OCR.outputTypes.html;
+							OCR = new OCRUtils.OCR();
 							if(OCR.init())
 							{
-								OCR.convertFilesFromImages(machineOutputType);
+								OCR.convertFilesFromImages(OCRUtils.OCR.inputTypes.file, machineOutputType, ScannerSettingsFile.ImageFiles(), ScannerSettingsFile.DestinationFile(OCR, machineOutputType));
 							}
 							else
 							{
@@ -131,11 +132,11 @@ namespace DocScanFrontEnd
 							break;
 						case "fromfile=word" :
 							//Initialse OCR Object and convert all images in the folder to files
-							machineOutputType = OCRUtils.OCR.outputTypes.WORD;
-							OCR = new OCRUtils.OCR(scannerComObj);
+							machineOutputType = OCRUtils.OCR.outputTypes.word;
+							OCR = new OCRUtils.OCR();
 							if(OCR.init())
 							{
-								OCR.convertFilesFromImages(machineOutputType);
+								OCR.convertFilesFromImages(OCRUtils.OCR.inputTypes.file, machineOutputType, ScannerSettingsFile.ImageFiles(), ScannerSettingsFile.DestinationFile(OCR, machineOutputType));
 							}
 							else
 							{
@@ -148,11 +149,11 @@ namespace DocScanFrontEnd
 							break;
 						case "fromfile=pdf" :
 							//Initialse OCR Object and convert all images in the folder to files
-							machineOutputType = OCRUtils.OCR.outputTypes.PDF;
-							OCR = new OCRUtils.OCR(scannerComObj);
+							machineOutputType = OCRUtils.OCR.outputTypes.pdf;
+							OCR = new OCRUtils.OCR();
 							if(OCR.init())
 							{
-								OCR.convertFilesFromImages(machineOutputType);
+								OCR.convertFilesFromImages(OCRUtils.OCR.inputTypes.file, machineOutputType, ScannerSettingsFile.ImageFiles(), ScannerSettingsFile.DestinationFile(OCR, machineOutputType));
 							}
 							else
 							{

@@ -227,7 +227,6 @@ namespace HighlightingEngine
 			Pen MyPen = new Pen(BoxColor);
 			MyPen.Width = BoxWeight;
 			g.DrawRectangle(MyPen, WordInfo.LeftBottomX - 5 - BoxWeight, WordInfo.RightTopY - 5 - BoxWeight, WordInfo.RightTopX - WordInfo.LeftBottomX + 10 + BoxWeight, WordInfo.LeftBottomY - WordInfo.RightTopY + 10 + BoxWeight);
-			g.DrawImage(MyBMP, 1, 1);
 			g.Save();
 			this.DisplayBox.Image = MyBMP;
 		}

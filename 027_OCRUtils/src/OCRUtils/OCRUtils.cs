@@ -12,7 +12,6 @@ using Jalnetro_Presentation_Services.Common_Dialogs;
 using Jalnetro_Presentation_Services.General_UI;
 using System.Text;
 using System.Diagnostics;
-using ApplicationSettings;
 using Microsoft.Win32;
 
 namespace OCRUtils
@@ -226,7 +225,7 @@ namespace OCRUtils
 		{			
 			string sLanguage = "French";
 
-			string sPath = ApplicationSettings.ApplicationSettings.Instance.CurrentPath.AdminPath;
+			string sPath = ApplicationSettings.Instance.CurrentPath.AdminPath;
 						
 			try
 			{ 
@@ -285,7 +284,7 @@ namespace OCRUtils
 					case outputTypes.word:
 						RTFExportParams rtfParams = FREngineObj.CreateRTFExportParams();
 						
-						if(ApplicationSettings.ApplicationSettings.Instance.Scanning.MSWordRetainFormat)
+						if(ApplicationSettings.Instance.Scanning.MSWordRetainFormat)
 						{
 							// New properties as of Abbyy 9.
 							if(_inputType != inputTypes.book)
@@ -305,7 +304,7 @@ namespace OCRUtils
 							rtfParams.KeepTextColor = false;
 							rtfParams.BackgroundColorMode = BackgroundColorModeEnum.BCM_BlackWhite;
 							rtfParams.PaperSizeParams.PaperSizeMode = PaperSizeModeEnum.PSM_UserDefined;
-							rtfParams.PictureExportParams.Resolution=ApplicationSettings.ApplicationSettings.Instance.Scanning.dpi;
+							rtfParams.PictureExportParams.Resolution=ApplicationSettings.Instance.Scanning.dpi;
 						}
 
 						returnObj=rtfParams;
@@ -315,7 +314,7 @@ namespace OCRUtils
 						PDFExportParams pdfParams = FREngineObj.CreatePDFExportParams(); 
 
 						pdfParams.MRCMode=PDFMRCModeEnum.MRC_Disable;
-						pdfParams.Resolution=ApplicationSettings.ApplicationSettings.Instance.Scanning.dpi;
+						pdfParams.Resolution=ApplicationSettings.Instance.Scanning.dpi;
 						
 						// Book input always exports text with pictures, whatever the PdfFormat
 						// setting says.
@@ -327,7 +326,7 @@ namespace OCRUtils
 						{
 						// This is a case-sensitive match. Any other value takes the image-on-text,
 						// minimum-size route.
-						if(ApplicationSettings.ApplicationSettings.Instance.Scanning.PdfFormat == "FullFont")
+						if(ApplicationSettings.Instance.Scanning.PdfFormat == "FullFont")
 						{
 							//WRWW-839
 							pdfParams.TextExportMode = PDFExportModeEnum.PEM_TextOnly;							
@@ -349,14 +348,14 @@ namespace OCRUtils
 						FREngine.HTMLExportParams hParams = FREngineObj.CreateHTMLExportParams();
 						// The HTML export is split into files at second-level headings.
 						hParams.SplitDocumentToFiles = HTMLDocumentSplittingModeEnum.HDSM_Heading_2;
-						if(!ApplicationSettings.ApplicationSettings.Instance.Scanning.HTMLRetainFormat)
+						if(!ApplicationSettings.Instance.Scanning.HTMLRetainFormat)
 						{
 							hParams.KeepLines = true;
 							hParams.EncodingType = TextEncodingTypeEnum.TET_UTF8;
 							hParams.WritePictures = false;
 							hParams.KeepTextAndBackgroundColor = false;							
 							hParams.PictureExportParams.JpegQuality=100;
-							hParams.PictureExportParams.Resolution=ApplicationSettings.ApplicationSettings.Instance.Scanning.dpi;
+							hParams.PictureExportParams.Resolution=ApplicationSettings.Instance.Scanning.dpi;
 						}
 						else
 						{
@@ -368,7 +367,7 @@ namespace OCRUtils
 					case outputTypes.epub:
 						EBookExportParams epubParams = FREngineObj.CreateEBookExportParams();
 						epubParams.FontFormattingMode = FontFormattingModeEnum.FAM_Full;
-						if (ApplicationSettings.ApplicationSettings.Instance.Scanning.CoverFirstPage == true)
+						if (ApplicationSettings.Instance.Scanning.CoverFirstPage == true)
 						{
 							epubParams.TreatFirstPageAsCover = true;
 						}
@@ -988,7 +987,7 @@ namespace OCRUtils
 			switch (otFormat)
 			{
 				case( outputTypes.html ):
-					return ".htm";
+					return ".html";
 				case( outputTypes.pdf ):
 					return ".pdf";
 				case( outputTypes.word ):

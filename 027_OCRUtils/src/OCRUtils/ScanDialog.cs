@@ -872,7 +872,7 @@ namespace OCRUtils
             switch (otFormat)
             {
                 case OutputType.html:
-                    return ".htm";
+                    return ".html";
                 case OutputType.pdf:
                     return ".pdf";
                 case OutputType.word:

@@ -375,7 +375,7 @@ namespace ScanningApplication
 
 
                 LaunchFile(_destinationFile);
-            
+                returnValue = true;
             }
             catch (Exception)
             {
@@ -544,7 +544,7 @@ namespace ScanningApplication
         }
 
         /// <summary>
-        /// Returns null when creation throws or when a branch never assigns CurrentExportObject.
+        /// Returns null when creation throws.
         /// </summary>
         private object GetExportParamsObject(OutputType _outputType)
         {
@@ -599,6 +599,7 @@ namespace ScanningApplication
                     case OutputType.Web:
                         HTMLExportParams _Web = FREngineObj.CreateHTMLExportParams();
                         _Web.SplitDocumentToFiles = FREngine.HTMLDocumentSplittingModeEnum.HDSM_Heading_2;
+                        CurrentExportObject = _Web;
                         break;
                     case OutputType.ePub:
                         FREngine.EBookExportParams _ePub = FREngineObj.CreateEBookExportParams();

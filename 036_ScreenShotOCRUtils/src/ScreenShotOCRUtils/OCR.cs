@@ -11,7 +11,7 @@ namespace ScreenShotOCRUtils
     /// <summary>
     /// Uses the ABBYY Engine to convert images into text 
     /// </summary>
-    public class OCR
+    public partial class OCR
     {
         // GetDeviceCaps indexes for the screen resolution.
         private const int LOGPIXELSX = 88;
@@ -213,14 +213,14 @@ namespace ScreenShotOCRUtils
                     int rightXsec = pCharParams.Right;
                     int bottomYsec = pCharParams.Bottom;
 
-                    // Here the top edge goes into LeftBottomY and the bottom edge into RightTopY,
-                    // which is the reverse of what IterateParagraph stores.
+                    // The bottom edge goes into LeftBottomY and the top edge into RightTopY, as
+                    // IterateParagraph stores them.
                     WordXY secXY = new WordXY();
                     secXY.Word = barcode;
                     secXY.LeftBottomX = leftXsec;
-                    secXY.LeftBottomY = topYsec;
+                    secXY.LeftBottomY = bottomYsec;
                     secXY.RightTopX = rightXsec;
-                    secXY.RightTopY = bottomYsec;
+                    secXY.RightTopY = topYsec;
                     barcodeResult.Add(secXY);
                     barcode = null;
                     pCharParams = null;
