@@ -1,13 +1,15 @@
+// Its namespace, HighlightingEngine, would hide the toolbar's RW8.HighlightingEngine class from the other tests.
+extern alias HighlightingEngine022;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using HighlightingEngine;
+using HighlightingEngine022::HighlightingEngine;
 using ScreenShotOCRUtils;
 using Xunit;
 
-namespace Tests.HighlightingEngine
+namespace Tests.Highlighting
 {
 	[Collection("OCR engine")]
 	public class DisplayWindowTests

@@ -11,6 +11,16 @@ using System.Windows.Forms;
 namespace Tests.OCRUtils
 {
 	/// <summary>
+	/// The scanning and OCR tests share the engine, the settings and the TEMP and SCANNER_PAGES
+	/// variables, and close the message boxes they cause: they run one at a time, with no other
+	/// test running beside them.
+	/// </summary>
+	[Xunit.CollectionDefinition("OCR engine", DisableParallelization = true)]
+	public class OcrEngineCollection
+	{
+	}
+
+	/// <summary>
 	/// Pages of text to recognise, and a way to run a job that shows message boxes.
 	/// </summary>
 	static class Pages
