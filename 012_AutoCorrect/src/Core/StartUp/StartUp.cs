@@ -12,7 +12,7 @@ namespace AutoCorrect.Core.StartUp
 {
     public class StartUp : IStartUp
     {
-        public static readonly string LauncherName = "GlobalAutoCorrectLauncher.exe";
+        public static readonly string LauncherName = "RwAcLauncher.exe";
         public static readonly string StartupShortcutName = "Global AutoCorrect 4.lnk";
         public static readonly string Description = "Global Auto Correct 4 Shortcut";
 
