@@ -65,9 +65,9 @@ namespace Jalnetro.ReadAndWrite.Notifications
 
         internal void Show()
         {
-            // Builds a file URI from the base directory; the logo must exist under Assets next to
-            // the executable or the toast shows no logo.
-            string LAUNCHER_IMAGE_PATH = Path.Combine("file://", AppDomain.CurrentDomain.BaseDirectory, "Assets\\Texthelper.png");
+            // The logo must exist under Assets next to the executable or the toast shows no logo;
+            // new Uri below makes a file URI of this absolute path.
+            string LAUNCHER_IMAGE_PATH = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Assets", "Texthelper.png");
 
             // Create the toast content with Microsoft.Toolkit.Uwp.Notifications.
             Microsoft.Toolkit.Uwp.Notifications.ToastContentBuilder toast = new Microsoft.Toolkit.Uwp.Notifications.ToastContentBuilder();
