@@ -13,8 +13,9 @@ namespace Examples
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "XPStyle": XPStyleExample.Run(); return 0;
+                case "ReportViewer": ReportViewerExample.Run(); return 0;
                 default:
-                    Console.WriteLine("usage: Examples.exe XPStyle");
+                    Console.WriteLine("usage: Examples.exe XPStyle|ReportViewer");
                     return 1;
             }
         }

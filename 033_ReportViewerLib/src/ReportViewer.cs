@@ -78,7 +78,7 @@ namespace ReportViewerLib
 
 		private XmlNamespaceManager m_NamespaceMgr = null;
 		/// <summary>
-		/// Stays Size.Empty here, so column scaling and the row height check use zero.
+		/// The printable page size, set by Init; column scaling and the row height check use it.
 		/// </summary>
 		private Size m_PageSize = Size.Empty;
 
