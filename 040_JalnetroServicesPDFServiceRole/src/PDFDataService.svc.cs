@@ -5,7 +5,7 @@ using System.ServiceModel.Web;
 using System.Data.Services;
 using System.Data.Services.Common;
 using System.Web;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 namespace Jalnetro.Services.PDFServiceRole
 {
     public class PDFDataService : DataService<rwPDFEntities>
@@ -15,7 +15,7 @@ namespace Jalnetro.Services.PDFServiceRole
         {
             config.SetEntitySetAccessRule("*", EntitySetRights.AllRead);
             config.SetServiceOperationAccessRule("*", ServiceOperationRights.All);
-            config.DataServiceBehavior.MaxProtocolVersion = DataServiceProtocolVersion.V3;
+            config.DataServiceBehavior.MaxProtocolVersion = DataServiceProtocolVersion.V2;
         }
 
 
