@@ -39,10 +39,11 @@ namespace Jalnetro_Application_Services
 			return (byte[])RunOnSTAThread(delegate
 			{
 				byte[] imageData = null;
-				if (Clipboard.ContainsImage())
+				Image image = Clipboard.GetImage();
+				if (image != null)
 				{
 					MemoryStream imageStream = new MemoryStream();
-					Clipboard.GetImage().Save(imageStream, ImageFormat.Png);
+					image.Save(imageStream, ImageFormat.Png);
 					imageData = imageStream.ToArray();
 				}
 				return imageData;

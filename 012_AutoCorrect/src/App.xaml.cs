@@ -62,6 +62,7 @@ namespace AutoCorrect
 
         private readonly List<IDisposable> running = new List<IDisposable>();
         private SqlExecution sqlExecution;
+        private bool closing;
 
         protected override async void OnStartup(StartupEventArgs e)
         {
@@ -95,8 +96,9 @@ namespace AutoCorrect
                 new List<ISerialCheckers> { SerialNumberChecker.V4Windows, SerialNumberChecker.V41Windows },
                 new SerialNumberChecker(), visualize, CloseApplication);
             await activation.Activate(startMode != StartMode.Normal);
-            // An expired trial's dialog closed by other means than its buttons does not pass it.
-            if (!activation.CheckSerialNumberExists() && !IsInTrial(registry, trial))
+            // An expired trial's dialog closed by other means than its buttons does not pass it,
+            // and the start stops where the activation closes the program.
+            if (closing || (!activation.CheckSerialNumberExists() && !IsInTrial(registry, trial)))
             {
                 Shutdown();
                 return;
@@ -322,6 +324,7 @@ namespace AutoCorrect
 
         private void CloseApplication()
         {
+            closing = true;
             Dispatcher.Invoke(() => Shutdown());
         }
 

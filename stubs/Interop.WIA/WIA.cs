@@ -118,7 +118,8 @@ namespace WIA
 		{
 			using (Bitmap image = new Bitmap(page))
 			{
-				image.Save(Filename, ImageFormat.Bmp);
+				// A caller's path in Windows form works here too, as in the engine's stand-in.
+				image.Save(Path.DirectorySeparatorChar == '/' ? Filename.Replace('\\', '/') : Filename, ImageFormat.Bmp);
 			}
 		}
 	}

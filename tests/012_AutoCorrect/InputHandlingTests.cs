@@ -7,6 +7,7 @@ using AutoCorrect.Core.Filters;
 using AutoCorrect.Core.Formatting;
 using AutoCorrect.Core.IntelligentWordCorrection;
 using AutoCorrect.Core.Providers;
+using AutoCorrect.UI.ViewModels;
 using AutoCorrect.Windows;
 using AutoCorrect.Windows.InputHandling;
 using AutoCorrect.Windows.IntelligentWordCorrection;
@@ -43,16 +44,21 @@ namespace Tests.AutoCorrect
             return words;
         }
 
+        private static async Task<AutoCorrector> CorrectingTeh(UserDatabaseFixture db)
+        {
+            var userCorrections = new UpdatableDatabaseCorrectionProvider(db.Sql, CorrectionProviders.Users);
+            await userCorrections.LoadCorrections;
+            await userCorrections.AddCorrection("teh", "the");
+            return new AutoCorrector(new CorrectableWordFilter(), new[] { new CorrectionSource(userCorrections) },
+                new WhiteSpaceFormatter(new FullStopFormatter(new CapitalisationFormatter())));
+        }
+
         [Fact]
         public async Task KeysTypedBecomeTheWordThatIsThenCorrected()
         {
             using (var db = new UserDatabaseFixture())
             {
-                var userCorrections = new UpdatableDatabaseCorrectionProvider(db.Sql, CorrectionProviders.Users);
-                await userCorrections.LoadCorrections;
-                await userCorrections.AddCorrection("teh", "the");
-                var autoCorrect = new AutoCorrector(new CorrectableWordFilter(), new[] { new CorrectionSource(userCorrections) },
-                    new WhiteSpaceFormatter(new FullStopFormatter(new CapitalisationFormatter())));
+                var autoCorrect = await CorrectingTeh(db);
                 var rules = new Rules { ShouldBeWatchingForCorrections = true };
                 var filter = new KeyHandlerFilter(rules);
                 var fullStopEndsWord = false;
@@ -83,6 +89,39 @@ namespace Tests.AutoCorrect
                 rules.ExcludeFocusedElement = false;
                 rules.ShouldBeWatchingForCorrections = false;
                 Assert.Empty(Type(builder, filter, "teh ".Select(Key)));
+            }
+        }
+
+        [Fact]
+        public async Task PauseSpoilsOnlyAWordAlreadyBegun()
+        {
+            using (var db = new UserDatabaseFixture())
+            {
+                var autoCorrect = await CorrectingTeh(db);
+                var rules = new Rules { ShouldBeWatchingForCorrections = true };
+                var now = new DateTime(2024, 1, 1);
+                var handler = new InputHandler(autoCorrect, new WordBuilder(() => false), new KeyHandlerFilter(rules),
+                    new KeypressTimeTracker(TimeSpan.FromSeconds(5), () => now), rules, new NoClipboard(), new SleepInstance());
+
+                // Typing "teh " after a pause is corrected: the end key is held back (the typing
+                // that follows needs user32, which Mono lacks).
+                bool Corrected(string typed)
+                {
+                    now = now.AddSeconds(10);
+                    KeyboardHookEventArgs key = null;
+                    foreach (var character in typed)
+                    {
+                        key = Key(character);
+                        Record.Exception(() => handler.HandleKey(key));
+                        now = now.AddMilliseconds(100);
+                    }
+
+                    return key.Handled;
+                }
+
+                Assert.True(Corrected("teh "));
+                // A pause inside the word spoils it.
+                Assert.False(Corrected("te") || Corrected("h "));
             }
         }
 
@@ -172,6 +211,15 @@ namespace Tests.AutoCorrect
             public bool ShouldUseAlternateReplace { get; set; }
             public uint CurrentWindowThreadId { get; set; }
             public bool ExcludeFocusedElement { get; set; }
+        }
+
+        private class NoClipboard : IClipboard
+        {
+            public void Clear() => throw new NotSupportedException();
+            public Task WaitForChange(TimeSpan timeout) => throw new NotSupportedException();
+            public bool ContainsText => false;
+            public string GetText() => throw new NotSupportedException();
+            public IClipboardMemento GetMemento() => throw new NotSupportedException();
         }
 
         private class Provider : IHotKeyProvider

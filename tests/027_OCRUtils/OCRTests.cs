@@ -45,6 +45,9 @@ namespace Tests.OCRUtils
 					// One file a page, beside the destination, with its stylesheet.
 					text = File.ReadAllText(Path.Combine(folder, "Scan-0.html")) + File.ReadAllText(Path.Combine(folder, "Scan-1.html"));
 					Assert.True(File.Exists(Path.Combine(folder, "Scan-0.css")));
+					// Each page links that stylesheet, and only the pages there are.
+					Assert.Contains("href=\"Scan-0.css\"", text);
+					Assert.False(File.Exists(Path.Combine(folder, "Scan-2.html")));
 					break;
 				case OCR.outputTypes.pdf:
 					text = Pages.PdfText(destination);

@@ -161,6 +161,19 @@ namespace Tests.PropertyBagViewer
         }
 
         [Fact]
+        public void TextCopiedInAnotherProgramIsAddedFromTheClipboard()
+        {
+            Start();
+            // xclip owns the clipboard, as another X program does, until the note is made.
+            var xclip = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c \"printf 'Some copied text' | xclip -selection clipboard >/dev/null 2>&1\"") { UseShellExecute = false });
+            xclip.WaitForExit();
+
+            controller.AcquirePropertyFromClipboard(null);
+
+            Assert.Equal("Some copied text", ((TextProperty)controller.Properties.Single()).Text);
+        }
+
+        [Fact]
         public void EditingANotesInfoChangesItsTitleCommentAndFolders()
         {
             Category biology = AddThreeNotes();

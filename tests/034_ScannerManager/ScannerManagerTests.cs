@@ -8,10 +8,10 @@ namespace Tests.ScannerManager
 	[Collection("OCR engine")]
 	public class ScannerManagerTests
 	{
-		static int Scan(string scannerName, out System.Collections.Generic.List<string> boxes)
+		static int Scan(string scannerName, out System.Collections.Generic.List<string> boxes, bool wia = false)
 		{
 			ApplicationSettings.Instance.Scanning.scanner = scannerName;
-			ApplicationSettings.Instance.Scanning.wia = false;
+			ApplicationSettings.Instance.Scanning.wia = wia;
 			ApplicationSettings.Instance.Scanning.multipage = "Single";
 			int pages = 0;
 			boxes = Pages.RunClosingMessageBoxes(() => pages = global::ScannerManager.ScannerManager.Instance().Scan());
@@ -31,6 +31,21 @@ namespace Tests.ScannerManager
 			Assert.Empty(boxes);
 			string scanned = global::ScannerManager.ScannerManager.Instance().GetFileName(0);
 			Assert.Equal(File.ReadAllBytes(page), File.ReadAllBytes(scanned));
+		}
+
+		[Fact]
+		public void AWiaScanWritesThePageAsABitmapInTheTemporaryFolder()
+		{
+			string scanner = Pages.NewFolder();
+			Pages.Write(scanner, "page.png", "scanned");
+			Environment.SetEnvironmentVariable("SCANNER_PAGES", scanner);
+			string temp = Pages.NewFolder();
+			Environment.SetEnvironmentVariable("TEMP", temp);
+
+			Assert.Equal(1, Scan("Folder scanner", out var boxes, wia: true));
+
+			Assert.Empty(boxes);
+			Assert.True(File.Exists(Path.Combine(temp, "TestScan0.bmp")));
 		}
 
 		[Fact]

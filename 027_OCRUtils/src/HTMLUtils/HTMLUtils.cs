@@ -142,8 +142,7 @@ namespace HTMLUtils
 
 
                 HTMLFiles = createFileNames(intPageCount, strFileName, strFilePath);
-                // createFileNames never returns an empty list for a non-negative count, so this
-                // only guards against a negative one.
+                // No pages give no names.
                 if (HTMLFiles.Count == 0)
                 {
                     sr.Close();
@@ -151,13 +150,11 @@ namespace HTMLUtils
                 }
 
                 FileName = HTMLFiles[0].ToString();
-                // Dropping the last four characters assumes the name ends in "html", so
-                // "C:\out\scan-0.html" gives "C:\out\scan-0..css"; createStyleSheet cuts at ".htm"
-                // instead and writes "C:\out\scan-0.css". Since this linked name differs from the
-                // file written, the two must be kept in step when either changes.
-                string strCSSFile = FileName.Substring(0, FileName.Length - 4) + ".css";
+                // Dropping ".html" gives the name createStyleSheet writes: "C:\out\scan-0.html"
+                // gives "C:\out\scan-0.css".
+                string strCSSFile = FileName.Substring(0, FileName.Length - 5) + ".css";
                 // Keeps only the part after the last backslash so the link is relative to the
-                // page's own folder, for example "scan-0..css".
+                // page's own folder, for example "scan-0.css".
                 strCSSFile = strCSSFile.Substring(strCSSFile.LastIndexOf("\\") + 1, strCSSFile.Length - (strCSSFile.LastIndexOf("\\") + 1));
                 insertHeader(HTMLFiles, strCSSFile, FileName, AddStyleSheet);
 
@@ -552,10 +549,8 @@ namespace HTMLUtils
             ArrayList arlFileNames = new ArrayList();
 
             string strFile;
-            // The loop runs from 0 through intFileNum inclusive, so it yields intFileNum + 1
-            // names; with intFileNum 3 the suffixes are -0, -1, -2 and -3. The list is never empty
-            // for a non-negative count.
-            for (int i = 0; i <= intFileNum; i++)
+            // One name a page: with intFileNum 3 the suffixes are -0, -1 and -2.
+            for (int i = 0; i < intFileNum; i++)
             {
 
 

@@ -62,7 +62,8 @@ namespace AutoCorrect.Windows.InputHandling
                 return;
             }
 
-            if (!keypressTimeTracker.IsKeypressValid())
+            // A late key spoils only a word that was already begun.
+            if (!keypressTimeTracker.IsKeypressValid() && wordBuilder.ValidWordLength())
             {
                 wordBuilder.SetIsValidForCorrection(false);
             }
