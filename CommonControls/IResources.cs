@@ -1,3 +1,5 @@
+using System;
+
 namespace CommonControls
 {
 	/// <summary>
@@ -5,6 +7,11 @@ namespace CommonControls
 	/// </summary>
 	public interface IResources
 	{
+		/// <summary>
+		/// Raised when the language of the texts changes, so that views read them again.
+		/// </summary>
+		event EventHandler CultureChanged;
+
 		string GetLocalizedValue(string key);
 	}
 }
