@@ -12,6 +12,7 @@ using System.Web.Script.Serialization;
 using Microsoft.Win32;
 using System.Windows;
 using System.DirectoryServices.AccountManagement;
+using Jalnetro.ReadAndWrite.Licensing;
 
 namespace RWDiagnostics
 {
