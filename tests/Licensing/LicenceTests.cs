@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using Jalnetro.ReadAndWrite.Licensing;
+using Xunit;
+
+namespace Tests.Licensing
+{
+    public class LicenceTests
+    {
+        [Fact]
+        public void WithoutALicenceFileTheUserIsUnlicensedAndTheServerRefuses()
+        {
+            Assert.False(Activation.LicenceFileExists());
+            RWLicence licence = new RWLicence();
+            licence.Load();
+
+            Assert.Null(RWLicence.GetCurrentLicence());
+            Assert.Equal(LicenceType.None, licence.LicenceType);
+            Assert.Equal(DateTime.MinValue, licence.LastLogin);
+            Assert.False(Activation.LicenceFileCheck());
+            Assert.False(Activation.IsFeatureActivated(FEATURE.SPEECH));
+            Assert.Equal(Licence.LicenceType.None, Licence.GetInstance().Type);
+            Assert.False(SignInFactory.CreateSignInHandler(null).SignIn());
+            Assert.DoesNotContain("thanks", Activation.ValidateProductCode("a@b.example", ProviderType.None, "ABCD1234", "a").ToLower());
+        }
+
+        [Fact]
+        public void AMalformedLicenceFileLeavesTheUserUnlicensed()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".licence");
+            File.WriteAllText(path, "<RWLicence><Email>a@b.example</Email>");
+            RWLicence licence = new RWLicence();
+
+            licence.Load(path);
+
+            Assert.NotEmpty(licence.ErrorMessage);
+            Assert.Null(licence.Email);
+            Assert.Equal(LicenceType.None, licence.LicenceType);
+        }
+    }
+}
