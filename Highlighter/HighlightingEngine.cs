@@ -9,6 +9,17 @@ namespace RW8
 {
 	public class HighlightingEngine
 	{
+		/// <summary>
+		/// How spoken text is highlighted; SpeechSettings.HighlightingMethod holds it as a number.
+		/// </summary>
+		public enum HighLightingType
+		{
+			HighlightAndSpeak,
+			TextReader,
+			OneWordDisplay,
+			Window
+		}
+
 		private static HighlightingEngine m_instance;
 		private int m_processToIgnore;
 

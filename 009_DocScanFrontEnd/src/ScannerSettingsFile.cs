@@ -23,7 +23,7 @@ namespace DocScanFrontEnd
 			{
 				return;
 			}
-			ApplicationSettings.ScanningSettings scanning = ApplicationSettings.Instance.Scanning;
+			ScanningSettings scanning = ApplicationSettings.Instance.Scanning;
 			foreach (string line in File.ReadAllLines(settingsFile))
 			{
 				int equals = line.IndexOf('=');

@@ -4,7 +4,6 @@ using Analytics;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Diagnostics;
-using ApplicationSettings = Jalnetro.ReadAndWrite.ApplicationSettings;
 using System.Runtime.InteropServices;
 using System.Text;
 

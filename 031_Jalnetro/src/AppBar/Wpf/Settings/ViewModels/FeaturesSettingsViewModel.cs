@@ -81,7 +81,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
             // thButtons is raised.
             thButtons = new ObservableCollection<ButtonInfo>();
 
-            foreach (UserControls.thButton button in CommonControls.ApplicationSettings.Instance.AppBar.thButtons)
+            foreach (UserControls.thButton button in global::ApplicationSettings.Instance.AppBar.thButtons)
             {
                 object icon = Application.Current.TryFindResource(button.sIconName);
                 string resKeyFeatureUIName = res.GetLocalizedValue(button.sUIName);

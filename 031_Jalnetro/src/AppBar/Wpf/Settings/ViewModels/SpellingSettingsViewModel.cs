@@ -156,7 +156,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 
 					// Also mirrored into the global spelling settings and the activation state, so
 					// the Check It button updates at once.
-					Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance.Spelling.ShowCheckIt = value;
+					global::ApplicationSettings.Instance.Spelling.ShowCheckIt = value;
 					Jalnetro.ReadAndWrite.Licensing.Activation.SetSpellCheckButtonState(value);
 				}
 			}
@@ -281,10 +281,10 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 							optVocabMask += (int)Math.Pow(2, vocabitem.VocabIndex);
 					}
 
-					SpellingMain obj = SpellingMain.GetInstance(Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance);
+					SpellingMain obj = SpellingMain.GetInstance(global::ApplicationSettings.Instance);
 					optVocabMask = ((ISpellingOptionsInterface)obj).ReviseVocabMaskForEnglish(optVocabMask);
 					((ISpellingOptionsInterface)obj).VocabChanged(optVocabMask);
-					Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance.Spelling.optVocabMask = optVocabMask;
+					global::ApplicationSettings.Instance.Spelling.optVocabMask = optVocabMask;
 				}
 			}
 		}
@@ -325,7 +325,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 		private void GetVocabularyList()
 		{
 			spellingVocabList = new ObservableCollection<SpellingVocabularyItem>();
-			iSpellOptions = SpellingMain.GetInstance(Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance);
+			iSpellOptions = SpellingMain.GetInstance(global::ApplicationSettings.Instance);
 			SpellingMain.SPELL_VOCABS_IN_USE vocabInUse = iSpellOptions.VocabsGetAll();
 
 			if (vocabInUse._VocabName.Count > 0)
@@ -377,14 +377,14 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 				}
 			}
 
-			SpellingMain obj = SpellingMain.GetInstance(Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance);
+			SpellingMain obj = SpellingMain.GetInstance(global::ApplicationSettings.Instance);
 			_optVocabMask = ((ISpellingOptionsInterface)obj).ReviseVocabMaskForEnglish(_optVocabMask);
 			((ISpellingOptionsInterface)obj).VocabChanged(_optVocabMask);
 
-			Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance.Spelling.optVocabMask = _optVocabMask;
+			global::ApplicationSettings.Instance.Spelling.optVocabMask = _optVocabMask;
 			// The spelling engine instance is recreated afterwards so it reloads with the new
 			// professional-dictionary setting.
-			SpellingMain.SetNewInstance(Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance, this.ProfessionalDictionaries, Application.StartupPath);
+			SpellingMain.SetNewInstance(global::ApplicationSettings.Instance, this.ProfessionalDictionaries, Application.StartupPath);
 		}
 
 		public void GetCustomWordsList()
@@ -395,7 +395,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 				// the error is only traced.
 				spellingCustomWordList.Clear();
 
-				iSpellOptions = SpellingMain.GetInstance(Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance);
+				iSpellOptions = SpellingMain.GetInstance(global::ApplicationSettings.Instance);
 				ArrayList customWords = iSpellOptions.CustomDicGetAll();
 
 				for (int i = 0; i < customWords.Count; i++)
@@ -422,7 +422,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 
 		public bool AddCustomWord(string CustomWord)
 		{
-			iSpellOptions = SpellingMain.GetInstance(Jalnetro.ReadAndWrite.UI.ApplicationSettings.Instance);
+			iSpellOptions = SpellingMain.GetInstance(global::ApplicationSettings.Instance);
 			return iSpellOptions.CustomAddWord(CustomWord);
 		}
 
