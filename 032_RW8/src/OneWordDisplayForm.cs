@@ -22,6 +22,7 @@ namespace RW8
 			set {_wordArray = value;}
 		}
 
+		private HighlightingEngine.HighlightWordInWindowDelegate _highlightWordEvent;
 		private HighlightingEngine.SimpleDelegate _removeHiglightEvent;
 		private ArrayList _wordArray;
 		private HighlightingEngine _hClass;
