@@ -221,7 +221,7 @@ namespace ServiceBridge
                     defText = se2NumExpression.Replace(defText, "");//fix numbering
                     defText = spanrExpression.Replace(defText, "\n");
                     defText = htmlExpression.Replace(defText, "");
-                    defText = defText.Replace("  ", ""); //removed double space created by span replacement                 
+                    defText = defText.Replace("  ", " "); //collapse double space created by span replacement                 
 
                     j.data.results[i].definition = defText;
 

@@ -61,7 +61,7 @@ namespace TalkAndType
         public async Task<bool> InitialiseSTT()
         {
             var initVal = true;
-            var hasPermission = await AudioCapturePermissions.RequestMicrophonePermission();
+            var hasPermission = await DictationSetupChecker.MicrophonePermissions.RequestMicrophonePermission() == "true";
 
             if (hasPermission)
             { 

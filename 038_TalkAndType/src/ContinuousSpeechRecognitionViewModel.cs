@@ -14,7 +14,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Windows.System;
 using Windows.Foundation;
-using Jalnetro.Apps.Settings;
 
 #endregion Using Directives
 
@@ -97,7 +96,7 @@ namespace TalkAndType
         {
             bool blnSuccess = true;
             Language language = null;
-            if (await AudioCapturePermissions.RequestMicrophonePermission())
+            if (await DictationSetupChecker.MicrophonePermissions.RequestMicrophonePermission() == "true")
             {
                 try
                 {

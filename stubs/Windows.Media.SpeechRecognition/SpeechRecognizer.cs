@@ -1,0 +1,160 @@
+// Stand-in for WinRT's Windows.Media.SpeechRecognition.SpeechRecognizer (Windows SDK contracts).
+// There is no microphone here: what is "heard" is the text file named by the SPEECH_PHRASES
+// environment variable, one result a line, each heard once per process. A session with no such
+// file fails as Windows does with no capture device.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Threading.Tasks;
+using Windows.Foundation;
+using Windows.Globalization;
+
+namespace Windows.Foundation
+{
+    public delegate void TypedEventHandler<TSender, TResult>(TSender sender, TResult args);
+}
+
+namespace Windows.Media.SpeechRecognition
+{
+    public sealed class SpeechRecognizer : IDisposable
+    {
+        internal readonly ManualResetEventSlim Closed = new ManualResetEventSlim();
+
+        public SpeechRecognizer(Language language)
+        {
+            CurrentLanguage = language;
+            ContinuousRecognitionSession = new SpeechContinuousRecognitionSession(this);
+        }
+
+        public static Language SystemSpeechLanguage =>
+            new Language(string.IsNullOrEmpty(CultureInfo.CurrentUICulture.Name) ? "en-US" : CultureInfo.CurrentUICulture.Name);
+
+        public Language CurrentLanguage { get; }
+        public SpeechRecognizerState State { get; private set; }
+        public SpeechRecognizerTimeouts Timeouts { get; } = new SpeechRecognizerTimeouts();
+        public IList<ISpeechRecognitionConstraint> Constraints { get; } = new List<ISpeechRecognitionConstraint>();
+        public SpeechContinuousRecognitionSession ContinuousRecognitionSession { get; }
+
+        public event TypedEventHandler<SpeechRecognizer, SpeechRecognizerStateChangedEventArgs> StateChanged;
+        public event TypedEventHandler<SpeechRecognizer, SpeechRecognitionHypothesisGeneratedEventArgs> HypothesisGenerated;
+        public event TypedEventHandler<SpeechRecognizer, SpeechRecognitionQualityDegradingEventArgs> RecognitionQualityDegrading;
+
+        public IAsyncOperation<SpeechRecognitionCompilationResult> CompileConstraintsAsync()
+        {
+            return Task.FromResult(new SpeechRecognitionCompilationResult(SpeechRecognitionResultStatus.Success)).AsAsyncOperation();
+        }
+
+        internal void SetState(SpeechRecognizerState state)
+        {
+            State = state;
+            StateChanged?.Invoke(this, new SpeechRecognizerStateChangedEventArgs(state));
+        }
+
+        internal void Hear(string phrase)
+        {
+            HypothesisGenerated?.Invoke(this, new SpeechRecognitionHypothesisGeneratedEventArgs(new SpeechRecognitionHypothesis(phrase)));
+        }
+
+        public void Dispose()
+        {
+            Closed.Set();
+        }
+    }
+
+    public sealed class SpeechContinuousRecognitionSession
+    {
+        const int NoCaptureDevicesAvailable = unchecked((int)0xC00DABE0);
+        static readonly object HeardLock = new object();
+        static string _heardFile;
+        static int _heardLines;
+        readonly SpeechRecognizer _recognizer;
+
+        internal SpeechContinuousRecognitionSession(SpeechRecognizer recognizer)
+        {
+            _recognizer = recognizer;
+        }
+
+        public event TypedEventHandler<SpeechContinuousRecognitionSession, SpeechContinuousRecognitionCompletedEventArgs> Completed;
+        public event TypedEventHandler<SpeechContinuousRecognitionSession, SpeechContinuousRecognitionResultGeneratedEventArgs> ResultGenerated;
+
+        public IAsyncAction StartAsync()
+        {
+            return Task.Run(() =>
+            {
+                if (!File.Exists(Environment.GetEnvironmentVariable("SPEECH_PHRASES") ?? ""))
+                    throw new COMException("No capture devices are available.", NoCaptureDevicesAvailable);
+                _recognizer.SetState(SpeechRecognizerState.Capturing);
+                new Thread(Listen) { IsBackground = true }.Start();
+            }).AsAsyncAction();
+        }
+
+        void Listen()
+        {
+            string phrase;
+            while (!_recognizer.Closed.IsSet && (phrase = NextPhrase()) != null)
+            {
+                _recognizer.SetState(SpeechRecognizerState.SoundStarted);
+                _recognizer.Hear(phrase);
+                ResultGenerated?.Invoke(this, new SpeechContinuousRecognitionResultGeneratedEventArgs(new SpeechRecognitionResult(phrase, SpeechRecognitionConfidence.High)));
+                _recognizer.SetState(SpeechRecognizerState.SoundEnded);
+            }
+            // Silence after the last phrase ends the session once the end-silence timeout passes.
+            if (!_recognizer.Closed.Wait(_recognizer.Timeouts.EndSilenceTimeout))
+            {
+                _recognizer.SetState(SpeechRecognizerState.Idle);
+                Completed?.Invoke(this, new SpeechContinuousRecognitionCompletedEventArgs(SpeechRecognitionResultStatus.TimeoutExceeded));
+            }
+        }
+
+        static string NextPhrase()
+        {
+            lock (HeardLock)
+            {
+                string file = Environment.GetEnvironmentVariable("SPEECH_PHRASES");
+                if (file != _heardFile)
+                {
+                    _heardFile = file;
+                    _heardLines = 0;
+                }
+                string[] lines = File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+                return _heardLines < lines.Length ? lines[_heardLines++] : null;
+            }
+        }
+    }
+
+    public sealed class SpeechRecognizerTimeouts
+    {
+        public TimeSpan BabbleTimeout { get; set; }
+        public TimeSpan EndSilenceTimeout { get; set; } = TimeSpan.FromSeconds(5);
+        public TimeSpan InitialSilenceTimeout { get; set; }
+    }
+
+    public interface ISpeechRecognitionConstraint
+    {
+    }
+
+    public sealed class SpeechRecognitionTopicConstraint : ISpeechRecognitionConstraint
+    {
+        public SpeechRecognitionTopicConstraint(SpeechRecognitionScenario scenario, string topicHint)
+        {
+            Scenario = scenario;
+            TopicHint = topicHint;
+        }
+
+        public SpeechRecognitionScenario Scenario { get; }
+        public string TopicHint { get; }
+    }
+
+    public sealed class SpeechRecognitionCompilationResult
+    {
+        internal SpeechRecognitionCompilationResult(SpeechRecognitionResultStatus status)
+        {
+            Status = status;
+        }
+
+        public SpeechRecognitionResultStatus Status { get; }
+    }
+}
