@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Xml.Serialization;
+
+namespace RW8
+{
+	/// <summary>
+	/// Saves and loads the settings as RWSettings.xml in the user's folder, and finds the locale
+	/// and admin folders the other files are read from.
+	/// </summary>
+	public class Storage
+	{
+		private const string SettingsFileName = "RWSettings.xml";
+		private const string ProhibitedWordsFileName = "ProhibitedWords.xml";
+
+		public Storage() : this(Locale.UK)
+		{
+		}
+
+		public Storage(Locale locale)
+		{
+			LocalePath = LocaleFolder(LocaleFolderName(locale));
+		}
+
+		/// <summary>
+		/// The install's locale folder (Locale\UK), which holds the locale's word lists.
+		/// </summary>
+		public string LocalePath { get; private set; }
+
+		/// <summary>
+		/// Points the locale folder and the admin folder at Locale\locale under the program's folder.
+		/// </summary>
+		public void SetLocaleAndAdminFolderPaths(string locale)
+		{
+			LocalePath = LocaleFolder(locale);
+			ApplicationSettings.Instance.CurrentPath.AdminPath = LocalePath;
+		}
+
+		/// <summary>
+		/// Loads RWSettings.xml from the user's folder into the settings; with no file the settings
+		/// go back to their defaults. The paths the program was given stay.
+		/// </summary>
+		public void LoadSettings()
+		{
+			string fileName = Path.Combine(ApplicationSettings.Instance.CurrentPath.UserPath, SettingsFileName);
+			ApplicationSettings loaded = File.Exists(fileName) ? LoadSettingsFileAsNewInstance(fileName) : new ApplicationSettings();
+			foreach (PropertyInfo property in typeof(ApplicationSettings).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (property.CanWrite && property.Name != "CurrentPath" && !property.IsDefined(typeof(XmlIgnoreAttribute), true))
+					property.SetValue(ApplicationSettings.Instance, property.GetValue(loaded));
+			}
+		}
+
+		public void SaveSettings()
+		{
+			PathSettings paths = ApplicationSettings.Instance.CurrentPath;
+			Directory.CreateDirectory(paths.UserPath);
+			XmlSerializer serializer = new XmlSerializer(typeof(ApplicationSettings));
+			using (StreamWriter writer = new StreamWriter(Path.Combine(paths.UserPath, SettingsFileName)))
+			{
+				serializer.Serialize(writer, ApplicationSettings.Instance);
+			}
+		}
+
+		/// <summary>
+		/// Reads a settings file into an instance of its own, leaving the live settings as they are.
+		/// </summary>
+		public ApplicationSettings LoadSettingsFileAsNewInstance(string fileName)
+		{
+			XmlSerializer serializer = new XmlSerializer(typeof(ApplicationSettings));
+			using (StreamReader reader = new StreamReader(fileName))
+			{
+				return (ApplicationSettings)serializer.Deserialize(reader);
+			}
+		}
+
+		/// <summary>
+		/// Reads the administrator's prohibited words from the admin folder; with no file there are none.
+		/// </summary>
+		public void LoadProhibitedWords()
+		{
+			string fileName = Path.Combine(ApplicationSettings.Instance.CurrentPath.AdminPath, ProhibitedWordsFileName);
+			if (!File.Exists(fileName))
+			{
+				AdminProhibitSettings.Instance = new AdminProhibitSettings();
+				return;
+			}
+			XmlSerializer serializer = new XmlSerializer(typeof(AdminProhibitSettings));
+			using (StreamReader reader = new StreamReader(fileName))
+			{
+				AdminProhibitSettings.Instance = (AdminProhibitSettings)serializer.Deserialize(reader);
+			}
+		}
+
+		private static string LocaleFolder(string locale)
+		{
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Locale", locale);
+		}
+
+		private static string LocaleFolderName(Locale locale)
+		{
+			switch (locale)
+			{
+				case Locale.US: return "US";
+				case Locale.Australia: return "AU";
+				case Locale.Canada: return "CA";
+				case Locale.Arabic: return "AR";
+				case Locale.Spanish: return "ES";
+				case Locale.PAK: return "PAK";
+				default: return "UK";
+			}
+		}
+	}
+}
