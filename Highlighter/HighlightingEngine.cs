@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Jalnetro_Application_Services;
 using Jalnetro_Technical_Services.General;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace RW8
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Jalnetro_Presentation_Services.Common_Dialogs;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace RW8
 {
