@@ -572,22 +572,22 @@ namespace RW8
                             case "professional":
                                 this._settings.AppBar.ToolbarIconSet = "Professional";
                                 this._settings.AppBar.optToolbarBackColour = "Gray";
-                                RW8.AppBarListener.ChangeAppBar("Use Professional IconSet",false,this);
+                                this.ChangeAppBar("Use Professional IconSet",false,this);
                                 break;
                             case "fun":
                                 this._settings.AppBar.ToolbarIconSet = "Fun";
                                 this._settings.AppBar.optToolbarBackColour = "Gray";
-                                RW8.AppBarListener.ChangeAppBar("Use Fun IconSet", false, this);
+                                this.ChangeAppBar("Use Fun IconSet", false, this);
                                 break;
                             case "clear style":
                                 this._settings.AppBar.ToolbarIconSet = "Clear Style";
                                 this._settings.AppBar.optToolbarBackColour = "Blue";
-                                RW8.AppBarListener.ChangeAppBar("Use Clear Style IconSet", false, this);
+                                this.ChangeAppBar("Use Clear Style IconSet", false, this);
                                 break;
                             case "clear style color":
                                 this._settings.AppBar.ToolbarIconSet = "Clear Style Color";
                                 this._settings.AppBar.optToolbarBackColour = "Blue";
-                                RW8.AppBarListener.ChangeAppBar("Use Clear Style Color IconSet", false, this);
+                                this.ChangeAppBar("Use Clear Style Color IconSet", false, this);
                                 break;
                         }
 					}

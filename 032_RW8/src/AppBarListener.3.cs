@@ -385,7 +385,7 @@ namespace RW8
         #region Download pred files
 
         //new Delegate to update the Dialog that is showing the progress bar.
-        private void _predManager_OnProgressChangeHandler(object source, ProgressEventArgs e)
+        private void _predManager_OnProgressChangeHandler(object source, PredictionInterface.ProgressEventArgs e)
         {
             try
             {

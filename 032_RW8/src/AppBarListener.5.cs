@@ -1,4 +1,3 @@
-using ApplicationSettings;
 using CommonControls;
 using Dictionary_Application_Layer._DAL;
 using Dictionary_Presentation_Layer;

@@ -344,7 +344,7 @@ namespace RW8
         /// </summary>
         private static async void InitialiseServiceBridge()
         {
-            await Task.Run(() => ServiceBridge.Logic.StartServiceBridge(_toolbar: null));
+            await Task.Run(() => ServiceBridge.Logic.StartServiceBridge(toolBar: null));
         }
 
         /// <summary>

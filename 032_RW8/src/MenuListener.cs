@@ -267,7 +267,14 @@ namespace RW8
         /// Constructor
         /// </summary>
         public MenuListener(AppBarListener appBarListen)
-        {}
+        {
+            _appBarListener = appBarListen;
+            _hClass = HighlightingEngine.Instance;
+            MenuClick += ApplicationClass_MenuClick;
+            _appBarListener.DisplayMenuEvent += _appBarListener_DisplayMenuEvent;
+            _appBarListener.BuildSideMenuEvent += _appBarListener_BuildSideMenuEvent;
+            CreateContextMenus();
+        }
 
         /// <summary>
         /// Builds the context menus for the toolbar buttons
@@ -1816,12 +1823,14 @@ namespace RW8
 
 
 		/// <summary>
-		/// A stub method for the main menu click
+		/// Passes a menu item's text on to ClickButton as its button tag
 		/// </summary>
 		/// <param name="sender">who sent the message</param>
 		/// <param name="e">additional parameters</param>
 		private void ApplicationClass_MenuClick(object sender, System.EventArgs e)
-		{}
+		{
+			_appBarListener.ClickButton(((MenuItem)sender).Text, "");
+		}
 
 		/// <summary>
 		/// Converts a temperature between Celsius, Fahrenheit and Kelvin. from is the bare unit
