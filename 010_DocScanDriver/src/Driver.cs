@@ -31,21 +31,21 @@ namespace DocScanDriver
                     _OCR = new OCR();
                     if (ApplicationSettings.Instance.Scanning.wia)
                     {
-                        inType = OCR.inputTypes.WIA;
+                        inType = OCR.inputTypes.camera;
                     }
                     else
                     {
-                        inType = OCR.inputTypes.SCANNER;
+                        inType = OCR.inputTypes.scanner;
                     }
                     // The checks run in order and each overwrites the last, so ScanToBook wins
                     // over ScanToFile, which wins over the WIA or scanner choice.
                     if (ApplicationSettings.Instance.Scanning.ScanToFile)
                     {
-                        inType = OCR.inputTypes.FILE;
+                        inType = OCR.inputTypes.file;
                     }
                     if (ApplicationSettings.Instance.Scanning.ScanToBook)
                     {
-                        inType = OCR.inputTypes.READ_READER;
+                        inType = OCR.inputTypes.book;
                     }
                     // Throws if the stored output type string is not a name of OCR.outputTypes, so
                     // a bad saved value stops the scan before init runs.
@@ -54,7 +54,7 @@ namespace DocScanDriver
                         if (_OCR.init())
                     {
                       
-                        _OCR.convertFilesFromScanner(inType, outType, ApplicationSettings.Instance.Scanning.outputtype);
+                        _OCR.convertFilesFromScanner(inType, outType, Path.Combine(ApplicationSettings.Instance.Scanning.outputfolder, ApplicationSettings.Instance.Scanning.outputprefix + _OCR.getFileExtension(outType)));
                     }
                     break;
                 case "basicScanSettings":
