@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Jalnetro.Components.Exceptions;
 using Jalnetro.Components.TextToSpeech;
 using Jalnetro_Presentation_Services.Common_Dialogs;
 using System.Windows;
