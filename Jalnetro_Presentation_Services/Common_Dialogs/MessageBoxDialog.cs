@@ -15,5 +15,10 @@ namespace Jalnetro_Presentation_Services.Common_Dialogs
 		{
 			return MessageBox.Show(MessageText, WindowTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
+
+		public void Show()
+		{
+			ShowDialog();
+		}
 	}
 }

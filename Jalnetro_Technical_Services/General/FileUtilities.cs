@@ -16,5 +16,18 @@ namespace Jalnetro_Technical_Services.General
 			startInfo.UseShellExecute = true;
 			Process.Start(startInfo);
 		}
+
+		/// <summary>
+		/// Opens a web page in the user's browser; with waitForExit, returns once the browser
+		/// started for it has closed.
+		/// </summary>
+		public static void LaunchHTMLPage(string url, bool waitForExit)
+		{
+			Process browser = Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+			if (waitForExit && browser != null)
+			{
+				browser.WaitForExit();
+			}
+		}
 	}
 }
