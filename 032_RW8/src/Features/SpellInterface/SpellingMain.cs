@@ -121,6 +121,24 @@ namespace SpellInterface
 			return Engine.cusAdd(UserCustomDictionary, word) == 0;
 		}
 
+		/// <summary>
+		/// The engine's suggestions for the word when it is checked with its soundex (sounds-like)
+		/// matching on.
+		/// </summary>
+		public ArrayList GetSoundexSuggestions(string word)
+		{
+			ArrayList suggestions = new ArrayList();
+			bool doSoundex = Engine.doSoundex;
+			Engine.doSoundex = true;
+			Engine.checkWord(word);
+			for (short i = 0; i < Engine.getNumSuggestions(); i++)
+			{
+				suggestions.Add(Engine.getSuggestion(i));
+			}
+			Engine.doSoundex = doSoundex;
+			return suggestions;
+		}
+
 		public void CustomDeleteWord(string word)
 		{
 			Engine.cusDelete(UserCustomDictionary, word);
