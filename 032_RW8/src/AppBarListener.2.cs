@@ -3,7 +3,7 @@ using System;
 namespace RW8
 {
 
-	public partial class AppBarListener : IAppBarListener, IDisposable, ScanningPresentation.IScanningListener, Dictionary_Presentation_Layer.IPictureDictionaryListener, PredictionPresentation.IPredictionListener, CommonControls.ISpellingListener, CommonControls.IResourceStyleEditor, CommonControls.IPDFReaderController, TalkAndType.ISpeechListener
+	public partial class AppBarListener : IAppBarListener, IDisposable, ScanningApplication.IScanningListener, Dictionary_Presentation_Layer.IPictureDictionaryListener, PredictionPresentation.IPredictionListener, CommonControls.ISpellingListener, CommonControls.IResourceStyleEditor, CommonControls.IPDFReaderController, TalkAndType.ISpeechListener
 	{
         /// <summary>
         /// Wires the highlighting engine and speech hook events, applies the speech, homophone and

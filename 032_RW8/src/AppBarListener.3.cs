@@ -11,7 +11,6 @@ using Jalnetro_Presentation_Services.Common_Dialogs;
 //namespaces
 using CommonControls;
 using Dictionary_Presentation_Layer;
-using Highlighter;
 using PredictionPresentation;
 using THControls;
 using TalkAndType;
@@ -27,7 +26,7 @@ namespace RW8
 	/// Summary description for AppBarListener.
 	/// </summary>
 	public partial class AppBarListener :
-	IAppBarListener, IDisposable,  ScanningPresentation.IScanningListener,
+	IAppBarListener, IDisposable,  ScanningApplication.IScanningListener,
 		IPictureDictionaryListener, IPredictionListener, ISpellingListener,
 		IResourceStyleEditor, IPDFReaderController, ISpeechListener
 	{

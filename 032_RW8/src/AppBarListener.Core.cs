@@ -156,6 +156,7 @@ namespace RW8
             _licence = Licence.GetInstance();
             _settings = ApplicationSettings.Instance;
             _hClass = HighlightingEngine.Instance;
+            _speech = Speech.GetInstance();
 
             LoadConfigSettings();
             if (!string.IsNullOrEmpty(userPath))
@@ -648,8 +649,6 @@ namespace RW8
 
         private void _hClass_HighlightSpeechEvent(string text)
         {
-            if (_speech == null)
-                _speech = Speech.GetInstance();
             _speech.Speak(text, false);
         }
 
@@ -676,9 +675,9 @@ namespace RW8
             InsertPredictionWord(word);
         }
 
-        private void _SpeechHookListener_OpenSpellDialogEvent(string word)
+        private void _SpeechHookListener_OpenSpellDialogEvent(object sender, SpellDialogEventArgs e)
         {
-            _hClass_DisplaySpellCheckWindow(word);
+            _hClass_DisplaySpellCheckWindow(e._sCheckWord);
         }
 
         private void _SpeechHookListener_WordTyped()
@@ -750,9 +749,9 @@ namespace RW8
             _OptionsPanelOpened = false;
         }
 
-        private bool _predManager_PredSpellCheckWord(string word)
+        private void _predManager_PredSpellCheckWord(string word)
         {
-            return _speller.CheckWord(word);
+            _hClass_DisplaySpellCheckWindow(word);
         }
 
         private ArrayList _predManager_GetSoundexSuggestions(string word)

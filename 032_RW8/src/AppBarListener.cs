@@ -16,7 +16,7 @@ using Mind_Mapping.Property_Controller;
 using Mind_Mapping.Property_Interfaces;
 using PredictionInterface;
 using PredictionPresentation;
-using ScanningPresentation;
+using ScanningApplication;
 using ScreenSize;
 using TalkAndType;
 using Jalnetro.ReadAndWrite.Licensing;
