@@ -82,8 +82,13 @@ public class AdminFactFinderSite
 	/// admin folder's TemplateName page.
 	/// </summary>
 	public bool Get { get; set; }
+	/// <summary>
+	/// True when the search is sent to the site as a POST.
+	/// </summary>
+	public bool Post { get; set; }
 	public string TemplateName { get; set; } = string.Empty;
 	public string UrlPre { get; set; } = string.Empty;
+	public string UrlMiddle { get; set; } = string.Empty;
 	public string UrlPost { get; set; } = string.Empty;
 	/// <summary>
 	/// What replaces '+', ' ' and '"' in the words searched for; empty leaves them.

@@ -7,14 +7,10 @@ using System.Text;
 using Jalnetro.ReadAndWrite.Licensing;
 using Jalnetro_Presentation_Services;
 using Analytics;
-using DictionaryAppLayer;
 using Microsoft.Win32;
 
 using System.Diagnostics;
 
-using Jalnetro.Components.Common.Interfaces;
-using Jalnetro.ReadAndWrite.Settings;
-using Jalnetro.ReadAndWrite.ServiceBridge;
 
 namespace RW8
 {
@@ -55,7 +51,7 @@ namespace RW8
 
 
                 ImageUtilities imageUtilities = new ImageUtilities();
-                imageUtilities.PutIconOnForm(this, "rwgold.ico", Application.StartupPath);
+                imageUtilities.PutIconOnForm(this, "rwgold.ico", Application.StartupPath, ApplicationSettings.Instance.AppBar.ToolbarIconSet);
             }
             catch (Exception ex)
             {

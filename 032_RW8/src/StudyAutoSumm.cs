@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using THTextEditor;
 using Jalnetro_Presentation_Services;
-using Jalnetro_Presentation_Services.Properties;
 using System.Diagnostics;
 
 namespace RW8

@@ -1,0 +1,92 @@
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+using ScreenShotOCRUtils;
+using DisplayWindow = HighlightingEngine.DisplayWindow;
+
+namespace RW8
+{
+	/// <summary>
+	/// The screenshot reader: a screenshot's words are recognised with their boxes (036's OCR),
+	/// the screenshot is shown in 022's DisplayWindow, the words go to the toolbar to be spoken,
+	/// and the word being spoken is highlighted on the screenshot.
+	/// </summary>
+	public class ScreenShotDriver
+	{
+		public delegate void ScreenShotClosedDelegate();
+		public delegate void TextObtainedDelegate(ArrayList RecognisedWords);
+
+		public event ScreenShotClosedDelegate ScreenShotClosedEvent;
+		public event TextObtainedDelegate TextObtainedEvent;
+
+		private const int BoxWeight = 2;
+
+		private DisplayWindow window;
+		private Bitmap screenshot;
+		private ArrayList wordBoxes;
+
+		/// <summary>
+		/// Takes a screenshot of the screen and reads it.
+		/// </summary>
+		public void StartScreenShot()
+		{
+			Rectangle area = Screen.PrimaryScreen.Bounds;
+			Bitmap grab = new Bitmap(area.Width, area.Height);
+			using (Graphics g = Graphics.FromImage(grab))
+			{
+				g.CopyFromScreen(area.Location, Point.Empty, area.Size);
+			}
+			ReadScreenshot(grab);
+		}
+
+		/// <summary>
+		/// Recognises the screenshot's words, shows it, and hands the words on through
+		/// TextObtainedEvent; the window's speak button hands them on again.
+		/// </summary>
+		public void ReadScreenshot(Bitmap shot)
+		{
+			screenshot = shot;
+			wordBoxes = new OCR().GetWordCoordinates(shot);
+			window = new DisplayWindow();
+			window.ScreenShotClosedEvent += window_ScreenShotClosedEvent;
+			window.SpeakScreenShotEvent += SendWords;
+			window.Show();
+			window.ClearAllHighlights(screenshot);
+			SendWords();
+		}
+
+		/// <summary>
+		/// Highlights the word at the index (0-based, in the order TextObtainedEvent gave them).
+		/// </summary>
+		public void HighLightWord(int index, Color colour)
+		{
+			if (index >= 0 && index < wordBoxes.Count)
+				window.HighLightWord((OCR.WordXY)wordBoxes[index], colour, BoxWeight, 0, 0, screenshot);
+		}
+
+		public void ClearAllHighlights()
+		{
+			window.ClearAllHighlights(screenshot);
+		}
+
+		public void ShowSpeakButton()
+		{
+			window.ShowSpeakButton();
+		}
+
+		private void SendWords()
+		{
+			ArrayList words = new ArrayList();
+			foreach (OCR.WordXY word in wordBoxes)
+				words.Add(word.Word);
+			if (TextObtainedEvent != null)
+				TextObtainedEvent(words);
+		}
+
+		private void window_ScreenShotClosedEvent()
+		{
+			if (ScreenShotClosedEvent != null)
+				ScreenShotClosedEvent();
+		}
+	}
+}
