@@ -22,7 +22,7 @@ namespace PredictionInterface
 
 	/// <summary>
 	/// The toolbar's one prediction manager. It holds the word-prediction engine (the COM control
-	/// of 005/019) and passes the engine's progress and spell-check notices on to the toolbar.
+	/// of 005/019) and passes the engine's progress (loading and building prediction files) and spell-check notices on to the toolbar.
 	/// </summary>
 	public class PredictionMain
 	{
@@ -39,6 +39,7 @@ namespace PredictionInterface
 		{
 			_engine = new AxPredengine();
 			_engine.progress += new _DPredengineEvents_progressEventHandler(_engine_progress);
+			_engine.buildProgress += new _DPredengineEvents_buildProgressEventHandler(_engine_buildProgress);
 			_engine.spellcheck += new _DPredengineEvents_spellcheckEventHandler(_engine_spellcheck);
 		}
 
@@ -59,6 +60,14 @@ namespace PredictionInterface
 			if (OnProgressChangeHandler != null)
 			{
 				OnProgressChangeHandler(this, new ProgressEventArgs(e.percent));
+			}
+		}
+
+		private void _engine_buildProgress(object sender, _DPredengineEvents_buildProgressEvent e)
+		{
+			if (OnProgressChangeHandler != null)
+			{
+				OnProgressChangeHandler(this, new ProgressEventArgs(e.percentage));
 			}
 		}
 
