@@ -8,6 +8,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Jalnetro.Components.TextToSpeech;
+using Jalnetro.Components.Common.Text;
 using Jalnetro_Presentation_Services.Common_Dialogs;
 using System.Windows;
 
