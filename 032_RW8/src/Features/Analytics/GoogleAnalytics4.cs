@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using Jalnetro.ReadAndWrite.Licensing;
 
 namespace Analytics
 {
@@ -39,6 +40,20 @@ namespace Analytics
 		private static readonly Dictionary<string, string> _userProperties = new Dictionary<string, string>();
 
 		public static string AppVersion { get; set; }
+
+		/// <summary>
+		/// The licence type's name, marked when the licence is unlimited.
+		/// </summary>
+		public static string GetGA4LicenceType(int licenceType, int unlimited)
+		{
+			string name = ((LicenceType)licenceType).ToString();
+			return unlimited != 0 ? name + "_unlimited" : name;
+		}
+
+		public static string GetGA4LicenceSubscription(bool trial, bool expired)
+		{
+			return expired ? "expired" : trial ? "trial" : "subscribed";
+		}
 
 		public static void SetupLicencingProperty(string licenceType, string productCode, string guid, string licenceStartDate,
 			string licenceEndDate, string subscriptionStatus, string market, string domain, string email)
