@@ -387,6 +387,34 @@ namespace RW8
                         _hClass.StudySkillsClearAll();
                         break;
 
+                    // toolbar options from the Read&Write menu
+                    case "All Features":
+                    case "Reading Features":
+                    case "Writing Features":
+                    case "Research Features":
+                    case "My Features":
+                    case "Study Skills Features":
+                        _settings.AppBar.optToolbarButtonGroupNameCurrent = tag;
+                        ApplyToolbarButtonGroup();
+                        break;
+                    case "Show tooltips on toolbar":
+                        _settings.AppBar.optToolbarShowToolTips = !_settings.AppBar.optToolbarShowToolTips;
+                        ChangeAppBar("Show Tooltips", !_settings.AppBar.optToolbarShowToolTips, this);
+                        break;
+                    case "Show toolbar notification window":
+                        _settings.AppBar.ToolBarChangeNotification = !_settings.AppBar.ToolBarChangeNotification;
+                        break;
+                    case "Show windows behind docked toolbar":
+                        ShowWindowsBehindAppBar();
+                        break;
+                    case "Use PDF Aloud for Adobe":
+                        _settings.AppBar.UsePdfAloud = !_settings.AppBar.UsePdfAloud;
+                        SetupPDFReadingInBrowser();
+                        break;
+                    case "Spell As I Type":
+                        _settings.Spelling.SpellAsIType = !_settings.Spelling.SpellAsIType;
+                        break;
+
                     // settings, help and video tours
                     case "Spelling Options...":
                     case "Speech Options...":
