@@ -38,7 +38,6 @@ namespace SpeechLib
 
     public delegate void _ISpeechVoiceEvents_WordEventHandler(int StreamNumber, object StreamPosition, int CharacterPosition, int Length);
     public delegate void _ISpeechVoiceEvents_BookmarkEventHandler(int StreamNumber, object StreamPosition, string Bookmark, int BookmarkId);
-    public delegate void _ISpeechVoiceEvents_EndStreamEventHandler(int StreamNumber, object StreamPosition);
 
     /// <summary>
     /// A voice: Id is the registry path SAPI would give it; the espeak voice file is its last part.
@@ -204,7 +203,6 @@ namespace SpeechLib
 
         public event _ISpeechVoiceEvents_WordEventHandler Word;
         public event _ISpeechVoiceEvents_BookmarkEventHandler Bookmark;
-        public event _ISpeechVoiceEvents_EndStreamEventHandler EndStream;
 
         public SpObjectToken Voice { get; set; }
 
@@ -240,7 +238,7 @@ namespace SpeechLib
 
             int purge = _purgeCount;
             var speech = new Utterance { Stream = stream, Text = Text, IsXml = (Flags & SpeechVoiceSpeakFlags.SVSFIsXML) != 0, Voice = Voice, Rate = Rate, Volume = Volume, Output = AudioOutputStream };
-            Thread previous;
+            Thread previous, speaking;
             lock (_queueLock)
             {
                 previous = _worker;
@@ -251,16 +249,10 @@ namespace SpeechLib
                 });
                 _worker.IsBackground = true;
                 _worker.Start();
+                speaking = _worker;
             }
-            if ((Flags & SpeechVoiceSpeakFlags.SVSFlagsAsync) == 0) WaitUntilDone(-1);
+            if ((Flags & SpeechVoiceSpeakFlags.SVSFlagsAsync) == 0) speaking.Join();
             return stream;
-        }
-
-        public bool WaitUntilDone(int msTimeout)
-        {
-            Thread worker;
-            lock (_queueLock) worker = _worker;
-            return worker == null || worker.Join(msTimeout);
         }
 
         private class Utterance
@@ -290,7 +282,7 @@ namespace SpeechLib
                             Raise(() => Bookmark?.Invoke(speech.Stream, audioBytes, tag.Groups[2].Value, number));
                             break;
                         case "silence":
-                            byte[] silence = new byte[Espeak.SampleRate * 2 * number / 1000];
+                            byte[] silence = new byte[Espeak.SampleRate * number / 1000 * 2];
                             Play(speech, silence, purge);
                             audioBytes += silence.Length;
                             break;
@@ -312,7 +304,6 @@ namespace SpeechLib
                 Play(speech, pcm, purge);
                 audioBytes += pcm.Length;
             }
-            if (purge == _purgeCount) Raise(() => EndStream?.Invoke(speech.Stream, audioBytes));
         }
 
         /// <summary>
