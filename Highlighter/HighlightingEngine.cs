@@ -99,6 +99,7 @@ namespace RW8
 		public bool DragonActivated { get; set; }
 		public bool PredictionOpen { get; set; }
 		public bool SpellAloudOpen { get; set; }
+		public bool PopupDictionary { get; set; }
 		public string PredictionKnowledge { get; set; }
 		public IntPtr MultiLineFocusHandle { get; set; }
 		public HighLightingType HighlightType { get; set; }
