@@ -37,6 +37,7 @@ public class ButtonGroupItem
 public class ToolbarButtonItem
 {
 	public string sButtonName { get; set; }
+	public bool blnIsVisible { get; set; } = true;
 }
 
 /// <summary>

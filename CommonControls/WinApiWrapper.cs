@@ -14,6 +14,11 @@ namespace CommonControls
 		public int right;
 		public int bottom;
 
+		public int Left { get { return left; } }
+		public int Top { get { return top; } }
+		public int Right { get { return right; } }
+		public int Bottom { get { return bottom; } }
+
 		public int Width
 		{
 			get { return right - left; }

@@ -26,6 +26,8 @@ namespace THControls
 		bool AllowFocus { get; set; }
 
 		string getText(int index);
+		System.Drawing.Image getImage(int index);
+		bool getViewable(int index);
 		bool getEnabled(string buttonTag);
 		bool getFeatureSetEnabled(int index);
 		void setVisible(int index, bool visible);

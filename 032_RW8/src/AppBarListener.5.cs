@@ -16,7 +16,7 @@ using System.Timers;
 using System.Web;
 using System.Windows.Forms;
 using TalkAndType;
-using Jalnetro.Licensing;
+using Jalnetro.ReadAndWrite.Licensing;
 using Jalnetro.ReadAndWrite40.License;
 using Jalnetro_Application_Services;
 using Jalnetro_Application_Services.Activity_Logging;
@@ -271,7 +271,7 @@ namespace RW8
         {
             // For uk and us locales, every " and" is removed before speaking, including one inside
             // a longer word such as " andes". Other locales are spoken unchanged.
-            if (_licence.LocaleFromLocaleFolder == Locale.uk_Locale || _licence.LocaleFromLocaleFolder == Locale.us_Locale)
+            if ((Locale)_licence.LocaleFromLocaleFolder == Locale.uk_Locale || (Locale)_licence.LocaleFromLocaleFolder == Locale.us_Locale)
             {
                 _hClass.ScreenRead(text.Replace(" and", ""));
             }

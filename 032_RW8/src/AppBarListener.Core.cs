@@ -91,7 +91,11 @@ namespace RW8
         private ScreenShotDriver _ScreenShotDriver;
         private SplashScreen _frmSplash;
         private Form _SpellDialog;
-        private Form _predWind;
+        private PredictionPresentation.IPredictionWindow _predWind;
+        private PredictionPresentation.IPredictionWindow interfacePredWin;
+        private PredictionPresentation.IPredictionViewModel predictionViewModel;
+        private TalkAndType.IContinuousSpeechRecognitionViewModel speechRecognition;
+        private ISpeechRecognitionVirtual speechRecognitionVirtual;
         private Form m_imageDictionaryForm;
         private PropertyControllerEventWrapper m_propertyControllerWrapper;
         private ArrayList ScreenShotCurrentWords;
@@ -178,7 +182,7 @@ namespace RW8
                 Trace.WriteLine("Error in method: " + ex.ToString());
             }
 
-            _toolbar.ButtonClick += new ToolBarButtonClickEventHandler(_toolbar_ButtonClick);
+            _toolbar.ButtonClick += new THControls.ToolBarButtonClickEventHandler(_toolbar_ButtonClick);
             _toolbar.DropClick += new EventHandler(_toolbar_DropClick);
             _appbar.AppBarDockChanged += new AppBarDockChangedDelegate(_appbar_AppBarDockChanged);
             _appbar.ReAlignTimerTick += new ReAlignTimerTickDelegate(_appbar_ReAlignTimerTick);
@@ -270,6 +274,12 @@ namespace RW8
                                 spellAloud.SpellItAloud(_hClass.GetSelectionText(false));
                             }
                         }
+                        break;
+
+                    // dictation
+                    case "TalkAndTypeDictation":
+                    case "TalkAndType":
+                        ToggleDictation();
                         break;
 
                     // prediction
@@ -481,6 +491,23 @@ namespace RW8
                 new PredFileDownload().CreatePredictionFile(nameDialog.sFileName);
         }
 
+        private async void ToggleDictation()
+        {
+            try
+            {
+                if (speechRecognition == null)
+                    speechRecognition = TalkAndType.SpeechFactory.CreateContinuousSpeechRecognitionViewModelInstance(this);
+                if (speechRecognition.Listening)
+                    await speechRecognition.Stop();
+                else if (speechRecognition.IsInitialised || await speechRecognition.InitialiseSTT())
+                    await speechRecognition.Start();
+            }
+            catch (Exception ex)
+            {
+                Trace.WriteLine("Error in method: " + ex.ToString());
+            }
+        }
+
         private void StartScreenShotReader()
         {
             if (_ScreenShotDriver == null)
@@ -594,6 +621,11 @@ namespace RW8
         private void InitialisePopupDictionary()
         {
             _hClass.PopupDictionary = _settings.Dictionary.PopupDictionary;
+        }
+
+        private bool DictionaryDialogOpen()
+        {
+            return _imageDictionaryDialogOpen;
         }
 
         internal void CloseSettingsWindow()

@@ -271,7 +271,7 @@ namespace RW8
             _settings = ApplicationSettings.Instance;
             // Screen masking defaults follow the locale that the licence reads from the locale
             // folder.
-            _settings.ScreenMasking.InitialiseSettingsForLocale(_licence.LocaleFromLocaleFolder);
+            _settings.ScreenMasking.InitialiseSettingsForLocale((Locale)_licence.LocaleFromLocaleFolder);
 
             System.Diagnostics.Trace.WriteLine("_settings.CurrentPath.UserPath: " + _settings.CurrentPath.UserPath);
             System.Diagnostics.Trace.WriteLine("_settings.CurrentPath.AdminPath: " + _settings.CurrentPath.AdminPath);

@@ -1224,8 +1224,8 @@ namespace RW8
 						// Kingdom and Australia locales.
 						if( Licence.GetInstance().Type == Licence.LicenceType.Stick)
 						{
-							if( Licence.GetInstance().LocaleFromLocaleFolder == Locale.UnitedKingdom ||
-								Licence.GetInstance().LocaleFromLocaleFolder == Locale.Australia)
+							if( (Locale)Licence.GetInstance().LocaleFromLocaleFolder == Locale.UnitedKingdom ||
+								(Locale)Licence.GetInstance().LocaleFromLocaleFolder == Locale.Australia)
 								videotours.MenuItems.Add(TH_ENDMENUVIDEO_PDFALOUD, this.MenuClick);
 						}
 						else

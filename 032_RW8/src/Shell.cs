@@ -63,3 +63,33 @@ namespace RW8
     {
     }
 }
+
+namespace RW8
+{
+    /// <summary>
+    /// Speech recognition on virtual builds; no part of the product supplies one.
+    /// </summary>
+    internal interface ISpeechRecognitionVirtual
+    {
+        void SaveSettingsAndClose();
+    }
+}
+
+namespace PredictionPresentation
+{
+    /// <summary>
+    /// The prediction window the listener drives; no part of the product supplies one.
+    /// </summary>
+    public interface IPredictionWindow
+    {
+        bool Visible { get; }
+        string winKnowledge { set; }
+        string winGetFragment(string word);
+        void SpeakNextPredWord();
+    }
+
+    public interface IPredictionViewModel
+    {
+        void ChangePrediction(bool clear, bool forceRefresh);
+    }
+}
