@@ -229,6 +229,8 @@ namespace RW8
                     // speech
                     case "Play":
                         SpeechAnalytics.SendPlayButtonClickEvent(_SpeechHookListener.SpeechManager);
+                        if (_hClass.HighlightType == HighlightingEngine.HighLightingType.Window)
+                            ShowOneWordDisplay();
                         _hClass.SpeechOperation(HighlightingEngine.SpeechFunction.PLAY);
                         break;
                     case "Pause":
@@ -489,6 +491,16 @@ namespace RW8
             nameDialog.sPredictionFileText = Clipboard.GetText();
             if (nameDialog.ShowDialog() == DialogResult.OK)
                 new PredFileDownload().CreatePredictionFile(nameDialog.sFileName);
+        }
+
+        /// <summary>
+        /// In window highlighting the words being read are shown one at a time in their own window.
+        /// </summary>
+        private void ShowOneWordDisplay()
+        {
+            var display = new OneWordDisplayForm();
+            display.WordArray = new ArrayList(_hClass.GetSelectionText(false).Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            display.Show();
         }
 
         private async void ToggleDictation()
