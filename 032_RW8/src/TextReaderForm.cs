@@ -433,8 +433,9 @@ namespace RW8
 
 		private void tmrRead_Tick(object sender, System.EventArgs e)
 		{
-			// This brings the window forward before the document is filled and speech is started.
-			SetForegroundWindow((uint)(int)this.Handle);
+			// This brings the window forward before the document is filled and speech is started
+			// (Activate, as user32's SetForegroundWindow is not there under Mono).
+			Activate();
 			System.Windows.Forms.Application.DoEvents();
 			object flags = string.Empty;
 			object targetFrame = string.Empty;
