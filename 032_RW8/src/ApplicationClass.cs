@@ -580,9 +580,6 @@ namespace RW8
 
                 _hClass = HighlightingEngine.Instance;
 
-#pragma warning disable IDE0059 // Unnecessary assignment of a value
-                uint procId = GetWindowThreadProcessId((uint)(IntPtr)hwnd, 0);
-#pragma warning restore IDE0059
                 Process currentProcess = Process.GetCurrentProcess();
                 _originalPriority = Thread.CurrentThread.Priority;
                 // The calling thread stays at Highest after this method returns. Only the earlier

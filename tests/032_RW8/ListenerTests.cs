@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Castle.DynamicProxy;
 using RW8;
 using THControls;
+using ToolBarButtonClickEventHandler = THControls.ToolBarButtonClickEventHandler;
 using Xunit;
 
 namespace Tests.RW8Listener
@@ -89,7 +90,7 @@ namespace Tests.RW8Listener
 		public void WithNoLicenceAButtonIsRefused()
 		{
 			Assert.False(Bar.Listener.UserInteractionAllowed());
-			Assert.False(Bar.Window.ButtonClick(null, new ToolBarButtonClickEventArgs(new Button { ButtonTag = "Stop" })));
+			Assert.False(Bar.Window.ButtonClick(null, new THControls.ToolBarButtonClickEventArgs(new Button { ButtonTag = "Stop" })));
 		}
 
 		[Fact]
