@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Jalnetro.Components.TextToSpeech;
+using Speech.Objects;
 using Xunit;
 
 namespace Tests.RW8Speech
@@ -19,6 +20,19 @@ namespace Tests.RW8Speech
 			ITextToSpeechProvider provider = SpeechFactory.CreateCOMSAPIProvider("");
 			provider.SetVoice(provider.GetVoices().First(v => v.Description == "eSpeak English (America)"));
 			return provider;
+		}
+
+		[Fact]
+		public void SpeechHookListenerLoadsTheEngineWithEspeaksVoices()
+		{
+			RW8.SpeechHookListener hook = RW8.SpeechHookListener.Instance;
+			hook.Initialise();
+			hook.VoiceID = "eSpeak English (America)";
+			hook.LoadSpeechEngine();
+
+			var manager = (SpeechManager)hook.SpeechManager;
+			Assert.Contains("eSpeak English (America)", manager.GetEngineNames().Cast<string>());
+			Assert.Equal("stopped", manager.CurrentSpeech());
 		}
 
 		[Fact]
