@@ -92,7 +92,7 @@ namespace RW8
                 // Close the launcher's wait window before rethrowing so it is not left open when
                 // start-up fails.
                 CloseRWLauncherApplication();
-				throw ex;
+				throw;
 			}
 		}
 

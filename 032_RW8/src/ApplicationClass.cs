@@ -688,7 +688,7 @@ namespace RW8
 
             //Check if word user wants us to speak out is a homophone - if so, speak meaning afterwards
             // See if the final character of the word is a '-' to denote a homophone
-            if (word.Substring(word.Length - 1) == "-")
+            if (word.EndsWith("-"))
             {
                 // Snip it off
                 word = word.Substring(0, word.Length - 1);
