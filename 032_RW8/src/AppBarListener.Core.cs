@@ -480,17 +480,18 @@ namespace RW8
         }
 
         /// <summary>
-        /// Names a new word bank from the clipboard text and builds it into the user folder.
+        /// Saves the clipboard text, as the user edits it, as a new word bank (.prd) in the user
+        /// folder under the name the dialog gives.
         /// </summary>
         private void CreatePredictionFileFromClipboard()
         {
             var existing = new ArrayList();
-            foreach (string file in Directory.GetFiles(_settings.CurrentPath.UserPath))
+            foreach (string file in Directory.GetFiles(_settings.CurrentPath.UserPath, "*.prd"))
                 existing.Add(Path.GetFileNameWithoutExtension(file));
             var nameDialog = new PredFileNameDialog(existing);
             nameDialog.sPredictionFileText = Clipboard.GetText();
             if (nameDialog.ShowDialog() == DialogResult.OK)
-                new PredFileDownload().CreatePredictionFile(nameDialog.sFileName);
+                File.WriteAllText(nameDialog.sFileName, nameDialog.sPredictionFileText);
         }
 
         /// <summary>
@@ -594,16 +595,26 @@ namespace RW8
         #endregion
 
         #region Settings
+        /// <summary>
+        /// Registers each configured hot key (such as "Control+Shift+S") on the toolbar window.
+        /// </summary>
         private void HotKeysInitialise()
         {
-            int id = 0;
-            foreach (UserControls.HotKeyItem item in _settings.AppBar.HotKeyItems)
+            try
             {
-                Keys keys;
-                if (string.IsNullOrEmpty(item.sHotKey) || !Enum.TryParse(item.sHotKey.Replace("+", ","), true, out keys))
-                    continue;
-                uint modifiers = ((keys & Keys.Alt) != 0 ? 1u : 0) | ((keys & Keys.Control) != 0 ? 2u : 0) | ((keys & Keys.Shift) != 0 ? 4u : 0);
-                RegisterHotKey(_appbar.Handle, id++, modifiers, (uint)(keys & Keys.KeyCode));
+                int id = 0;
+                foreach (UserControls.HotKeyItem item in _settings.AppBar.HotKeyItems)
+                {
+                    Keys keys;
+                    if (string.IsNullOrEmpty(item.sHotKey) || !Enum.TryParse(item.sHotKey.Replace("+", ","), true, out keys))
+                        continue;
+                    uint modifiers = ((keys & Keys.Alt) != 0 ? 1u : 0) | ((keys & Keys.Control) != 0 ? 2u : 0) | ((keys & Keys.Shift) != 0 ? 4u : 0);
+                    RegisterHotKey(_appbar.Handle, id++, modifiers, (uint)(keys & Keys.KeyCode));
+                }
+            }
+            catch (Exception ex)
+            {
+                Trace.WriteLine("Error in method: " + ex.ToString());
             }
         }
 
