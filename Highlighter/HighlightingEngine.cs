@@ -115,9 +115,11 @@ namespace RW8
 			m_reading = false;
 		}
 
+		/// <summary>
+		/// There are no hooks to release.
+		/// </summary>
 		public void Dispose()
 		{
-			RemoveAllHighlights();
 		}
 
 		/// <summary>

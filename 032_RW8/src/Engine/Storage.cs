@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 
@@ -39,16 +41,26 @@ namespace RW8
 
 		/// <summary>
 		/// Loads RWSettings.xml from the user's folder into the settings; with no file the settings
-		/// go back to their defaults. The paths the program was given stay.
+		/// go back to their defaults. The paths the program was given stay, and so do the group
+		/// objects (AppBar, Speech, ...), whose values are copied in, so their listeners stay.
 		/// </summary>
 		public void LoadSettings()
 		{
 			string fileName = Path.Combine(ApplicationSettings.Instance.CurrentPath.UserPath, SettingsFileName);
 			ApplicationSettings loaded = File.Exists(fileName) ? LoadSettingsFileAsNewInstance(fileName) : new ApplicationSettings();
-			foreach (PropertyInfo property in typeof(ApplicationSettings).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+			foreach (PropertyInfo group in SavedProperties(typeof(ApplicationSettings)))
 			{
-				if (property.CanWrite && property.Name != "CurrentPath" && !property.IsDefined(typeof(XmlIgnoreAttribute), true))
-					property.SetValue(ApplicationSettings.Instance, property.GetValue(loaded));
+				if (group.Name == "CurrentPath")
+					continue;
+				object current = group.GetValue(ApplicationSettings.Instance);
+				object value = group.GetValue(loaded);
+				if (current == null || value == null || group.PropertyType == typeof(string) || !group.PropertyType.IsClass)
+				{
+					group.SetValue(ApplicationSettings.Instance, value);
+					continue;
+				}
+				foreach (PropertyInfo setting in SavedProperties(group.PropertyType))
+					setting.SetValue(current, setting.GetValue(value));
 			}
 		}
 
@@ -91,6 +103,15 @@ namespace RW8
 			{
 				AdminProhibitSettings.Instance = (AdminProhibitSettings)serializer.Deserialize(reader);
 			}
+		}
+
+		/// <summary>
+		/// The properties XmlSerializer writes: public, settable, not indexed, not XmlIgnore.
+		/// </summary>
+		private static IEnumerable<PropertyInfo> SavedProperties(Type type)
+		{
+			return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+				.Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && !p.IsDefined(typeof(XmlIgnoreAttribute), true));
 		}
 
 		private static string LocaleFolder(string locale)
