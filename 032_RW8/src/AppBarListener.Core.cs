@@ -436,7 +436,8 @@ namespace RW8
                         LoadSettingsWindow();
                         break;
                     case "Help":
-                        Jalnetro_Technical_Services.General.FileUtilities.LaunchHTMLPage(Path.Combine(Application.StartupPath, "Help", "index.htm"), false);
+                        // The support site the settings window names (031 AboutSettingsViewModel).
+                        Jalnetro_Technical_Services.General.FileUtilities.LaunchHTMLPage("https://support.example", false);
                         break;
                     case "Watch Prediction video tour...":
                         PlayVideoTourFromWeb("word prediction");
