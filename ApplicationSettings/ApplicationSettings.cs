@@ -486,6 +486,20 @@ public class ScreenMaskingSettings
 	{
 		Locale = locale;
 	}
+
+	/// <summary>
+	/// The mask in use: ChangePageColour, TintScreen, TintTypingLine, UnderlineCursor or UnderlineTypingLine.
+	/// </summary>
+	public string MaskType { get; set; } = "TintScreen";
+
+	/// <summary>
+	/// Each mask's colour name.
+	/// </summary>
+	public string ChangePageColour { get; set; } = "Yellow";
+	public string TintScreenColour { get; set; } = "Yellow";
+	public string TintTypingLineColour { get; set; } = "Yellow";
+	public string UnderlineCursorColour { get; set; } = "Red";
+	public string UnderlineTypingLineColour { get; set; } = "Red";
 }
 
 public class SpellingSettings : ISpellingSettings
@@ -728,6 +742,11 @@ public class StudySkillsSettings : IStudySkillsSettings
 
 public class VocabularySettings
 {
+	public bool ShowVocabWindow { get; set; } = true;
+
+	public bool IncludeImages { get; set; } = true;
+
+	public bool IncludeDefinitions { get; set; } = true;
 }
 
 public class VoiceNoteSettings : IVoiceNoteSettings

@@ -1,5 +1,5 @@
 // Stand-in for Prism's BindableBase (Prism.Mvvm), which is not served for this framework: a model
-// that raises PropertyChanged when SetProperty changes a value.
+// that raises PropertyChanged when SetProperty changes a value, or when OnPropertyChanged is called.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -20,8 +20,13 @@ namespace Prism.Mvvm
 				return false;
 			}
 			storage = value;
-			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+			OnPropertyChanged(propertyName);
 			return true;
+		}
+
+		protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
+		{
+			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 		}
 	}
 }

@@ -234,7 +234,7 @@ namespace Jalnetro.ReadAndWrite
                 // Initialise the settings as needed
                 if (this.voiceSettingsViewModel == null)
                 {
-                    this.voiceSettingsViewModel = new VoiceSettingsViewModel(ApplicationSettings.Instance.Speech, RW8.SpeechHookListener.Instance.SpeechManager);
+                    this.voiceSettingsViewModel = new VoiceSettingsViewModel(ApplicationSettings.Instance.Speech, global::RW8.SpeechHookListener.Instance.SpeechManager);
                 }
                 return this.voiceSettingsViewModel;
             }
@@ -260,7 +260,7 @@ namespace Jalnetro.ReadAndWrite
                 // Initialise the settings as needed
                 if (this.dragonSettingsViewModel == null)
                 {
-                    this.dragonSettingsViewModel = new DragonSettingsViewModel(ApplicationSettings.Instance.Speech, RW8.SpeechHookListener.Instance);
+                    this.dragonSettingsViewModel = new DragonSettingsViewModel(ApplicationSettings.Instance.Speech, global::RW8.SpeechHookListener.Instance);
                 }
                 return this.dragonSettingsViewModel;
             }
@@ -273,7 +273,7 @@ namespace Jalnetro.ReadAndWrite
                 // Initialise the settings as needed
                 if (this.dictionarySettingsViewModel == null)
                 {
-                    this.dictionarySettingsViewModel = new DictionarySettingsViewModel(ApplicationSettings.Instance.Dictionary, ReadAndWrite.AdminFactFinderSettings.Instance);
+                    this.dictionarySettingsViewModel = new DictionarySettingsViewModel(ApplicationSettings.Instance.Dictionary, global::RW8.AdminFactFinderSettings.Instance);
                 }
                 return this.dictionarySettingsViewModel;
             }

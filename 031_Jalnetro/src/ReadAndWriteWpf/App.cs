@@ -32,7 +32,7 @@ namespace ReadAndWriteWpf
 
         System.Diagnostics.Trace.WriteLine("App Entry Point");
 
-        SplashScreen splash = new SplashScreen("RWSplash.gif");
+        System.Windows.SplashScreen splash = new System.Windows.SplashScreen("RWSplash.gif");
         // Passing true makes the splash close itself automatically once the first window has
         // loaded.
         splash.Show(true);

@@ -14,6 +14,7 @@ using System.Windows.Input;
 
 namespace Jalnetro.AppBar.Wpf
 {
+    using THControls = global::THControls;
 
     /// <summary>
     /// Control whose face shows one active tool from a list of buttons, with a drop-down arrow that
@@ -63,7 +64,7 @@ namespace Jalnetro.AppBar.Wpf
         private IToolbarSettings toolbarSettings;
         private bool isInMainToolbar;
         private DelegateCommand<AppBarButton> ClickButtonCommand;
-        private DelegateCommand ShowPopupCommand;
+        private DelegateCommand<object> ShowPopupCommand;
 
         public List<AppBarButton> Buttons { get; private set; }
 
@@ -165,7 +166,7 @@ namespace Jalnetro.AppBar.Wpf
             this.toolbarSettings.PropertyChanged += ToolbarSettings_PropertyChanged;
             Buttons = new List<AppBarButton>();
             VisibleButtons = new List<AppBarButton>();
-            ShowPopupCommand = new DelegateCommand(ShowPopup);
+            ShowPopupCommand = new DelegateCommand<object>(ShowPopup);
             ClickButtonCommand = new DelegateCommand<AppBarButton>(ClickButton);
         }
 

@@ -37,9 +37,9 @@ namespace Jalnetro.AppBar.Wpf
 
 		public void ShowDockPreview( System.Drawing.Point cursorDockPoint )
 		{
-			RECT workRect;
+			RECT workRect = new RECT();
 
-			WinApiWrapper.GetWindowRect( (uint)windowHandle, out workRect );
+			WinApiWrapper.GetWindowRect( (uint)windowHandle, ref workRect );
 
 			RECT proposedWindowPos = new RECT();
 

@@ -221,9 +221,7 @@ namespace Jalnetro.AppBar.Wpf
             APPBARDATA abd = new APPBARDATA();
             abd.cbSize = (uint)Marshal.SizeOf(abd);
             abd.hWnd = windowHandle;
-            // A new message ID is registered here rather than reusing CallbackMessageID. Shell
-            // notifications therefore arrive under an ID that WndProc does not compare against.
-            abd.uCallbackMessage = RegisterCallbackMessage();
+            abd.uCallbackMessage = CallbackMessageID;
             
             return WinApiWrapper.SHAppBarMessage((uint)AppBarMessages.New, ref abd) != 0;
 		}

@@ -100,12 +100,12 @@ namespace Jalnetro.AppBar.Wpf.Settings
                 if (ApplicationSettings.Instance.AppBar.LockDownMode)
                 {
                     HandleSettingsSectionButtonClick(ScreenMaskMenuButton);
-                    HideShowExamMenuItems(true, Licence.GetInstance().LocaleFromLocaleFolder);
+                    HideShowExamMenuItems(true, (RW8.Locale)Licence.GetInstance().LocaleFromLocaleFolder);
                 }
                 else
                 {
                     HandleSettingsSectionButtonClick(SpeechMenuButton);
-                    HideShowExamMenuItems(true, Licence.GetInstance().LocaleFromLocaleFolder);
+                    HideShowExamMenuItems(true, (RW8.Locale)Licence.GetInstance().LocaleFromLocaleFolder);
                 }
             }
             else
@@ -168,13 +168,13 @@ namespace Jalnetro.AppBar.Wpf.Settings
             }
         }
 
-        public void HideShowExamMenuItems(bool examMode, Locale locale)
+        public void HideShowExamMenuItems(bool examMode, RW8.Locale locale)
         {
             if (examMode)
             {               
                 SpellingMenuButton.Visibility = Visibility.Collapsed;
                 PredictionMenuButton.Visibility = Visibility.Collapsed;
-                if (locale != Locale.PAK) // in PAK, General Menu will be displayed for Screen Masking Login page. 
+                if (locale != RW8.Locale.PAK) // in PAK, General Menu will be displayed for Screen Masking Login page. 
                 {
                     GeneralMenuButton.Visibility = Visibility.Collapsed;
                 }

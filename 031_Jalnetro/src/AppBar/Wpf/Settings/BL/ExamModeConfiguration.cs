@@ -53,7 +53,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.BL
             // then left as they are.
             if (_adminSettingsViewModel.SettingSectionToggle != null)
             {
-                _adminSettingsViewModel.SettingSectionToggle.HideShowExamMenuItems(switchOn, Licence.GetInstance().LocaleFromLocaleFolder);
+                _adminSettingsViewModel.SettingSectionToggle.HideShowExamMenuItems(switchOn, (RW8.Locale)Licence.GetInstance().LocaleFromLocaleFolder);
             }
 
             _toolbarSettings.ExamMode = switchOn;

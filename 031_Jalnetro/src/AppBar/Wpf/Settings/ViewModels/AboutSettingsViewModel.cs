@@ -77,7 +77,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 
             resources.CultureChanged += Resources_CultureChanged;
 
-            ValidateProductCodeCommand = new DelegateCommand(OnValidateProductCodeClick);
+            ValidateProductCodeCommand = new DelegateCommand<object>(OnValidateProductCodeClick);
             signInOutCommand = new Prism.Commands.DelegateCommand(OnSignInOut);
 
             SetVersionNumber();

@@ -1,6 +1,6 @@
 namespace Jalnetro.AppBar.Wpf.Settings.Windows
 {
-    public partial class VoiceSettingsControl : Jalnetro.ReadAndWrite.UI.SettingsSectionControl
+    public partial class VoiceSettingsControl : SettingsSectionControl
     {
         public VoiceSettingsControl()
         {
