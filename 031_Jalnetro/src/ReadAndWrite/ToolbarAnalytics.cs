@@ -84,8 +84,6 @@ namespace Jalnetro.ReadAndWrite
 
         private static string GetAppVersion()
         {
-            // The fallback is used only if the call throws; a missing file or key returns an empty
-            // string, which replaces it.
             string appversion = "12.0.0"; // Compile Time App Version           
             try
             {
@@ -95,7 +93,7 @@ namespace Jalnetro.ReadAndWrite
 
                 // Values longer than 254 characters are truncated, since the buffer size includes
                 // the terminating null.
-                GetPrivateProfileString("PRODUCTINFO", "Version", "", temp, 255, fileLocation);
+                GetPrivateProfileString("PRODUCTINFO", "Version", appversion, temp, 255, fileLocation);
 
                 appversion = temp.ToString(); // Update.ini file app version                 
 

@@ -148,6 +148,11 @@ namespace Jalnetro.AppBar.Wpf
             lic.Load();
             ProviderType pType = lic.ProviderType;
 
+            // As on the About page, a reply holding "thanks" means the code was accepted.
+            if (Activation.ValidateProductCode(lic.UnEncryptedEmail, pType, ProductCode, lic.Username).ToLower().Contains("thanks"))
+            {
+                ShowProductCode = false;
+            }
         }
 
         public bool ShowEmailAddress

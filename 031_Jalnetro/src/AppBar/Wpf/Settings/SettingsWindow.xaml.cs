@@ -243,14 +243,11 @@ namespace Jalnetro.AppBar.Wpf.Settings
         }
 
      
-        public SettingsWindow(string windowTitle, string button)
+        public SettingsWindow(string windowTitle, string button) : this(windowTitle)
         {
-            this.InitializeComponent();
             Style = (Style)FindResource(typeof(Window));
 
             this.InitialiseWindowAtCorrectSection(button);
-
-            this.DataContext = ApplicationSettings.Instance;
         }
 
         private void InitialiseWindowAtCorrectSection(string settingsSection)
