@@ -60,10 +60,6 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 				FeatureIconName = f.sIconName,
 				FeatureStatus = f.sStatus
 			}));
-			FeaturesView = CollectionViewSource.GetDefaultView(Features);
-			UsersView = CollectionViewSource.GetDefaultView(Users);
-			ExamModeStartDate = ApplicationSettings.Instance.AppBar.ExamModeStartDate;
-			ExamModeEndDate = ApplicationSettings.Instance.AppBar.ExamModeEndDate;
 			ExamModeOn = ApplicationSettings.Instance.AppBar.ExamMode;
 
 			StartWizardCommand = new DelegateCommand(() => ShowStage(1));
@@ -255,7 +251,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 		#region Features
 
 		public ObservableCollection<FeatureInfo> Features { get { return features; } set { Set(ref features, value); } }
-		public ICollectionView FeaturesView { get { return featuresView; } set { Set(ref featuresView, value); } }
+		public ICollectionView FeaturesView { get { return featuresView ?? (featuresView = CollectionViewSource.GetDefaultView(Features)); } set { Set(ref featuresView, value); } }
 		public int SelectedFeatureCount { get { return selectedFeatureCount; } set { Set(ref selectedFeatureCount, value); } }
 
 		#endregion
@@ -263,7 +259,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 		#region Users
 
 		public ObservableCollection<UserInfo> Users { get { return users; } set { Set(ref users, value); } }
-		public ICollectionView UsersView { get { return usersView; } set { Set(ref usersView, value); } }
+		public ICollectionView UsersView { get { return usersView ?? (usersView = CollectionViewSource.GetDefaultView(Users)); } set { Set(ref usersView, value); } }
 		public int UserCount { get { return userCount; } set { Set(ref userCount, value); } }
 		public int SelectedUserCount { get { return selectedUserCount; } set { Set(ref selectedUserCount, value); } }
 		public int SeatsRemainingCount { get { return seatsRemainingCount; } set { Set(ref seatsRemainingCount, value); } }
