@@ -37,6 +37,24 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
 				{ HomophoneSettings, () => HomophoneSettings.ViewModel = locator.HomophoneSettingsViewModelInstance },
 				{ VoiceSettings, () => VoiceSettings.DataContext = locator.VoiceSettingsViewModelInstance },
 				{ VocabularySettings, () => VocabularySettings.ViewModel = locator.VocabularySettingsViewModelInstance },
+				{ PredictionSettings, () =>
+					{
+						PredictionSettings.PredictionWindowPanel.DataContext = locator.PredictionWindowSettingsViewModelInstance;
+						PredictionSettings.PredictionSpeechPanel.DataContext = locator.PredictionSpeechSettingsViewModelInstance;
+						PredictionSettings.PredictionLearningPanel.DataContext = locator.PredictionLearningSettingsViewModelInstance;
+					} },
+				{ ScanningSettings, () =>
+					{
+						ScanningSettings.PageCountPanel.DataContext = locator.PageCountSettingsViewModelInstance;
+						ScanningSettings.ImageAquistionPanel.DataContext = locator.ImageAquistionSettingsViewModelInstance;
+						ScanningSettings.ScanOutputPanel.DataContext = locator.ScanOutputSettingsViewModelInstance;
+					} },
+				{ ScreenshotReaderSettings, () => ScreenshotReaderSettings.DataContext = locator.ScreenshotReaderSettingsViewModelInstance },
+				{ DictionarySettings, () => DictionarySettings.DataContext = locator.DictionarySettingsViewModelInstance },
+				{ TalkAndTypeSettings, () => TalkAndTypeSettings.DataContext = locator.RecognitionSettingsViewModelInstance },
+				{ TalkAndTypeDictationSettings, () => TalkAndTypeDictationSettings.DataContext = locator.RecognitionSettingsViewModelInstance },
+				{ TranslationSettings, () => TranslationSettings.DataContext = locator.TranslationSettingsViewModelInstance },
+				{ VoiceNoteSettings, () => VoiceNoteSettings.DataContext = locator.VoiceNoteViewModelInstance },
 				{ AboutSettings, () => AboutSettings.DataContext = locator.AboutSettingsViewModelInstance },
 				{ AdminSettings, () => AdminSettings.DataContext = locator.AdminSettingsViewModelInstance }
 			};
