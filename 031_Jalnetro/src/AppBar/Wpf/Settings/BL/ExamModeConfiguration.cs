@@ -120,10 +120,9 @@ namespace Jalnetro.AppBar.Wpf.Settings.BL
 
                 if (_adminSettingsViewModel.AdvancedExamModeSetup)
                 {
-                    // The folder-path message is shown when the folder is missing or is writable,
-                    // so the failure is not a plain permission problem; otherwise the generic
-                    // debug-mode message below is used.
-                    if ((!Directory.Exists(jalnetroFolderPath)) || (Directory.Exists(jalnetroFolderPath) && IsDirectoryWritable(jalnetroFolderPath)))
+                    // The folder-path message is shown when the folder is missing or cannot be
+                    // written; otherwise the generic debug-mode message below is used.
+                    if ((!Directory.Exists(jalnetroFolderPath)) || (Directory.Exists(jalnetroFolderPath) && !IsDirectoryWritable(jalnetroFolderPath)))
                     {
                         messageDialog = new MessageBoxDialog();
 
