@@ -80,7 +80,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
 			foreach (SettingsSectionControl page in viewModelSetters.Keys)
 			{
 				ShowPage(page, (string)page.Tag == section);
-				foreach (FrameworkElement control in page.SettingControls)
+				foreach (FrameworkElement control in Sections(page).SelectMany(p => p.SettingControls))
 				{
 					control.Visibility = Visibility.Visible;
 				}
@@ -96,7 +96,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
 			foreach (SettingsSectionControl page in viewModelSetters.Keys.Where(p => p != AdminSettings))
 			{
 				bool found = false;
-				foreach (KeyValuePair<FrameworkElement, string> searchTerm in page.SearchTerms)
+				foreach (KeyValuePair<FrameworkElement, string> searchTerm in Sections(page).SelectMany(p => p.SearchTerms))
 				{
 					bool match = searchTerm.Value.Contains(term);
 					searchTerm.Key.Visibility = match ? Visibility.Visible : Visibility.Collapsed;
@@ -164,6 +164,18 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
 		public void SetDateRangeDisplay()
 		{
 			AdminViewModel.ShowDateRange();
+		}
+
+		/// <summary>
+		/// The page and the section controls it holds.
+		/// </summary>
+		private IEnumerable<SettingsSectionControl> Sections(SettingsSectionControl page)
+		{
+			if (page == GeneralSettings)
+			{
+				return new SettingsSectionControl[] { GeneralSettings, GeneralSettings.ToolBarSettings, GeneralSettings.FeaturesSettings, GeneralSettings.LanguageSettings, GeneralSettings.HotKeysSettings, GeneralSettings.AdvancedGeneralSettings };
+			}
+			return new[] { page };
 		}
 
 		private void ShowPage(SettingsSectionControl page, bool show)
