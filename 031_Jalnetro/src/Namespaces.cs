@@ -9,3 +9,5 @@ namespace Jalnetro.ReadAndWrite.UI.Utilties { internal static class NamespaceMar
 namespace Jalnetro.ReadAndWrite.Utilities { internal static class NamespaceMarker { } }
 namespace Settings { internal static class NamespaceMarker { } }
 namespace NetworkSettings { internal static class NamespaceMarker { } }
+namespace RW8.Common { internal static class NamespaceMarker { } }
+namespace Highlighter { internal static class NamespaceMarker { } }

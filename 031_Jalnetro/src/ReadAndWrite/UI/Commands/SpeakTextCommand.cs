@@ -1,12 +1,11 @@
 using System;
-using System.Speech.Synthesis;
 using System.Windows.Input;
 
 namespace Jalnetro.ReadAndWrite.UI.Commands
 {
 	/// <summary>
-	/// Speaks the text given as the command's parameter with the voice and speed of the speech
-	/// settings (speed 0 to 100, 50 the voice's own).
+	/// Speaks the text given as the command's parameter in the toolbar's voice, which follows the
+	/// speech settings' voice and speed.
 	/// </summary>
 	public class SpeakTextCommand : ICommand
 	{
@@ -23,15 +22,7 @@ namespace Jalnetro.ReadAndWrite.UI.Commands
 
 		public void Execute(object parameter)
 		{
-			SpeechSettings speech = global::ApplicationSettings.Instance.Speech;
-			SpeechSynthesizer synthesizer = new SpeechSynthesizer();
-			if (!string.IsNullOrEmpty(speech.CurrentVoice))
-			{
-				synthesizer.SelectVoice(speech.CurrentVoice);
-			}
-			synthesizer.Rate = (speech.VoiceSpeed - 50) / 5;
-			synthesizer.SpeakCompleted += (sender, e) => synthesizer.Dispose();
-			synthesizer.SpeakAsync((string)parameter);
+			global::RW8.Speech.GetInstance().Speak((string)parameter, true);
 		}
 	}
 }

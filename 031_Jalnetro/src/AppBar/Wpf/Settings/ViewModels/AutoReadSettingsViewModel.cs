@@ -173,11 +173,11 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
             {
                 // GetScreenReadItem returns null when no item has this name, and reading ReadItem
                 // then throws.
-                return GetScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Buttons)).ReadItem;
+                return GetScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Button)).ReadItem;
             }
             set
             {
-                autoReadSettings.ToggleScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Buttons), value);
+                autoReadSettings.ToggleScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Button), value);
                 RaisePropertyChangedEvent(ScreenReadButtonsPropertyName);
             }
         }
@@ -186,11 +186,11 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
         {
             get
             {
-                return GetScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Lists)).ReadItem;
+                return GetScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.List)).ReadItem;
             }
             set
             {
-                autoReadSettings.ToggleScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Lists), value);
+                autoReadSettings.ToggleScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.List), value);
                 RaisePropertyChangedEvent(ScreenReadListsPropertyName);
             }
         }
@@ -199,11 +199,11 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
         {
             get
             {
-                return GetScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Menus)).ReadItem;
+                return GetScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Menu)).ReadItem;
             }
             set
             {
-                autoReadSettings.ToggleScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Menus), value);
+                autoReadSettings.ToggleScreenReadItem(Enum.GetName(typeof(S.RoleTypes), S.RoleTypes.Menu), value);
                 RaisePropertyChangedEvent(ScreenReadMenusPropertyName);
             }
         }

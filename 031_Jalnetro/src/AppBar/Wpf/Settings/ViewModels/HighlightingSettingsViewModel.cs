@@ -5,7 +5,7 @@ using Highlighter;
 using Jalnetro.ReadAndWrite.UI;
 using Jalnetro.ReadAndWrite.RW8;
 using System.Collections.ObjectModel;
-using static Jalnetro.ReadAndWrite.RW8.HighlightingEngine;
+using static RW8.HighlightingEngine;
 using WPFLocalizeExtension.Extensions;
 using CommonControls;
 using System.Windows;

@@ -1,4 +1,4 @@
-using Jalnetro.Components.TextToSpeech;
+using Speech.Objects;
 using Jalnetro.ReadAndWrite.UI;
 
 namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
@@ -10,9 +10,9 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 	public class VoiceSettingsViewModel : ObservableObject
 	{
 		private readonly SpeechSettings speechSettings;
-		private readonly SpeechManager speechManager;
+		private readonly ISpeechManager speechManager;
 
-		public VoiceSettingsViewModel(SpeechSettings speechSettings, SpeechManager speechManager)
+		public VoiceSettingsViewModel(SpeechSettings speechSettings, ISpeechManager speechManager)
 		{
 			this.speechSettings = speechSettings;
 			this.speechManager = speechManager;
@@ -35,7 +35,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 			set
 			{
 				speechSettings.VoiceSpeed = value;
-				speechManager.PrefVoiceSpeed = value;
+				speechManager.PrefSpeed = value;
 				RaisePropertyChangedEvent("VoiceSpeed");
 			}
 		}
