@@ -10,4 +10,3 @@ namespace Jalnetro.ReadAndWrite.Utilities { internal static class NamespaceMarke
 namespace Settings { internal static class NamespaceMarker { } }
 namespace NetworkSettings { internal static class NamespaceMarker { } }
 namespace RW8.Common { internal static class NamespaceMarker { } }
-namespace Highlighter { internal static class NamespaceMarker { } }

@@ -37,6 +37,17 @@ namespace Tests.Jalnetro
 		}
 
 		[Fact]
+		public void AScreenshotReaderSettingChangedOnItsPageReachesTheSettings()
+		{
+			var settings = new ApplicationSettings();
+			var viewModel = new ScreenshotReaderSettingsViewModel(settings, CommonControls.Resources.Instance);
+
+			viewModel.CaptureBy = viewModel.CaptureByValues[2];
+
+			Assert.Equal(RW8.Screenshot.CaptureByHover, settings.ScreenshotReader.CaptureBy);
+		}
+
+		[Fact]
 		public void TheAdminPasswordCheckRefusesAWrongPassword()
 		{
 			string passPhrase = (string)typeof(AdminPasswordViewModel).GetField("PassPhrase", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

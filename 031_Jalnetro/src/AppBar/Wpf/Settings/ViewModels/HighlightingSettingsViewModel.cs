@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Highlighter;
 using Jalnetro.ReadAndWrite.UI;
 using Jalnetro.ReadAndWrite.RW8;
 using System.Collections.ObjectModel;
