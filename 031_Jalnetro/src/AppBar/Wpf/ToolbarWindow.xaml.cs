@@ -55,6 +55,9 @@ namespace Jalnetro.AppBar.Wpf
             MouseEnter += (s, e) => UpdateOpacity();
             MouseLeave += (s, e) => UpdateOpacity();
             MouseMove += ToolbarWindow_MouseMove;
+            // The bar goes back to the edge it was last docked to (after the base class has
+            // measured it on Loaded).
+            Loaded += (s, e) => Edge = (AppBarEdges)ApplicationSettings.Instance.AppBar.DockType;
         }
 
         /// <summary>
@@ -180,10 +183,6 @@ namespace Jalnetro.AppBar.Wpf
         {
             Alignment = currentEdge == AppBarEdges.Left || currentEdge == AppBarEdges.Right ? AlignType.Left : AlignType.Top;
             SizeToContent = currentEdge == AppBarEdges.Float ? SizeToContent.Height : SizeToContent.Manual;
-            if (currentEdge == AppBarEdges.Float)
-            {
-                Width = ApplicationSettings.Instance.AppBar.FloatWidth;
-            }
             AppBarDockChanged?.Invoke((int)currentEdge);
         }
 
@@ -223,7 +222,7 @@ namespace Jalnetro.AppBar.Wpf
 
         int IMyAppBar.Width
         {
-            get { return (int)ActualWidth; }
+            get { return double.IsNaN(Width) ? (int)ActualWidth : (int)Width; }
             set { Width = value; }
         }
 
