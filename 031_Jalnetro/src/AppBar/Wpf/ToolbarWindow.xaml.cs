@@ -9,6 +9,7 @@ using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using CommonControls;
+using Jalnetro.ReadAndWrite.Licensing;
 using Jalnetro.AppBar.Wpf.Settings;
 using RW8;
 using THControls;
@@ -58,6 +59,20 @@ namespace Jalnetro.AppBar.Wpf
             // The bar goes back to the edge it was last docked to (after the base class has
             // measured it on Loaded).
             Loaded += (s, e) => Edge = (AppBarEdges)ApplicationSettings.Instance.AppBar.DockType;
+            // The settings window reaches the toolbar through the licensing's events.
+            Activation.SpellCheckButtonStateChanged += SpellCheckButtonState;
+            Activation.FeatureSwitcherChanged += ShowSwitchedOnButtons;
+            Activation.ExamModeButtonsChanged += enable =>
+            {
+                if (enable)
+                {
+                    buttons.ForEach(b => b.IsEnabled = true);
+                }
+                else
+                {
+                    SetButtonStatesForExamMode();
+                }
+            };
         }
 
         /// <summary>
@@ -104,9 +119,12 @@ namespace Jalnetro.AppBar.Wpf
                 { "Calculator", "Calculator", "Calculator" },
                 { "Help", "Help", "Help" }
             };
+            // Talk&Type's dictation button is the US one, the other is for the other markets.
+            bool us = ApplicationSettings.Instance.AppBar.Market == AppBarSettings.Marketplace.US;
             for (int i = 0; i < defaults.GetLength(0); i++)
             {
-                yield return new thButton(defaults[i, 0], defaults[i, 1], true, defaults[i, 2], i);
+                bool status = defaults[i, 0] == "TalkAndType" ? !us : defaults[i, 0] == "TalkAndTypeDictation" ? us : true;
+                yield return new thButton(defaults[i, 0], defaults[i, 1], status, defaults[i, 2], i);
             }
         }
 
@@ -128,6 +146,17 @@ namespace Jalnetro.AppBar.Wpf
             button.Click += (s, e) => ButtonClick?.Invoke(this, new ToolBarButtonClickEventArgs(context));
             buttons.Add(button);
             ButtonPanel.Children.Add(button);
+        }
+
+        /// <summary>
+        /// Shows each button as the features page has switched it in the settings.
+        /// </summary>
+        private void ShowSwitchedOnButtons()
+        {
+            foreach (thButton item in ApplicationSettings.Instance.AppBar.thButtons)
+            {
+                setVisible(item.sName, item.sStatus);
+            }
         }
 
         private static ToolBarButtonDataContext Context(AppBarButton button)
