@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Security.Cryptography;
-using System.Text;
 using Jalnetro.AppBar.Wpf;
 using Jalnetro.AppBar.Wpf.Settings.BL;
 using Jalnetro.AppBar.Wpf.Settings.ViewModels;
@@ -51,7 +49,7 @@ namespace Tests.Jalnetro
 		public void TheAdminPasswordCheckRefusesAWrongPassword()
 		{
 			string passPhrase = (string)typeof(AdminPasswordViewModel).GetField("PassPhrase", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			var viewModel = new AdminPasswordViewModel { UserPassword = Encrypt("right", passPhrase), Password = "wrong" };
+			var viewModel = new AdminPasswordViewModel { UserPassword = Tests.CommonControlsLib.CommonControlsTests.Encrypt("right", passPhrase), Password = "wrong" };
 
 			Assert.False(viewModel.VerifyPassword());
 			Assert.StartsWith("Sorry", viewModel.Message);
@@ -122,26 +120,6 @@ namespace Tests.Jalnetro
 			public void UpdateToolbarButtonsForExamModeWrapper(bool enable)
 			{
 				ButtonsEnabled = enable;
-			}
-		}
-
-		// Encrypts as the admin tools store a password: salt, IV, AES cipher text, Base64.
-		private static string Encrypt(string text, string pass)
-		{
-			byte[] salt = new byte[16], iv = new byte[16];
-			using (var rng = RandomNumberGenerator.Create()) { rng.GetBytes(salt); rng.GetBytes(iv); }
-			using (var key = new Rfc2898DeriveBytes(pass, salt, 1000))
-			using (Aes aes = Aes.Create())
-			using (var output = new MemoryStream())
-			{
-				output.Write(salt, 0, 16);
-				output.Write(iv, 0, 16);
-				using (var crypto = new CryptoStream(output, aes.CreateEncryptor(key.GetBytes(32), iv), CryptoStreamMode.Write))
-				{
-					byte[] plain = Encoding.UTF8.GetBytes(text);
-					crypto.Write(plain, 0, plain.Length);
-				}
-				return Convert.ToBase64String(output.ToArray());
 			}
 		}
 	}

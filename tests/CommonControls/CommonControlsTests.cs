@@ -11,7 +11,7 @@ namespace Tests.CommonControlsLib
 	public class CommonControlsTests
 	{
 		// Encrypts as the admin tools store a password: salt, IV, AES cipher text, Base64.
-		private static string Encrypt(string text, string pass)
+		internal static string Encrypt(string text, string pass)
 		{
 			byte[] salt = new byte[16], iv = new byte[16];
 			using (var rng = RandomNumberGenerator.Create()) { rng.GetBytes(salt); rng.GetBytes(iv); }
