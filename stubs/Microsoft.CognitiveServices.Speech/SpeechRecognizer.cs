@@ -3,7 +3,6 @@
 // named by the SPEECH_PHRASES environment variable, one result a line, each heard once per process;
 // with no such file, starting fails as with no capture device.
 using System;
-using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.CognitiveServices.Speech.Audio;
@@ -12,9 +11,6 @@ namespace Microsoft.CognitiveServices.Speech
 {
     public class SpeechRecognizer : IDisposable
     {
-        static readonly object HeardLock = new object();
-        static string _heardFile;
-        static int _heardLines;
         readonly CancellationTokenSource _stop = new CancellationTokenSource();
         Task _listening = Task.FromResult(0);
 
@@ -30,12 +26,12 @@ namespace Microsoft.CognitiveServices.Speech
 
         public Task StartContinuousRecognitionAsync()
         {
-            if (!File.Exists(Environment.GetEnvironmentVariable("SPEECH_PHRASES") ?? ""))
+            if (!HeardPhrases.Available)
                 return Task.Run(() => throw new ApplicationException("Exception with an error code: 0xe (SPXERR_MIC_NOT_AVAILABLE)"));
             _listening = Task.Run(() =>
             {
                 string phrase;
-                while (!_stop.IsCancellationRequested && (phrase = NextPhrase()) != null)
+                while (!_stop.IsCancellationRequested && (phrase = HeardPhrases.Next()) != null)
                 {
                     Recognizing?.Invoke(this, new SpeechRecognitionEventArgs(new SpeechRecognitionResult(ResultReason.RecognizingSpeech, phrase)));
                     Recognized?.Invoke(this, new SpeechRecognitionEventArgs(new SpeechRecognitionResult(ResultReason.RecognizedSpeech, phrase)));
@@ -48,21 +44,6 @@ namespace Microsoft.CognitiveServices.Speech
         {
             _stop.Cancel();
             return _listening;
-        }
-
-        static string NextPhrase()
-        {
-            lock (HeardLock)
-            {
-                string file = Environment.GetEnvironmentVariable("SPEECH_PHRASES");
-                if (file != _heardFile)
-                {
-                    _heardFile = file;
-                    _heardLines = 0;
-                }
-                string[] lines = File.Exists(file) ? File.ReadAllLines(file) : new string[0];
-                return _heardLines < lines.Length ? lines[_heardLines++] : null;
-            }
         }
 
         public void Dispose()

@@ -1,11 +1,9 @@
 // Stand-in for WinRT's Windows.Media.SpeechRecognition.SpeechRecognizer (Windows SDK contracts).
-// There is no microphone here: what is "heard" is the text file named by the SPEECH_PHRASES
-// environment variable, one result a line, each heard once per process. A session with no such
-// file fails as Windows does with no capture device.
+// There is no microphone here: what is "heard" comes from HeardPhrases. A session with nothing to
+// hear fails as Windows does with no capture device.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -67,9 +65,6 @@ namespace Windows.Media.SpeechRecognition
     public sealed class SpeechContinuousRecognitionSession
     {
         const int NoCaptureDevicesAvailable = unchecked((int)0xC00DABE0);
-        static readonly object HeardLock = new object();
-        static string _heardFile;
-        static int _heardLines;
         readonly SpeechRecognizer _recognizer;
 
         internal SpeechContinuousRecognitionSession(SpeechRecognizer recognizer)
@@ -84,7 +79,7 @@ namespace Windows.Media.SpeechRecognition
         {
             return Task.Run(() =>
             {
-                if (!File.Exists(Environment.GetEnvironmentVariable("SPEECH_PHRASES") ?? ""))
+                if (!HeardPhrases.Available)
                     throw new COMException("No capture devices are available.", NoCaptureDevicesAvailable);
                 _recognizer.SetState(SpeechRecognizerState.Capturing);
                 new Thread(Listen) { IsBackground = true }.Start();
@@ -94,7 +89,7 @@ namespace Windows.Media.SpeechRecognition
         void Listen()
         {
             string phrase;
-            while (!_recognizer.Closed.IsSet && (phrase = NextPhrase()) != null)
+            while (!_recognizer.Closed.IsSet && (phrase = HeardPhrases.Next()) != null)
             {
                 _recognizer.SetState(SpeechRecognizerState.SoundStarted);
                 _recognizer.Hear(phrase);
@@ -106,21 +101,6 @@ namespace Windows.Media.SpeechRecognition
             {
                 _recognizer.SetState(SpeechRecognizerState.Idle);
                 Completed?.Invoke(this, new SpeechContinuousRecognitionCompletedEventArgs(SpeechRecognitionResultStatus.TimeoutExceeded));
-            }
-        }
-
-        static string NextPhrase()
-        {
-            lock (HeardLock)
-            {
-                string file = Environment.GetEnvironmentVariable("SPEECH_PHRASES");
-                if (file != _heardFile)
-                {
-                    _heardFile = file;
-                    _heardLines = 0;
-                }
-                string[] lines = File.Exists(file) ? File.ReadAllLines(file) : new string[0];
-                return _heardLines < lines.Length ? lines[_heardLines++] : null;
             }
         }
     }
