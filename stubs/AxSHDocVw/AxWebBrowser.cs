@@ -1,6 +1,6 @@
 // Stand-in for Internet Explorer's browser control (AxSHDocVw.AxWebBrowser), which cannot run
 // here: a read-only text box that shows the text of the HTML page it is given (tags and styles
-// left out, line and paragraph breaks kept) and selects a range of it.
+// left out, line and paragraph breaks kept).
 using System.ComponentModel;
 using System.IO;
 using System.Net;
@@ -84,16 +84,6 @@ namespace AxSHDocVw
             public IHTMLTxtRange createTextRange()
             {
                 return this;
-            }
-
-            public string text
-            {
-                get { return browser.Text; }
-            }
-
-            public void select()
-            {
-                browser.SelectAll();
             }
         }
     }

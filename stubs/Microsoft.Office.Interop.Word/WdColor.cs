@@ -4,7 +4,5 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdColor
     {
-        wdColorAutomatic = -16777216,
-        wdColorBlack = 0
     }
 }

@@ -105,13 +105,6 @@ namespace SpeechLib
             _tokens = tokens;
         }
 
-        public int Count { get { return _tokens.Count; } }
-
-        public SpObjectToken Item(int Index)
-        {
-            return _tokens[Index];
-        }
-
         public IEnumerator GetEnumerator()
         {
             return _tokens.GetEnumerator();

@@ -118,14 +118,10 @@ namespace Windows.Media.SpeechRecognition
 
     public sealed class SpeechRecognitionTopicConstraint : ISpeechRecognitionConstraint
     {
+        // The scenario and topic shape a Windows recognizer's results; the stand-in hears text.
         public SpeechRecognitionTopicConstraint(SpeechRecognitionScenario scenario, string topicHint)
         {
-            Scenario = scenario;
-            TopicHint = topicHint;
         }
-
-        public SpeechRecognitionScenario Scenario { get; }
-        public string TopicHint { get; }
     }
 
     public sealed class SpeechRecognitionCompilationResult

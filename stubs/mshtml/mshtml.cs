@@ -20,8 +20,5 @@ namespace mshtml
 
     public interface IHTMLTxtRange
     {
-        string text { get; }
-
-        void select();
     }
 }
