@@ -4,24 +4,12 @@ using RW8;
 namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 {
 	/// <summary>
-	/// Whether the toolbar's speech works alongside Dragon, written straight to the speech
-	/// settings; the speech hook listener follows it.
+	/// The Dragon page's view model; no page binds to it yet.
 	/// </summary>
 	public class DragonSettingsViewModel : ObservableObject
 	{
-		private readonly SpeechSettings speechSettings;
-		private readonly SpeechHookListener speechHookListener;
-
 		public DragonSettingsViewModel(SpeechSettings speechSettings, SpeechHookListener speechHookListener)
 		{
-			this.speechSettings = speechSettings;
-			this.speechHookListener = speechHookListener;
-		}
-
-		public bool UseSpeechWithDragon
-		{
-			get { return speechSettings.UseSpeechWithDragon; }
-			set { speechSettings.UseSpeechWithDragon = value; RaisePropertyChangedEvent("UseSpeechWithDragon"); }
 		}
 	}
 }

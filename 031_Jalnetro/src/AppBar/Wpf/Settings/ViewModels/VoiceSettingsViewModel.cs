@@ -18,17 +18,6 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 			this.speechManager = speechManager;
 		}
 
-		public string CurrentVoice
-		{
-			get { return speechSettings.CurrentVoice; }
-			set
-			{
-				speechSettings.CurrentVoice = value;
-				speechManager.PrefVoiceID = value;
-				RaisePropertyChangedEvent("CurrentVoice");
-			}
-		}
-
 		public int VoiceSpeed
 		{
 			get { return speechSettings.VoiceSpeed; }
