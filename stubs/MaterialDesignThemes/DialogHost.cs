@@ -1,5 +1,6 @@
 // Stand-in for MaterialDesignThemes' DialogHost (MaterialDesignThemes.Wpf), which is not served for
-// this framework: a content control that shows its dialog content over its content while open.
+// this framework: the settings window's root content control, and the dialog event arguments the
+// admin page's handlers take.
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -8,10 +9,6 @@ using System.Windows.Markup;
 
 namespace MaterialDesignThemes.Wpf
 {
-	public delegate void DialogOpenedEventHandler(object sender, DialogOpenedEventArgs eventArgs);
-
-	public delegate void DialogClosingEventHandler(object sender, DialogClosingEventArgs eventArgs);
-
 	public class DialogOpenedEventArgs : RoutedEventArgs
 	{
 	}
@@ -37,43 +34,5 @@ namespace MaterialDesignThemes.Wpf
 
 	public class DialogHost : ContentControl
 	{
-		public static readonly DependencyProperty DialogContentProperty =
-			DependencyProperty.Register("DialogContent", typeof(object), typeof(DialogHost));
-
-		public static readonly DependencyProperty IsOpenProperty =
-			DependencyProperty.Register("IsOpen", typeof(bool), typeof(DialogHost));
-
-		public event DialogOpenedEventHandler DialogOpened;
-
-		public event DialogClosingEventHandler DialogClosing;
-
-		public object DialogContent
-		{
-			get { return GetValue(DialogContentProperty); }
-			set { SetValue(DialogContentProperty, value); }
-		}
-
-		public bool IsOpen
-		{
-			get { return (bool)GetValue(IsOpenProperty); }
-			set { SetValue(IsOpenProperty, value); }
-		}
-
-		public void Open()
-		{
-			IsOpen = true;
-			DialogOpened?.Invoke(this, new DialogOpenedEventArgs());
-		}
-
-		/// <summary>Closes the dialog unless a DialogClosing handler cancels.</summary>
-		public void Close(object parameter)
-		{
-			DialogClosingEventArgs args = new DialogClosingEventArgs(parameter);
-			DialogClosing?.Invoke(this, args);
-			if (!args.IsCancelled)
-			{
-				IsOpen = false;
-			}
-		}
 	}
 }

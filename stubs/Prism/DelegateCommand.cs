@@ -1,5 +1,5 @@
 // Stand-in for Prism's DelegateCommand and DelegateCommand<T> (Prism.Commands), which are not served
-// for this framework: commands that run the given method, while the given check (if any) allows.
+// for this framework: commands that run the given method.
 using System;
 using System.Windows.Input;
 
@@ -8,58 +8,44 @@ namespace Prism.Commands
 	public class DelegateCommand : ICommand
 	{
 		private readonly Action executeMethod;
-		private readonly Func<bool> canExecuteMethod;
 
-		public DelegateCommand(Action executeMethod, Func<bool> canExecuteMethod = null)
+		public DelegateCommand(Action executeMethod)
 		{
 			this.executeMethod = executeMethod ?? throw new ArgumentNullException(nameof(executeMethod));
-			this.canExecuteMethod = canExecuteMethod;
 		}
 
-		public event EventHandler CanExecuteChanged;
+		public event EventHandler CanExecuteChanged { add { } remove { } }
 
 		public bool CanExecute(object parameter)
 		{
-			return canExecuteMethod == null || canExecuteMethod();
+			return true;
 		}
 
 		public void Execute(object parameter)
 		{
 			executeMethod();
 		}
-
-		public void RaiseCanExecuteChanged()
-		{
-			CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-		}
 	}
 
 	public class DelegateCommand<T> : ICommand
 	{
 		private readonly Action<T> executeMethod;
-		private readonly Func<T, bool> canExecuteMethod;
 
-		public DelegateCommand(Action<T> executeMethod, Func<T, bool> canExecuteMethod = null)
+		public DelegateCommand(Action<T> executeMethod)
 		{
 			this.executeMethod = executeMethod ?? throw new ArgumentNullException(nameof(executeMethod));
-			this.canExecuteMethod = canExecuteMethod;
 		}
 
-		public event EventHandler CanExecuteChanged;
+		public event EventHandler CanExecuteChanged { add { } remove { } }
 
 		public bool CanExecute(object parameter)
 		{
-			return canExecuteMethod == null || canExecuteMethod((T)parameter);
+			return true;
 		}
 
 		public void Execute(object parameter)
 		{
 			executeMethod((T)parameter);
-		}
-
-		public void RaiseCanExecuteChanged()
-		{
-			CanExecuteChanged?.Invoke(this, EventArgs.Empty);
 		}
 	}
 }
