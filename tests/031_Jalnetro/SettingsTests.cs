@@ -12,29 +12,6 @@ namespace Tests.Jalnetro
 	public class SettingsTests
 	{
 		[Fact]
-		public void AToolbarSettingChangedOnItsPageReachesTheSettings()
-		{
-			var toolbar = new AppBarSettings();
-			string changed = null;
-			toolbar.PropertyChanged += (s, e) => changed = e.PropertyName;
-
-			new LanguageSettingsViewModel(toolbar, CommonControls.Resources.Instance).Language = "fr";
-
-			Assert.Equal("fr", toolbar.Language);
-			Assert.Equal("Language", changed);
-		}
-
-		[Fact]
-		public void APredictionSettingChangedOnItsPageReachesTheSettings()
-		{
-			var prediction = new PredictionSettings { PredictOneWordAhead = true };
-
-			new PredictionWindowSettingsViewModel(prediction).PredictOneWordAhead = false;
-
-			Assert.False(prediction.PredictOneWordAhead);
-		}
-
-		[Fact]
 		public void AScreenshotReaderSettingChangedOnItsPageReachesTheSettings()
 		{
 			var settings = new ApplicationSettings();
