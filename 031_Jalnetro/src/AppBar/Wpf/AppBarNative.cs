@@ -42,7 +42,6 @@ namespace Jalnetro.AppBar.Wpf
 	/// </summary>
 	public enum AppBarStates
 	{
-		AutoHide = 1,
 		AlwaysOnTop = 2
 	}
 
