@@ -11,8 +11,8 @@ namespace WPFLocalizeExtension.Extensions
 {
 	public class LocExtension
 	{
-		public const string DefaultAssembly = "CommonControls";
-		public const string DefaultDictionary = "Strings";
+		private const string DefaultAssembly = "CommonControls";
+		private const string DefaultDictionary = "Strings";
 
 		/// <summary>
 		/// The text of the key, or default(T) where the dictionary has none.
