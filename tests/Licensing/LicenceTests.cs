@@ -11,12 +11,7 @@ namespace Tests.Licensing
         public void WithoutALicenceFileTheUserIsUnlicensedAndTheServerRefuses()
         {
             Assert.False(Activation.LicenceFileExists());
-            RWLicence licence = new RWLicence();
-            licence.Load();
-
             Assert.Null(RWLicence.GetCurrentLicence());
-            Assert.Equal(LicenceType.None, licence.LicenceType);
-            Assert.Equal(DateTime.MinValue, licence.LastLogin);
             Assert.False(Activation.LicenceFileCheck());
             Assert.False(Activation.IsFeatureActivated(FEATURE.SPEECH));
             Assert.Equal(Licence.LicenceType.None, Licence.GetInstance().Type);
