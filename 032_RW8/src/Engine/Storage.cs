@@ -8,35 +8,28 @@ using System.Xml.Serialization;
 namespace RW8
 {
 	/// <summary>
-	/// Saves and loads the settings as RWSettings.xml in the user's folder, and finds the locale
-	/// and admin folders the other files are read from.
+	/// Saves and loads the settings as RWSettings.xml in the user's folder, and finds the admin
+	/// folder the other files are read from.
 	/// </summary>
 	public class Storage
 	{
 		private const string SettingsFileName = "RWSettings.xml";
 		private const string ProhibitedWordsFileName = "ProhibitedWords.xml";
 
-		public Storage() : this(Locale.UK)
+		public Storage()
 		{
 		}
 
 		public Storage(Locale locale)
 		{
-			LocalePath = LocaleFolder(LocaleFolderName(locale));
 		}
 
 		/// <summary>
-		/// The install's locale folder (Locale\UK), which holds the locale's word lists.
-		/// </summary>
-		public string LocalePath { get; private set; }
-
-		/// <summary>
-		/// Points the locale folder and the admin folder at Locale\locale under the program's folder.
+		/// Points the admin folder at Locale\locale under the program's folder.
 		/// </summary>
 		public void SetLocaleAndAdminFolderPaths(string locale)
 		{
-			LocalePath = LocaleFolder(locale);
-			ApplicationSettings.Instance.CurrentPath.AdminPath = LocalePath;
+			ApplicationSettings.Instance.CurrentPath.AdminPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Locale", locale);
 		}
 
 		/// <summary>
@@ -112,25 +105,6 @@ namespace RW8
 		{
 			return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
 				.Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && !p.IsDefined(typeof(XmlIgnoreAttribute), true));
-		}
-
-		private static string LocaleFolder(string locale)
-		{
-			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Locale", locale);
-		}
-
-		private static string LocaleFolderName(Locale locale)
-		{
-			switch (locale)
-			{
-				case Locale.US: return "US";
-				case Locale.Australia: return "AU";
-				case Locale.Canada: return "CA";
-				case Locale.Arabic: return "AR";
-				case Locale.Spanish: return "ES";
-				case Locale.PAK: return "PAK";
-				default: return "UK";
-			}
 		}
 	}
 }
