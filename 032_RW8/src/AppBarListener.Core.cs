@@ -61,6 +61,8 @@ namespace RW8
         private static extern uint SendMessage(uint hwnd, uint wMsg, uint wParam, uint lParam);
         [DllImport("user32.dll")]
         private static extern bool RegisterHotKey(IntPtr hWnd, int id, uint fsModifiers, uint vk);
+        [DllImport("user32.dll")]
+        private static extern IntPtr GetForegroundWindow();
 
         private const int ERROR_BAD_FORMAT = 11;
         private const int ERROR_FILE_NO_ASSOCIATION = 31;
@@ -591,8 +593,6 @@ namespace RW8
             _hClass.SetSelectionText(text + " = " + _calculators2.Evaluate(ref text));
         }
 
-        [DllImport("user32.dll")]
-        private static extern IntPtr GetForegroundWindow();
         #endregion
 
         #region Settings
