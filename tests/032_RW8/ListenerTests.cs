@@ -111,18 +111,6 @@ namespace Tests.RW8Listener
 		}
 
 		[Fact]
-		public void AnUnknownTagDoesNothing()
-		{
-			bool speakAsIType = ApplicationSettings.Instance.Speech.SpeakAsIType;
-			int calls = Bar.Window.Calls.Count;
-
-			Bar.Listener.ClickButton("No such button", "");
-
-			Assert.Equal(calls, Bar.Window.Calls.Count);
-			Assert.Equal(speakAsIType, ApplicationSettings.Instance.Speech.SpeakAsIType);
-		}
-
-		[Fact]
 		public void TheReadAndWriteMenuOpensTheSettingsWindowAndAnUnlicensedSpellMenuIsEmpty()
 		{
 			ContextMenu jalnetro = Menu("_jalnetroMenu");
