@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -160,7 +159,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 			{
 				if (ApplicationSettings.Instance.AppBar.ExamMode != value)
 				{
-					new ExamModeConfiguration(this, ApplicationSettings.Instance.CurrentPath, ApplicationSettings.Instance.AppBar, Activation.GetInstance()).ToggleExamMode(value);
+					NewExamModeConfiguration().ToggleExamMode(value);
 					ExamModeOn = value;
 					RaisePropertyChangedEvent("ExamMode");
 					RaisePropertyChangedEvent("ExamModeAdminMessageIsHidden");
@@ -232,7 +231,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 			try
 			{
 				string folder = AdvancedExamModeSetup
-					? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Jalnetro\\ReadAndWrite")
+					? NewExamModeConfiguration().GetJalnetroProgramDataFolderPath()
 					: ApplicationSettings.Instance.CurrentPath.UserPath;
 				string file = Path.Combine(folder, ExamModeConfiguration.ExamSettingsFileName);
 				File.Delete(file);
@@ -305,7 +304,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 			string userPath = NetworkApplicationSettings.Instance.Paths.UserPath;
 			if (Directory.Exists(userPath))
 			{
-				ExamModeConfiguration examModeConfiguration = new ExamModeConfiguration(this, ApplicationSettings.Instance.CurrentPath, ApplicationSettings.Instance.AppBar, Activation.GetInstance());
+				ExamModeConfiguration examModeConfiguration = NewExamModeConfiguration();
 				foreach (string folder in Directory.GetDirectories(userPath))
 				{
 					ExamModeConfiguration.ExamConfiguration exam = examModeConfiguration.GetUserExamConfiguration(folder);
@@ -444,6 +443,11 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 		}
 
 		#endregion
+
+		private ExamModeConfiguration NewExamModeConfiguration()
+		{
+			return new ExamModeConfiguration(this, ApplicationSettings.Instance.CurrentPath, ApplicationSettings.Instance.AppBar, Activation.GetInstance());
+		}
 
 		private static string FormatDate(DateTime? date)
 		{
