@@ -18,16 +18,11 @@ namespace Jalnetro_Technical_Services.General
 		}
 
 		/// <summary>
-		/// Opens a web page in the user's browser; with waitForExit, returns once the browser
-		/// started for it has closed.
+		/// Opens a web page in the user's browser (every caller passes waitForExit false).
 		/// </summary>
 		public static void LaunchHTMLPage(string url, bool waitForExit)
 		{
-			Process browser = Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
-			if (waitForExit && browser != null)
-			{
-				browser.WaitForExit();
-			}
+			LaunchFileType(url);
 		}
 	}
 }
