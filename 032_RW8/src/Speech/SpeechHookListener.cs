@@ -41,9 +41,6 @@ namespace RW8
         private VoicesRegistryRedirect _voicesRegistryRedirect;
         private bool _speakingScreenShot;
 
-        // Whether the function keys speak prediction items (a Windows keyboard hook).
-        private bool _predictFunctionKeys;
-
         public static SpeechHookListener Instance
         {
             get { return _instance ?? (_instance = new SpeechHookListener()); }
@@ -60,7 +57,6 @@ namespace RW8
         /// The screen's DPI ratio, for the hooks' screen positions.
         /// </summary>
         public double DPIRatio { get; set; }
-
 
         public ISpeechManager SpeechManager { get; private set; }
 
@@ -99,9 +95,12 @@ namespace RW8
             SpeechManager.Stop();
         }
 
+        /// <summary>
+        /// Hooks the function keys to speak prediction items: a Windows keyboard hook, which Linux
+        /// lacks.
+        /// </summary>
         public void PredictFunctionKeyHook(bool hook)
         {
-            _predictFunctionKeys = hook;
         }
 
         private void SpeechManager_WordBookmark(int bookmarkId)
