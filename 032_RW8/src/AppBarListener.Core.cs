@@ -171,7 +171,6 @@ namespace RW8
                 _settings.CurrentPath.AdminPath = adminPath;
             _storage = new Storage((Locale)_licence.LocaleFromLocaleFolder);
             _storage.LoadSettings();
-            _settings = ApplicationSettings.Instance;
             SetLocaleIfMultipleLocalesAreInstalled();
             ExamModeSettingsLoader.LoadExamModeSettings();
             GetScreenSizeDPIFree();
