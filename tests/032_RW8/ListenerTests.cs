@@ -94,13 +94,17 @@ namespace Tests.RW8Listener
 		}
 
 		[Fact]
-		public void ClickButtonRoutesATagToItsFeature()
+		public void ClickButtonRoutesATagToItsFeatureAndAnUnknownTagToNothing()
 		{
 			HighlightingEngine.SpeechFunction heard = HighlightingEngine.SpeechFunction.NONE;
 			HighlightingEngine.SpeechPlayEvent handler = f => heard = f;
 			HighlightingEngine.Instance.HighlightPlayEvent += handler;
+			int calls = Bar.Window.Calls.Count;
 			try
 			{
+				Bar.Listener.ClickButton("No such button", "");
+				Assert.Equal(HighlightingEngine.SpeechFunction.NONE, heard);
+				Assert.Equal(calls, Bar.Window.Calls.Count);
 				Bar.Listener.ClickButton("Stop", "");
 			}
 			finally

@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using Jalnetro.Components.TextToSpeech;
 using Speech.Objects;
 using Xunit;
 
@@ -26,6 +29,27 @@ namespace Tests.RW8Speech
 
 			Assert.Contains("eSpeak English (America)", manager.GetEngineNames().Cast<string>());
 			Assert.Equal("stopped", manager.CurrentSpeech());
+		}
+
+		// The text-to-speech component raises each word's bookmark as the voice reaches it, which
+		// the highlighting follows; the SAPI XML is the one its SpeechManager writes.
+		[Fact]
+		public void EachWordsBookmarkIsRaisedInOrderAsItIsSpoken()
+		{
+			ITextToSpeechProvider provider = SpeechFactory.CreateCOMSAPIProvider("");
+			provider.SetVoice(provider.GetVoices().First(v => v.Description == "eSpeak English (America)"));
+			var reached = new List<int>();
+			var ended = new ManualResetEventSlim();
+			provider.WordSpoken += (s, e) =>
+			{
+				reached.Add(e.WordInfo.Id);
+				if (e.Bookmark == "999999999") ended.Set();
+			};
+
+			provider.SpeakAsync("<bookmark mark='0'/>Read <bookmark mark='1'/>and <bookmark mark='2'/>write <bookmark mark='999999999'/>");
+
+			Assert.True(ended.Wait(20000));
+			Assert.Equal(new[] { 0, 1, 2, 999999999 }, reached);
 		}
 
 		[Fact]
