@@ -533,7 +533,7 @@ public class FactFinderSettings
 	/// <summary>
 	/// The MenuText of the site the fact finder searches by default.
 	/// </summary>
-	public string DefaultSearch { get; set; } = string.Empty;
+	public string DefaultSearch { get; set; } = "BBC website";
 
 	public List<AdminFactFinderSite> AdminFactFinderSites { get; set; } = new List<AdminFactFinderSite>();
 }

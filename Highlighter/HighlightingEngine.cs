@@ -139,13 +139,13 @@ namespace RW8
 		}
 
 		/// <summary>
-		/// Gives the selected text, or null when there is none. The Windows engine's option has
+		/// Gives the selected text, or "" when there is none. The Windows engine's option has
 		/// nothing to choose between in the clipboard form.
 		/// </summary>
 		public string GetSelectionText(bool option)
 		{
 			DragDropData clipboardData = MTAClipboard.Instance.GetClipboardData();
-			return clipboardData.GetData(DataFormats.Text) as string;
+			return clipboardData.GetData(DataFormats.Text) as string ?? string.Empty;
 		}
 
 		/// <summary>
@@ -203,6 +203,16 @@ namespace RW8
 			if (HighlightLetter != null)
 				HighlightLetter(WholeWord);
 			Speak(text);
+		}
+
+		/// <summary>
+		/// The speech has reached word wordNumber (from 1) of the text read: in window highlighting
+		/// the one-word window shows it.
+		/// </summary>
+		public void WordSpoken(int wordNumber)
+		{
+			if (HighlightType == HighLightingType.Window && HighlightWordInWindow != null)
+				HighlightWordInWindow(wordNumber, default(Word.WdColor), default(Word.WdColor));
 		}
 
 		public void RemoveAllHighlights()

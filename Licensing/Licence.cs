@@ -42,7 +42,7 @@ namespace Jalnetro.ReadAndWrite.Licensing
         internal static string SetupIniPath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Jalnetro", "ReadAndWrite", "Setup.ini");
 
         /// <summary>The network user folder of a multi-user setup, else Jalnetro/ReadAndWrite/12 in the user's application data.</summary>
-        internal static string UserFolder
+        public static string UserFolder
         {
             get
             {

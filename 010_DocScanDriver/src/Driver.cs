@@ -47,9 +47,9 @@ namespace DocScanDriver
                     {
                         inType = OCR.inputTypes.book;
                     }
-                    // Throws if the stored output type string is not a name of OCR.outputTypes, so
+                    // Throws if the stored scan destination is not a name of OCR.outputTypes, so
                     // a bad saved value stops the scan before init runs.
-                    OCR.outputTypes outType = (OCR.outputTypes)Enum.Parse(typeof(OCR.outputTypes), ApplicationSettings.Instance.Scanning.outputtype);
+                    OCR.outputTypes outType = (OCR.outputTypes)Enum.Parse(typeof(OCR.outputTypes), ApplicationSettings.Instance.Scanning.ScanDestination);
 
                         if (_OCR.init())
                     {

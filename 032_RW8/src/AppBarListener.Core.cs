@@ -165,8 +165,7 @@ namespace RW8
             _speech = Speech.GetInstance();
 
             LoadConfigSettings();
-            if (!string.IsNullOrEmpty(userPath))
-                _settings.CurrentPath.UserPath = userPath;
+            _settings.CurrentPath.UserPath = string.IsNullOrEmpty(userPath) ? Licence.UserFolder : userPath;
             if (!string.IsNullOrEmpty(adminPath))
                 _settings.CurrentPath.AdminPath = adminPath;
             _storage = new Storage((Locale)_licence.LocaleFromLocaleFolder);
@@ -230,6 +229,11 @@ namespace RW8
                     // speech
                     case "Play":
                         SpeechAnalytics.SendPlayButtonClickEvent(_SpeechHookListener.SpeechManager);
+                        if (_speech.Paused)
+                        {
+                            _speech.PossPause(false);
+                            break;
+                        }
                         if (_hClass.HighlightType == HighlightingEngine.HighLightingType.Window)
                             ShowOneWordDisplay();
                         _hClass.SpeechOperation(HighlightingEngine.SpeechFunction.PLAY);
@@ -426,6 +430,22 @@ namespace RW8
                         break;
                     case "Spell As I Type":
                         _settings.Spelling.SpellAsIType = !_settings.Spelling.SpellAsIType;
+                        break;
+                    case "Load my settings...":
+                        var load = new OpenFileDialog { Filter = "Settings (*.xml)|*.xml" };
+                        if (load.ShowDialog() == DialogResult.OK)
+                            _storage.LoadSettings(load.FileName);
+                        break;
+                    case "Save my settings...":
+                        var save = new SaveFileDialog { Filter = "Settings (*.xml)|*.xml", FileName = "RWSettings.xml" };
+                        if (save.ShowDialog() == DialogResult.OK)
+                            _storage.SaveSettings(save.FileName);
+                        break;
+                    case "Reset all user settings to defaults":
+                        // As the settings window's reset (031 AdvancedGeneral.DeleteSettingsFile).
+                        File.Delete(Path.Combine(_settings.CurrentPath.UserPath, "RWSettings.xml"));
+                        File.Delete(Path.Combine(_settings.CurrentPath.UserPath, "LockedForUser.dat"));
+                        _storage.LoadSettings();
                         break;
 
                     // settings, help and video tours
@@ -639,6 +659,7 @@ namespace RW8
             _hClass.SpeakOnEachLetter = _settings.Speech.SpeakOnEachLetter;
             _hClass.WebHighlighting = _settings.Speech.ReadTheWeb;
             _hClass.AutoReadNextBlock = _settings.Speech.ContinuousReading;
+            _hClass.HighlightType = (HighlightingEngine.HighLightingType)_settings.Speech.HighlightingMethod;
         }
 
         private void InitialisePopupDictionary()
@@ -737,8 +758,10 @@ namespace RW8
 
         private void _hClass_HighlightPlayEvent(HighlightingEngine.SpeechFunction function)
         {
-            if (function == HighlightingEngine.SpeechFunction.SsStop || function == HighlightingEngine.SpeechFunction.PAUSE)
+            if (function == HighlightingEngine.SpeechFunction.SsStop)
                 _SpeechHookListener.StopSpeech();
+            else if (function == HighlightingEngine.SpeechFunction.PAUSE && _SpeechHookListener.SpeechManager.CurrentSpeech() != "stopped")
+                _speech.PossPause(!_speech.Paused);
         }
 
         private void _hClass_WordTyped()

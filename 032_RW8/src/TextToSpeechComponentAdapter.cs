@@ -137,6 +137,20 @@ namespace RW8
             return true;
         }
 
+        public override bool Pause()
+        {
+            this._speechService.Pause();
+            this._myCurSpeech = CurSpeech.paused;
+            return true;
+        }
+
+        public override bool Resume()
+        {
+            this._speechService.Resume();
+            this._myCurSpeech = CurSpeech.InProgress;
+            return true;
+        }
+
         private void SpeechService_WordSpoken(object sender, WordSpokenInfo e)
         {
             // Word events arrive off the UI thread. Invoke blocks until highlighting runs on the

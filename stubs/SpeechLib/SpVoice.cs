@@ -3,7 +3,8 @@
 // speaks word by word through the espeak-ng program, raising Word and Bookmark as it reaches each
 // word or bookmark, timed by the length of the word's audio. The audio goes to aplay when it is
 // installed (else nowhere), or into the SpFileStream set as AudioOutputStream. Of SAPI's XML it
-// reads bookmark, silence, rate, volume and pitch; other tags are skipped.
+// reads bookmark, silence, rate, volume and pitch; other tags are skipped. Pause holds the speech
+// before its next word until Resume.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -188,6 +189,7 @@ namespace SpeechLib
         private Thread _worker;
         private int _streamNumber;
         private int _purgeCount;
+        private volatile bool _paused;
 
         public SpVoice()
         {
@@ -248,6 +250,16 @@ namespace SpeechLib
             return stream;
         }
 
+        public void Pause()
+        {
+            _paused = true;
+        }
+
+        public void Resume()
+        {
+            _paused = false;
+        }
+
         private class Utterance
         {
             public int Stream, Rate, Volume, Pitch;
@@ -262,6 +274,7 @@ namespace SpeechLib
             long audioBytes = 0;
             foreach (Match token in Tokens.Matches(speech.Text))
             {
+                while (_paused && purge == _purgeCount) Thread.Sleep(10);
                 if (purge != _purgeCount) return;
                 if (speech.IsXml && token.Value.StartsWith("<"))
                 {

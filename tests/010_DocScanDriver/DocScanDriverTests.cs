@@ -21,7 +21,7 @@ namespace Tests.DocScanDriverTests
 			var driver = new Driver();
 			driver.LoadSettings();
 			ApplicationSettings.Instance.Scanning.scanner = "Folder scanner";
-			ApplicationSettings.Instance.Scanning.outputtype = "pdf";
+			ApplicationSettings.Instance.Scanning.ScanDestination = "pdf";
 			ApplicationSettings.Instance.Scanning.outputfolder = output;
 			driver.SaveSettings();
 			ApplicationSettings.Instance.Scanning = new ScanningSettings();

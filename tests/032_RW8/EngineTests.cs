@@ -17,18 +17,17 @@ namespace Tests.RW8Engine
 	public class EngineTests
 	{
 		[Fact]
-		public void AChangedSettingSurvivesSavingAndLoading()
+		public void AChangedSettingSurvivesSavingAndLoadingTheUsersOwnFile()
 		{
-			ApplicationSettings.Instance.CurrentPath.UserPath = Pages.NewFolder();
+			string mySettings = Path.Combine(Pages.NewFolder(), "Home", "MySettings.xml");
 			Storage storage = new Storage();
 			ApplicationSettings.Instance.Speech.VoiceSpeed = 73;
-			storage.SaveSettings();
+			storage.SaveSettings(mySettings);
 			ApplicationSettings.Instance.Speech.VoiceSpeed = 20;
 
-			storage.LoadSettings();
+			storage.LoadSettings(mySettings);
 
 			Assert.Equal(73, ApplicationSettings.Instance.Speech.VoiceSpeed);
-			Assert.True(File.Exists(Path.Combine(ApplicationSettings.Instance.CurrentPath.UserPath, "RWSettings.xml")));
 		}
 
 		[Fact]

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Castle.DynamicProxy;
+using Jalnetro.Components.TextToSpeech;
 using RW8;
 using THControls;
 using ToolBarButtonClickEventHandler = THControls.ToolBarButtonClickEventHandler;
@@ -186,6 +188,107 @@ namespace Tests.RW8Listener
 			{
 				File.Delete(Path.Combine(UserPath, "ExamSettings.xml"));
 				ApplicationSettings.Instance.AppBar.ExamMode = false;
+			}
+		}
+
+		[Fact]
+		public void PauseHoldsTheSpeechWhereItIsAndPlayGoesOnFromThere()
+		{
+			AppBarListener listener = Bar.Listener;
+			var spoken = new List<string>();
+			var ended = new System.Threading.ManualResetEventSlim();
+			object adapter = SpeechHookListener.Instance.SpeechManager;
+			var provider = (ITextToSpeechProvider)adapter.GetType().GetField("_speechService", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(adapter);
+			EventHandler<WordSpokenInfo> heard = (s, e) =>
+			{
+				lock (spoken) spoken.Add(e.Bookmark);
+				if (e.Bookmark == "0")
+					listener.ClickButton("Pause", "");
+				if (e.Bookmark == "999999999")
+					ended.Set();
+			};
+			// The adapter's own word handler names WPF's dispatcher, which Mono lacks, and would stop
+			// the event before it reaches the test's handler.
+			var adapterHandler = (EventHandler<WordSpokenInfo>)Delegate.CreateDelegate(typeof(EventHandler<WordSpokenInfo>), adapter, "SpeechService_WordSpoken");
+			provider.WordSpoken -= adapterHandler;
+			provider.WordSpoken += heard;
+			try
+			{
+				HighlightingEngine.Instance.SetSelectionText("Read and write");
+				listener.ClickButton("Play", "");
+				// The adapter's speaking step names WPF's dispatcher and does not load under Mono, so
+				// the words go to its provider here as that step sends them.
+				provider.SpeakAsync("<bookmark mark='0'/>Read <bookmark mark='1'/>and <bookmark mark='2'/>write <bookmark mark='999999999'/>");
+				Assert.False(ended.Wait(1500));
+				Assert.Equal(new[] { "0" }, spoken);
+
+				listener.ClickButton("Play", "");
+
+				Assert.True(ended.Wait(20000));
+				Assert.Equal(new[] { "0", "1", "2", "999999999" }, spoken);
+			}
+			finally
+			{
+				provider.WordSpoken -= heard;
+				provider.WordSpoken += adapterHandler;
+			}
+		}
+
+		[Fact]
+		public void TheOneWordWindowShowsTheWordTheSpeechHasReached()
+		{
+			HighlightingEngine.Instance.HighlightType = HighlightingEngine.HighLightingType.Window;
+			using (var window = new OneWordDisplayForm { WordArray = new System.Collections.ArrayList { "Read", "and", "write" } })
+			{
+				window.Show();
+				typeof(SpeechHookListener).GetMethod("SpeechManager_WordBookmark", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SpeechHookListener.Instance, new object[] { 1 });
+
+				Assert.Equal("and", window.Controls.OfType<Label>().Single().Text);
+			}
+		}
+
+		[Fact]
+		public void WithNothingSelectedTheFactFinderAsksForTheText()
+		{
+			var clear = new System.Threading.Thread(Clipboard.Clear);
+			clear.SetApartmentState(System.Threading.ApartmentState.STA);
+			clear.Start();
+			clear.Join();
+
+			Bar.Listener.ClickButton("FactFinder", "");
+
+			Form entry = Application.OpenForms.OfType<FactFinderTextEntryForm>().Single();
+			entry.Close();
+		}
+
+		[Fact]
+		public void ResetPutsTheUserSettingsBackToTheirDefaults()
+		{
+			ApplicationSettings.Instance.Speech.VoiceSpeed = 73;
+			new Storage().SaveSettings();
+
+			Bar.Listener.ClickButton("Reset all user settings to defaults", "");
+
+			Assert.Equal(new SpeechSettings().VoiceSpeed, ApplicationSettings.Instance.Speech.VoiceSpeed);
+			Assert.False(File.Exists(Path.Combine(UserPath, "RWSettings.xml")));
+		}
+
+		[Fact]
+		public void WithNoUserPathTheSettingsAreSavedInTheLicencesUserFolder()
+		{
+			string home = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+			string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+			try
+			{
+				var window = new Recorder();
+				new AppBarListener("", "", true, true, window.Proxy<IMyAppBar>(), window.Proxy<IToolBarControl>()).Dispose();
+
+				Assert.True(File.Exists(Path.Combine(home, "Jalnetro", "ReadAndWrite", "12", "RWSettings.xml")));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
 			}
 		}
 

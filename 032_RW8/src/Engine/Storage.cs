@@ -33,13 +33,13 @@ namespace RW8
 		}
 
 		/// <summary>
-		/// Loads RWSettings.xml from the user's folder into the settings; with no file the settings
-		/// go back to their defaults. The paths the program was given stay, and so do the group
+		/// Loads RWSettings.xml from the user's folder, or the file named, into the settings; with
+		/// no file the settings go back to their defaults. The paths the program was given stay, and so do the group
 		/// objects (AppBar, Speech, ...), whose values are copied in, so their listeners stay.
 		/// </summary>
-		public void LoadSettings()
+		public void LoadSettings(string fileName = null)
 		{
-			string fileName = Path.Combine(ApplicationSettings.Instance.CurrentPath.UserPath, SettingsFileName);
+			fileName = fileName ?? Path.Combine(ApplicationSettings.Instance.CurrentPath.UserPath, SettingsFileName);
 			ApplicationSettings loaded = File.Exists(fileName) ? LoadSettingsFileAsNewInstance(fileName) : new ApplicationSettings();
 			foreach (PropertyInfo group in SavedProperties(typeof(ApplicationSettings)))
 			{
@@ -57,12 +57,15 @@ namespace RW8
 			}
 		}
 
-		public void SaveSettings()
+		/// <summary>
+		/// Saves the settings as RWSettings.xml in the user's folder, or as the file named.
+		/// </summary>
+		public void SaveSettings(string fileName = null)
 		{
-			PathSettings paths = ApplicationSettings.Instance.CurrentPath;
-			Directory.CreateDirectory(paths.UserPath);
+			fileName = fileName ?? Path.Combine(ApplicationSettings.Instance.CurrentPath.UserPath, SettingsFileName);
+			Directory.CreateDirectory(Path.GetDirectoryName(fileName));
 			XmlSerializer serializer = new XmlSerializer(typeof(ApplicationSettings));
-			using (StreamWriter writer = new StreamWriter(Path.Combine(paths.UserPath, SettingsFileName)))
+			using (StreamWriter writer = new StreamWriter(fileName))
 			{
 				serializer.Serialize(writer, ApplicationSettings.Instance);
 			}

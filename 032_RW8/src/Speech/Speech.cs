@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace RW8
 {
     /// <summary>
@@ -46,18 +44,28 @@ namespace RW8
         public bool Clicked { get; set; }
 
         /// <summary>
-        /// Asks the ThAnaciton engine for a possible pause; the SAPI engine has none.
+        /// Holds the speech where it is (pause), or goes on from there.
         /// </summary>
         public void PossPause(bool pause)
         {
+            if (pause)
+                SpeechHookListener.Instance.SpeechManager.Pause();
+            else
+                SpeechHookListener.Instance.SpeechManager.Resume();
+        }
+
+        public bool Paused
+        {
+            get { return SpeechHookListener.Instance.SpeechManager.CurrentSpeech() == "paused"; }
         }
 
         /// <summary>
+        /// Speaks the text word by word, so that each word's number is raised as it is reached.
         /// compressWav applies to the ThAnaciton engine's audio only.
         /// </summary>
         public void Speak(string text, bool purgeBeforeSpeak, bool compressWav = true)
         {
-            SpeechHookListener.Instance.SpeechManager.Speak(new ArrayList { text }, purgeBeforeSpeak);
+            SpeechHookListener.Instance.SpeechManager.Speak(text.Split(new[] { ' ', '\t', '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries), purgeBeforeSpeak);
         }
     }
 }

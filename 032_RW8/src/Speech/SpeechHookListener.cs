@@ -6,7 +6,8 @@ namespace RW8
 {
     /// <summary>
     /// Holds the speech engine and the user's voice preferences, speaks prediction items and the
-    /// screenshot reader's words, and passes on where the speech has got to.
+    /// screenshot reader's words, and passes on where the speech has got to (other speech's words
+    /// to the highlighting engine).
     /// </summary>
     public class SpeechHookListener : IPreferences, IDisposable
     {
@@ -112,6 +113,10 @@ namespace RW8
             else if (bookmarkId == global::Speech.Objects.SpeechManager.EndOfSpeechBookmark)
             {
                 PredictionListItemSpoken?.Invoke();
+            }
+            else
+            {
+                HighlightingEngine.Instance.WordSpoken(bookmarkId + 1);
             }
         }
 

@@ -10,7 +10,8 @@ namespace Speech.Objects
     public enum CurSpeech
     {
         stopped,
-        InProgress
+        InProgress,
+        paused
     }
 
     /// <summary>
@@ -40,13 +41,17 @@ namespace Speech.Objects
         bool IsOnlineVoice { get; }
 
         /// <summary>
-        /// "InProgress" while speaking, else "stopped".
+        /// "InProgress" while speaking, "paused" while held, else "stopped".
         /// </summary>
         string CurrentSpeech();
 
         void Speak(IList words, bool purgeBeforeSpeak);
 
         bool Stop();
+
+        bool Pause();
+
+        bool Resume();
     }
 
     /// <summary>
@@ -99,6 +104,10 @@ namespace Speech.Objects
         public abstract bool ReloadEngine();
 
         public abstract bool Stop();
+
+        public abstract bool Pause();
+
+        public abstract bool Resume();
 
         protected abstract void CallSpeechEngine(string textToSpeak, SpeechLib.SpeechVoiceSpeakFlags flags);
 

@@ -85,6 +85,13 @@ namespace Jalnetro.Components.TextToSpeech
         /// Drops what is speaking or queued.
         /// </summary>
         void Stop();
+
+        /// <summary>
+        /// Holds the speech where it is until Resume.
+        /// </summary>
+        void Pause();
+
+        void Resume();
     }
 
     public static class SpeechFactory
@@ -179,6 +186,17 @@ namespace Jalnetro.Components.TextToSpeech
         public void Stop()
         {
             _voice.Speak("", SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak);
+            _voice.Resume();
+        }
+
+        public void Pause()
+        {
+            _voice.Pause();
+        }
+
+        public void Resume()
+        {
+            _voice.Resume();
         }
 
         private void AddVoices(ISpeechObjectTokens tokens)
