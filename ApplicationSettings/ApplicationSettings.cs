@@ -163,6 +163,14 @@ public class AppBarSettings : NotifyingSettingsGroup, IToolbarSettings, ILanguag
 
 	public bool ExamMode { get { return examMode; } set { Set(ref examMode, value); } }
 
+	/// <summary>
+	/// Exam mode comes from the exam settings file alone, so RWSettings.xml never keeps it.
+	/// </summary>
+	public bool ShouldSerializeExamMode()
+	{
+		return false;
+	}
+
 	public bool UseWorkplaceTheme { get { return useWorkplaceTheme; } set { Set(ref useWorkplaceTheme, value); } }
 
 	/// <summary>

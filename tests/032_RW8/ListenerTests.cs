@@ -189,6 +189,28 @@ namespace Tests.RW8Listener
 			}
 		}
 
+		[Fact]
+		public void TheUsersSettingsFileNeitherKeepsNorOpensExamMode()
+		{
+			string settings = Path.Combine(UserPath, "RWSettings.xml");
+			Toolbar bar = Bar;
+			try
+			{
+				File.WriteAllText(settings, "<ApplicationSettings><AppBar><ExamMode>true</ExamMode></AppBar></ApplicationSettings>");
+				new Storage().LoadSettings();
+				Assert.False(bar.Listener.UserInteractionAllowed());
+
+				ApplicationSettings.Instance.AppBar.ExamMode = true;
+				new Storage().SaveSettings();
+				Assert.DoesNotContain("<ExamMode>", File.ReadAllText(settings));
+			}
+			finally
+			{
+				File.Delete(settings);
+				ApplicationSettings.Instance.AppBar.ExamMode = false;
+			}
+		}
+
 		static void WriteExamWindow(DateTime start, DateTime end)
 		{
 			File.WriteAllText(Path.Combine(UserPath, "ExamSettings.xml"),

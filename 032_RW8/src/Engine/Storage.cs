@@ -41,6 +41,8 @@ namespace RW8
 		{
 			string fileName = Path.Combine(ApplicationSettings.Instance.CurrentPath.UserPath, SettingsFileName);
 			ApplicationSettings loaded = File.Exists(fileName) ? LoadSettingsFileAsNewInstance(fileName) : new ApplicationSettings();
+			// Exam mode comes from the exam settings file (ExamModeSettingsLoader), never from this one.
+			loaded.AppBar.ExamMode = ApplicationSettings.Instance.AppBar.ExamMode;
 			foreach (PropertyInfo group in SavedProperties(typeof(ApplicationSettings)))
 			{
 				if (group.Name == "CurrentPath")
