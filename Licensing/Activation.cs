@@ -14,7 +14,8 @@ namespace Jalnetro.ReadAndWrite.Licensing
     /// <summary>
     /// The activation of this install: the [ACTIVATION] section of the activation file (Code, Type,
     /// Serial, Version, Features, DefaultFeatures, IconSet), the remote (home) user access code and
-    /// the data posted to the licence server. Without an activation file no feature is activated.
+    /// the data posted to the licence server. A feature (or default feature) the activation file lists
+    /// is activated only once the licence server has accepted the user's sign-in in this run.
     /// </summary>
     public class Activation : IActivation
     {
@@ -67,7 +68,7 @@ namespace Jalnetro.ReadAndWrite.Licensing
 
         public static bool IsFeatureActivated(FEATURE feature)
         {
-            return ReadList<FEATURE>("Features").Contains(feature);
+            return SignInHandler.Accepted && ReadList<FEATURE>("Features").Contains(feature);
         }
 
         public static bool LicenceFileExists()
@@ -90,7 +91,7 @@ namespace Jalnetro.ReadAndWrite.Licensing
 
         public static bool IsDefaultFeature(DEFAULT_FEATURES feature)
         {
-            return GetInstance()._defaultFeatures.Contains(feature);
+            return SignInHandler.Accepted && GetInstance()._defaultFeatures.Contains(feature);
         }
 
         public static string GetDefaultIconSet()

@@ -41,12 +41,15 @@ namespace Jalnetro.ReadAndWrite.Licensing
     /// <summary>Signs the licence's user in at the licence server.</summary>
     public class SignInHandler
     {
+        /// <summary>Whether the server accepted the last sign-in of this run; false until one is accepted.</summary>
+        internal static bool Accepted { get; private set; }
+
         /// <summary>True when the server signs the user in within the licence's limits.</summary>
         public bool SignIn()
         {
             RWLicence licence = new RWLicence();
             licence.Load();
-            return Online.Call(s => s.SignIn(licence.UnEncryptedEmail, licence.UnEncryptedProductCode));
+            return Accepted = Online.Call(s => s.SignIn(licence.UnEncryptedEmail, licence.UnEncryptedProductCode));
         }
 
         /// <summary>Asks the server whether the licence is still valid.</summary>

@@ -20,6 +20,24 @@ namespace Tests.Licensing
         }
 
         [Fact]
+        public void AnActivationFileActivatesNoFeatureWithoutASignIn()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Licence.ActivationFilePath));
+            File.WriteAllText(Licence.ActivationFilePath, "[ACTIVATION]\r\nCode=1\r\nFeatures=SPEECH\r\nDefaultFeatures=Feattures_Speech_Play\r\n");
+            try
+            {
+                Activation.GetInstance().InitialiseDefaultFeatures(Activation.GetInstance().ActivationCode);
+
+                Assert.False(Activation.IsFeatureActivated(FEATURE.SPEECH));
+                Assert.False(Activation.IsDefaultFeature(DEFAULT_FEATURES.Feattures_Speech_Play));
+            }
+            finally
+            {
+                File.Delete(Licence.ActivationFilePath);
+            }
+        }
+
+        [Fact]
         public void AMalformedLicenceFileLeavesTheUserUnlicensed()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".licence");
