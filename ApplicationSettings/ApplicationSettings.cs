@@ -327,6 +327,8 @@ public class SpeechSettings : NotifyingSettingsGroup, IAutoReadSettings, IHighli
 	};
 
 	private int voiceSpeed = 50;
+	private int voicePitch = 50;
+	private int wordPause;
 	private int highlightingMethod;
 	private bool screenReadingEnabled;
 
@@ -345,9 +347,9 @@ public class SpeechSettings : NotifyingSettingsGroup, IAutoReadSettings, IHighli
 	/// <summary>
 	/// 0 to 100; 50 is the voice's own pitch.
 	/// </summary>
-	public int VoicePitch { get; set; } = 50;
+	public int VoicePitch { get { return voicePitch; } set { Set(ref voicePitch, value); } }
 
-	public int WordPause { get; set; }
+	public int WordPause { get { return wordPause; } set { Set(ref wordPause, value); } }
 
 	/// <summary>
 	/// HighlightingEngine.HighLightingType as a number.

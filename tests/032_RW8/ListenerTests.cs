@@ -129,6 +129,18 @@ namespace Tests.RW8Listener
 			Assert.Equal(0, Menu("_spellMenu").MenuItems.Count);
 		}
 
+		[Fact]
+		public void AVoicePitchOrWordPauseChangeReachesTheSpeechHook()
+		{
+			Assert.NotNull(Bar.Listener);
+			SpeechSettings speech = ApplicationSettings.Instance.Speech;
+
+			speech.VoicePitch = speech.VoicePitch + 7;
+			Assert.Equal(speech.VoicePitch, SpeechHookListener.Instance.Pitch);
+			speech.WordPause = speech.WordPause + 3;
+			Assert.Equal(speech.WordPause, SpeechHookListener.Instance.WordPause);
+		}
+
 		static ContextMenu Menu(string name)
 		{
 			return (ContextMenu)typeof(MenuListener).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Bar.Menus);
