@@ -95,13 +95,15 @@ namespace Jalnetro.AppBar.Wpf
         }
 
         /// <summary>
-        /// The toolbar buttons of the listener's ClickButton; the icon names are those the
-        /// settings' features page and exam mode name.
+        /// The Read&amp;Write button (the listener's "jalnetro": its menu) and the toolbar buttons of
+        /// the listener's ClickButton; the icon names are those the settings' features page and
+        /// exam mode name.
         /// </summary>
         private static IEnumerable<thButton> DefaultButtons()
         {
             string[,] defaults =
             {
+                { "jalnetro", "Read&Write", "jalnetro" },
                 { "Play", "Play", "Play" },
                 { "Pause", "Pause", "Pause" },
                 { "Stop", "Stop", "Stop" },
@@ -144,6 +146,12 @@ namespace Jalnetro.AppBar.Wpf
             context.PropertyChanged += (s, e) => button.Visible = context.Visible;
             context.Visible = item.sStatus;
             button.Click += (s, e) => ButtonClick?.Invoke(this, new ToolBarButtonClickEventArgs(context));
+            // A right click is the button's drop-down: the listener opens the menu of its tag there.
+            button.MouseRightButtonUp += (s, e) =>
+            {
+                Point at = button.TranslatePoint(new Point(), this);
+                DropClick?.Invoke(new ToolBarButton { Tag = item.sName, Left = (int)at.X, Top = (int)at.Y }, EventArgs.Empty);
+            };
             buttons.Add(button);
             ButtonPanel.Children.Add(button);
         }
@@ -282,7 +290,8 @@ namespace Jalnetro.AppBar.Wpf
         public IntPtr Handle { get { return new WindowInteropHelper(this).Handle; } }
 
         /// <summary>
-        /// A hidden WinForms form at the bar's place, the owner the listener's menus need.
+        /// An unseen WinForms form at the bar's place, the owner the listener's menus need (a
+        /// context menu shows only on a shown owner).
         /// </summary>
         public Forms.Form ThisAsWinForm
         {
@@ -290,9 +299,10 @@ namespace Jalnetro.AppBar.Wpf
             {
                 if (ownerForm == null)
                 {
-                    ownerForm = new Forms.Form { ShowInTaskbar = false, StartPosition = Forms.FormStartPosition.Manual };
+                    ownerForm = new Forms.Form { ShowInTaskbar = false, StartPosition = Forms.FormStartPosition.Manual, FormBorderStyle = Forms.FormBorderStyle.None, Opacity = 0 };
                 }
                 ownerForm.Location = new System.Drawing.Point((int)Left, (int)Top);
+                ownerForm.Show();
                 return ownerForm;
             }
         }

@@ -111,6 +111,7 @@ namespace Jalnetro.AppBar.Wpf.Settings
             else
             {
                 HideShowMenuItems();
+                HandleSettingsSectionButtonClick(GeneralMenuButton);
             }
 
             Localization.Instance.CultureChanged += Instance_CultureChanged;
