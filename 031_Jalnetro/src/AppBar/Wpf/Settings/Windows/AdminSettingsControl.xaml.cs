@@ -34,6 +34,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
 		private void NewSharedUserDialogOpening(object sender,
 			DialogOpenedEventArgs eventArgs)
 		{
+			SharedUserPassword.Clear();
 			StartCreateSharedUser(true);
 		}
 
@@ -64,6 +65,17 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
 				// Probably missing password or incorrect retype.
 				eventArgs.Cancel();
 			}
+		}
+
+		private void SharedUserPassword_PasswordChanged(object sender, RoutedEventArgs e)
+		{
+			((AdminSettingsViewModel)DataContext).CreateSharedUser.SecurePassword = ((PasswordBox)sender).Password;
+		}
+
+		private void TurnOffExam_Click(object sender, RoutedEventArgs e)
+		{
+			((AdminSettingsViewModel)DataContext).ExamMode = false;
+			TurnOffExam.Visibility = Visibility.Collapsed;
 		}
 
 		private void Button_IsMouseDirectlyOverChanged(object sender, DependencyPropertyChangedEventArgs e)
