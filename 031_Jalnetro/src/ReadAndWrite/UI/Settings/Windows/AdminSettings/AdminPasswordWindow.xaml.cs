@@ -29,6 +29,8 @@ namespace Jalnetro.ReadAndWrite.UI.Settings.Windows.AdminSettings
 			else
 			{
 				PasswordControl.Clear();
+				// The view model raises its own PropertyChanged, which the Message binding does not hear.
+				MessageText.Text = viewModel.Message;
 			}
 		}
 
