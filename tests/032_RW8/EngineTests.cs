@@ -95,6 +95,43 @@ namespace Tests.RW8Engine
 			}
 		}
 
+		[Fact]
+		public void AChosenRectangleReadsOnlyTheWordsInsideIt()
+		{
+			ArrayList words = null;
+			using (Bitmap screen = Pages.Draw("Read these words", "Leave other text"))
+			{
+				Thread ui = new Thread(() =>
+				{
+					ScreenShotDriver driver = new ScreenShotDriver();
+					driver.TextObtainedEvent += recognised => words = recognised;
+					driver.ReadArea(screen, new Rectangle(10, 10, 600, 95));
+					Application.OpenForms.Cast<Form>().Last().Close();
+				});
+				ui.SetApartmentState(ApartmentState.STA);
+				ui.Start();
+				ui.Join();
+			}
+
+			Assert.Equal(new[] { "Read", "these", "words" }, words.Cast<string>().Select(w => w.Trim()));
+		}
+
+		[Fact]
+		public void AnEmptyAreaReadsNothingAndCloses()
+		{
+			bool read = false, closed = false;
+			ScreenShotDriver driver = new ScreenShotDriver();
+			driver.TextObtainedEvent += recognised => read = true;
+			driver.ScreenShotClosedEvent += () => closed = true;
+			using (Bitmap screen = Pages.Draw("Read these words"))
+			{
+				driver.ReadArea(screen, new Rectangle(40, 40, 0, 0));
+			}
+
+			Assert.False(read);
+			Assert.True(closed);
+		}
+
 		static Point Middle(OCR.WordXY box)
 		{
 			return new Point((box.LeftBottomX + box.RightTopX) / 2, (box.LeftBottomY + box.RightTopY) / 2);

@@ -26,7 +26,8 @@ namespace RW8
 		private ArrayList wordBoxes;
 
 		/// <summary>
-		/// Takes a screenshot of the screen and reads it.
+		/// Takes a screenshot of the screen, lets the user pick the area to read on it in the way
+		/// ScreenshotReader.CaptureBy names, and reads that area.
 		/// </summary>
 		public void StartScreenShot()
 		{
@@ -36,7 +37,23 @@ namespace RW8
 			{
 				g.CopyFromScreen(area.Location, Point.Empty, area.Size);
 			}
-			ReadScreenshot(grab);
+			using (CaptureForm form = new CaptureForm(grab, ApplicationSettings.Instance.ScreenshotReader.CaptureBy))
+			{
+				form.ShowDialog();
+				ReadArea(grab, form.Chosen);
+			}
+		}
+
+		/// <summary>
+		/// Reads the area of the grabbed screen; an empty area reads nothing and closes.
+		/// </summary>
+		public void ReadArea(Bitmap grab, Rectangle area)
+		{
+			area.Intersect(new Rectangle(Point.Empty, grab.Size));
+			if (area.Width < 2 || area.Height < 2)
+				window_ScreenShotClosedEvent();
+			else
+				ReadScreenshot(grab.Clone(area, grab.PixelFormat));
 		}
 
 		/// <summary>
