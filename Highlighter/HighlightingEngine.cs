@@ -17,13 +17,14 @@ namespace RW8
 	{
 		/// <summary>
 		/// How spoken text is highlighted; SpeechSettings.HighlightingMethod holds it as a number.
+		/// Window highlighting is the one-word display: the words read, one at a time, in a window.
 		/// </summary>
 		public enum HighLightingType
 		{
 			HighlightAndSpeak,
 			TextReader,
 			OneWordDisplay,
-			Window
+			Window = OneWordDisplay
 		}
 
 		/// <summary>What auto-read reads; SpeechSettings.SelectionType holds it as a number.</summary>

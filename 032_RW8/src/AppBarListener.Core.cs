@@ -641,6 +641,7 @@ namespace RW8
         private void RegisterForSettingsChanges()
         {
             _settings.Speech.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Speech_PropertyChanged);
+            Speech_PropertyChanged(this, null);
         }
 
         /// <summary>

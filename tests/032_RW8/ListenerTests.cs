@@ -249,13 +249,21 @@ namespace Tests.RW8Listener
 		[Fact]
 		public void TheOneWordWindowShowsTheWordTheSpeechHasReached()
 		{
-			HighlightingEngine.Instance.HighlightType = HighlightingEngine.HighLightingType.Window;
-			using (var window = new OneWordDisplayForm { WordArray = new System.Collections.ArrayList { "Read", "and", "write" } })
+			Assert.NotNull(Bar.Listener);
+			ApplicationSettings.Instance.Speech.HighlightingMethod = (int)HighlightingEngine.HighLightingType.OneWordDisplay;
+			try
 			{
-				window.Show();
-				typeof(SpeechHookListener).GetMethod("SpeechManager_WordBookmark", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SpeechHookListener.Instance, new object[] { 1 });
+				using (var window = new OneWordDisplayForm { WordArray = new System.Collections.ArrayList { "Read", "and", "write" } })
+				{
+					window.Show();
+					typeof(SpeechHookListener).GetMethod("SpeechManager_WordBookmark", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SpeechHookListener.Instance, new object[] { 1 });
 
-				Assert.Equal("and", window.Controls.OfType<Label>().Single().Text);
+					Assert.Equal("and", window.Controls.OfType<Label>().Single().Text);
+				}
+			}
+			finally
+			{
+				ApplicationSettings.Instance.Speech.HighlightingMethod = 0;
 			}
 		}
 
