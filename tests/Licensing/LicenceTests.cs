@@ -22,10 +22,12 @@ namespace Tests.Licensing
         [Fact]
         public void AnActivationFileActivatesNoFeatureWithoutASignIn()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(Licence.ActivationFilePath));
-            File.WriteAllText(Licence.ActivationFilePath, "[ACTIVATION]\r\nCode=1\r\nFeatures=SPEECH\r\nDefaultFeatures=Feattures_Speech_Play\r\n");
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName);
             try
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(Licence.ActivationFilePath));
+                File.WriteAllText(Licence.ActivationFilePath, "[ACTIVATION]\r\nCode=1\r\nFeatures=SPEECH\r\nDefaultFeatures=Feattures_Speech_Play\r\n");
                 Activation.GetInstance().InitialiseDefaultFeatures(Activation.GetInstance().ActivationCode);
 
                 Assert.False(Activation.IsFeatureActivated(FEATURE.SPEECH));
@@ -33,7 +35,7 @@ namespace Tests.Licensing
             }
             finally
             {
-                File.Delete(Licence.ActivationFilePath);
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
             }
         }
 
