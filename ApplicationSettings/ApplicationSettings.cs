@@ -667,7 +667,7 @@ public class TranslationSettings
 public class DictionarySettings
 {
 	/// <summary>
-	/// 0 basic, 1 advanced, 2 both.
+	/// 0 basic, 1 advanced, 2 web.
 	/// </summary>
 	public int DictionaryType { get; set; }
 

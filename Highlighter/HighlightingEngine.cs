@@ -28,7 +28,7 @@ namespace RW8
 		}
 
 		/// <summary>What auto-read reads; SpeechSettings.SelectionType holds it as a number.</summary>
-		public enum SelectionType { Justread, Word, Sentence, Paragraph }
+		public enum SelectionType { Word, Sentence, Paragraph, Justread }
 
 		public enum HighlightingMethod { Word, Sentence, Paragraph }
 

@@ -259,6 +259,15 @@ namespace RW8
                         _settings.Speech.ContinuousReading = !_settings.Speech.ContinuousReading;
                         _hClass.AutoReadNextBlock = _settings.Speech.ContinuousReading;
                         break;
+                    case "Read by word":
+                        _settings.Speech.SelectionType = 0;
+                        break;
+                    case "Read by sentence":
+                        _settings.Speech.SelectionType = 1;
+                        break;
+                    case "Read by paragraph":
+                        _settings.Speech.SelectionType = 2;
+                        break;
                     case "Read the web":
                         _settings.Speech.ReadTheWeb = !_settings.Speech.ReadTheWeb;
                         _hClass.WebHighlighting = _settings.Speech.ReadTheWeb;
@@ -318,6 +327,15 @@ namespace RW8
                         _WordsLookedUp++;
                         _hClass.Dictionary_Connect(_settings.Speech, _settings.Dictionary.DictionaryType);
                         break;
+                    case "Basic Definitions":
+                        _settings.Dictionary.DictionaryType = 0;
+                        break;
+                    case "Advanced Definitions":
+                        _settings.Dictionary.DictionaryType = 1;
+                        break;
+                    case "Web Definitions":
+                        _settings.Dictionary.DictionaryType = 2;
+                        break;
                     case "Popup Dictionary":
                     case "pop-up dictionary":
                         _settings.Dictionary.PopupDictionary = !_settings.Dictionary.PopupDictionary;
@@ -365,11 +383,32 @@ namespace RW8
                         LoadPropertyController();
                         ThreadPool.QueueUserWorkItem(WebHoverWaitCallback);
                         break;
+                    case "Review Facts...":
+                        // The Research Folder window, a client of the controller served here.
+                        LoadPropertyController();
+                        Process.Start(Path.Combine(Application.StartupPath, "PropertyBagViewer.exe"));
+                        break;
 
                     // screenshot reader
                     case "ScreenshotReader_":
                     case "Screenshot Reader":
-                        StartScreenShotReader();
+                        StartScreenShotReader(_settings.ScreenshotReader.ScreenshotTo);
+                        break;
+                    case "Screenshot to MS Word":
+                        StartScreenShotReader(Screenshot.ScreenshotToMSWord);
+                        break;
+                    case "Capture by drawing rectangle":
+                        _settings.ScreenshotReader.CaptureBy = Screenshot.CaptureByRectangle;
+                        break;
+                    case "Capture by hover":
+                        _settings.ScreenshotReader.CaptureBy = Screenshot.CaptureByHover;
+                        break;
+                    case "Capture by drawing freehand":
+                        _settings.ScreenshotReader.CaptureBy = Screenshot.CaptureByFreehand;
+                        break;
+                    case "Use Text Reader for speaking":
+                        _settings.ScreenshotReader.ScreenshotTo = _settings.ScreenshotReader.ScreenshotTo == Screenshot.ScreenshotToTextReader
+                            ? Screenshot.ScreenshotToWindow : Screenshot.ScreenshotToTextReader;
                         break;
 
                     // scanning
@@ -441,6 +480,16 @@ namespace RW8
                         if (save.ShowDialog() == DialogResult.OK)
                             _storage.SaveSettings(save.FileName);
                         break;
+                    case "Convert NIMAS to HTML...":
+                        Process.Start(Path.Combine(Application.StartupPath, "nimas2h.exe"));
+                        break;
+                    case "About...":
+                        _appbar.ShowAboutSettings();
+                        break;
+                    case "Close":
+                        // The window's closing runs the clean-up, and the program ends with it.
+                        _appbar.Close();
+                        break;
                     case "Reset all user settings to defaults":
                         // As the settings window's reset (031 AdvancedGeneral.DeleteSettingsFile).
                         File.Delete(Path.Combine(_settings.CurrentPath.UserPath, "RWSettings.xml"));
@@ -454,24 +503,16 @@ namespace RW8
                     case "Prediction Options...":
                     case "General Options...":
                     case "Paragraph translation options...":
+                    case "Screenshot Reading Options...":
                         LoadSettingsWindow();
                         break;
                     case "Help":
                         // The support site the settings window names (031 AboutSettingsViewModel).
                         Jalnetro_Technical_Services.General.FileUtilities.LaunchHTMLPage("https://support.example", false);
                         break;
-                    case "Watch Prediction video tour...":
-                        PlayVideoTourFromWeb("word prediction");
-                        break;
-                    case "Watch Homophone video tour...":
-                        PlayVideoTourFromWeb("homophones");
-                        break;
-                    case "Watch Calculator video tour...":
-                        PlayVideoTourFromWeb("calculators");
-                        break;
                     default:
-                        if (tag.StartsWith("Watch ") && tag.EndsWith(" video tour..."))
-                            PlayVideoTourFromWeb(tag.Substring(6, tag.Length - 6 - 14));
+                        if (tag.EndsWith(" video tour..."))
+                            PlayVideoTourFromWeb(VideoTourName(tag));
                         else
                             Trace.WriteLine("No feature for button " + tag);
                         break;
@@ -480,6 +521,24 @@ namespace RW8
             catch (Exception ex)
             {
                 Trace.WriteLine("Error in method: " + ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The name PlayVideoTourFromWeb knows a tour by, from a menu item's text ("Watch Prediction
+        /// video tour..." on a feature's menu, "Prediction video tour..." under All Video Tours).
+        /// </summary>
+        private static string VideoTourName(string tag)
+        {
+            string name = tag.Replace("Watch ", "").Replace(" video tour...", "");
+            switch (name)
+            {
+                case "Prediction": return "word prediction";
+                case "Homophone": return "homophones";
+                case "Calculator": return "calculators";
+                case "Pronunciation Tutor": return "pronunciation";
+                case "PDF Aloud": return "pdfaloud";
+                default: return name;
             }
         }
 
@@ -543,18 +602,22 @@ namespace RW8
             }
         }
 
-        private void StartScreenShotReader()
+        /// <summary>
+        /// Reads a picked area of the screen to where screenshotTo (a Screenshot constant) names.
+        /// </summary>
+        private void StartScreenShotReader(string screenshotTo)
         {
             if (_ScreenShotDriver == null)
             {
                 _ScreenShotDriver = new ScreenShotDriver();
                 _ScreenShotDriver.ScreenShotClosedEvent += ScreenShotDriver_ScreenShotClosedEvent;
                 _ScreenShotDriver.TextObtainedEvent += ScreenShotDriver_TextObtainedEvent;
+                _ScreenShotDriver.TextForReaderEvent += words => OpenTextReader(string.Concat(words.ToArray()));
             }
             if (_screenReading != null)
                 _screenReading.Enabled = false;
             SetScreenShotButtonToggleState(true);
-            _ScreenShotDriver.StartScreenShot();
+            _ScreenShotDriver.StartScreenShot(screenshotTo);
         }
 
         /// <summary>

@@ -271,6 +271,8 @@ namespace RW8
             _appBarListener = appBarListen;
             _hClass = HighlightingEngine.Instance;
             MenuClick += ApplicationClass_MenuClick;
+            MenuCalcClick += ApplicationClass_MenuCalcClick;
+            MenuFactFinderClick += MenuListener_MenuFactFinderClick;
             _appBarListener.DisplayMenuEvent += _appBarListener_DisplayMenuEvent;
             _appBarListener.BuildSideMenuEvent += _appBarListener_BuildSideMenuEvent;
             CreateContextMenus();
@@ -843,6 +845,7 @@ namespace RW8
 
 					menuItem = _screenshotReader.MenuItems.Add(TH_SCREENSHOTREADING, this.MenuClick);
 					menuItem.RadioCheck = false;
+					menuItem.Checked = _settings.ScreenshotReader.ScreenshotTo == Screenshot.ScreenshotToTextReader;
 
 					menuItem = _screenshotReader.MenuItems.Add(TH_SCREENSHOT_MSWORD, this.MenuClick);
 
@@ -1830,7 +1833,56 @@ namespace RW8
 		/// <param name="e">additional parameters</param>
 		private void ApplicationClass_MenuClick(object sender, System.EventArgs e)
 		{
-			_appBarListener.ClickButton(((MenuItem)sender).Text, "");
+			MenuItem item = (MenuItem)sender;
+			_appBarListener.ClickButton(item.Text, "");
+
+			// The menus are built once, so the clicked item, and the radio group it is in, are
+			// shown with their settings' new values.
+			foreach (MenuItem sibling in item.Parent.MenuItems)
+			{
+				bool? on = SettingShown(sibling.Text);
+				if (on.HasValue)
+					sibling.Checked = on.Value;
+			}
+		}
+
+		/// <summary>
+		/// The setting a check or radio item shows, by the item's text; null for an item that
+		/// shows none.
+		/// </summary>
+		private bool? SettingShown(string text)
+		{
+			switch (text)
+			{
+				case TH_SPELLASITYPE: return _settings.Spelling.SpellAsIType;
+				case TH_BASICDEFINITIONS: return _settings.Dictionary.DictionaryType == 0;
+				case TH_ADVANCEDDEFINITIONS: return _settings.Dictionary.DictionaryType == 1;
+				case TH_WEBDEFINITIONS: return _settings.Dictionary.DictionaryType == 2;
+				case TH_POPUPDICTIONARY: return _settings.Dictionary.PopupDictionary;
+				case TH_INCLUDECONFUSABLES: return _settings.Homophones.IncludeConfusables;
+				case TH_READBYWORD: return _settings.Speech.SelectionType == 0;
+				case TH_READBYSENTENCE: return _settings.Speech.SelectionType == 1;
+				case TH_READBYPARAGRAPH: return _settings.Speech.SelectionType == 2;
+				case TH_SPEAKASITYPE: return _settings.Speech.SpeakAsIType;
+				case TH_SCREENREADING: return _settings.Speech.ScreenReadingEnabled;
+				case TH_AUTOREADING: return _settings.Speech.ContinuousReading;
+				case TH_WEBHIGHLIGHTING: return _settings.Speech.ReadTheWeb;
+				case TH_SCREENSHOT_CAPTURE_RECT: return _settings.ScreenshotReader.CaptureBy == Screenshot.CaptureByRectangle;
+				case TH_SCREENSHOT_CAPTURE_HOVER: return _settings.ScreenshotReader.CaptureBy == Screenshot.CaptureByHover;
+				case TH_SCREENSHOT_CAPTURE_FREEHAND: return _settings.ScreenshotReader.CaptureBy == Screenshot.CaptureByFreehand;
+				case TH_SCREENSHOTREADING: return _settings.ScreenshotReader.ScreenshotTo == Screenshot.ScreenshotToTextReader;
+				case TH_ALLFEATURES:
+				case TH_READINGFEATURES:
+				case TH_WRITINGFEATURES:
+				case TH_RESEARCHFEATURES:
+				case TH_MYFEATURES:
+				case TH_STUDYSKILLS:
+					return _settings.AppBar.optToolbarButtonGroupNameCurrent == text;
+				case TH_TOOLBARCHANGENOTIFY: return _settings.AppBar.ToolBarChangeNotification;
+				case TH_SHOWTOOLTIPS: return _settings.AppBar.optToolbarShowToolTips;
+				case TH_USE_STANDARD_PDF: return _settings.AppBar.UsePdfAloud || File.Exists(_settings.CurrentPath.AdminPath + "\\thpdfviewer.dat");
+				default: return null;
+			}
 		}
 
 		/// <summary>

@@ -43,7 +43,10 @@ namespace RW8
         bool Focus();
         void StartReAlignTimer();
         void LoadSettingsWindow();
+        /// <summary>The settings window at its About section.</summary>
+        void ShowAboutSettings();
         void CloseSettingsWindow();
+        void Close();
     }
 
     public interface IApplicationClass : IDisposable

@@ -104,7 +104,7 @@ namespace Tests.RW8Engine
 				{
 					ScreenShotDriver driver = new ScreenShotDriver();
 					driver.TextObtainedEvent += recognised => words = recognised;
-					driver.ReadArea(screen, new Rectangle(10, 10, 600, 95));
+					driver.ReadArea(screen, new Rectangle(10, 10, 600, 95), Screenshot.ScreenshotToWindow);
 					Application.OpenForms.Cast<Form>().Last().Close();
 				});
 				ui.SetApartmentState(ApartmentState.STA);
@@ -124,7 +124,7 @@ namespace Tests.RW8Engine
 			driver.ScreenShotClosedEvent += () => closed = true;
 			using (Bitmap screen = Pages.Draw("Read these words"))
 			{
-				driver.ReadArea(screen, new Rectangle(40, 40, 0, 0));
+				driver.ReadArea(screen, new Rectangle(40, 40, 0, 0), Screenshot.ScreenshotToWindow);
 			}
 
 			Assert.False(read);

@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -332,6 +334,117 @@ namespace Tests.RW8Listener
 				File.Delete(settings);
 				ApplicationSettings.Instance.AppBar.ExamMode = false;
 			}
+		}
+
+		static MenuItem Item(Menu menu, string text)
+		{
+			return menu.MenuItems.Cast<MenuItem>().Single(i => i.Text == text);
+		}
+
+		[Fact]
+		public void TheCalculatorAndFactFinderMenusReachTheirHandlers()
+		{
+			Toolbar bar = Bar;
+			// The calculator's menu is built as its drop-down opens; Conversions.xml is in the admin folder.
+			typeof(MenuListener).GetMethod("BuildConversionMenu", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar.Menus, null);
+			MenuItem toCentimeters = Item(Item(Item(Item(Menu("_calculatorMenu"), "Convert"), "Length"), "millimeters"), "to centimeters");
+			HighlightingEngine.Instance.SetSelectionText("25.4");
+
+			toCentimeters.PerformClick();
+
+			Assert.Equal("2.54", HighlightingEngine.Instance.GetSelectionText(false));
+			// The fact finder's items take this handler (its menu's icons do not load under Mono).
+			var factFinderClick = (EventHandler)typeof(MenuListener).GetField("MenuFactFinderClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bar.Menus);
+			factFinderClick(new MenuItem("Manual Text Search..."), EventArgs.Empty);
+			Application.OpenForms.OfType<FactFinderTextEntryForm>().Single().Close();
+		}
+
+		[Fact]
+		public void ATickFollowsItsSettingOnceClicked()
+		{
+			ContextMenu jalnetro = Menu("_jalnetroMenu");
+			MenuItem tooltips = Item(jalnetro, "Show tooltips on toolbar");
+			MenuItem group = Item(jalnetro, "Current Toolbar");
+
+			tooltips.PerformClick();
+			Item(group, "Reading Features").PerformClick();
+
+			Assert.Equal(ApplicationSettings.Instance.AppBar.optToolbarShowToolTips, tooltips.Checked);
+			Assert.True(Item(group, "Reading Features").Checked);
+			Assert.False(Item(group, "All Features").Checked);
+			tooltips.PerformClick();
+			Assert.Equal(ApplicationSettings.Instance.AppBar.optToolbarShowToolTips, tooltips.Checked);
+			Item(group, "All Features").PerformClick();
+		}
+
+		[Fact]
+		public void AReadByItemSetsWhatTheSettingsPageShowsAndADefinitionsItemTheDictionaryType()
+		{
+			Bar.Listener.ClickButton("Read by sentence", "");
+			Bar.Listener.ClickButton("Web Definitions", "");
+
+			var page = new global::Jalnetro.AppBar.Wpf.Settings.ViewModels.AutoReadSettingsViewModel(ApplicationSettings.Instance.Speech, CommonControls.Resources.Instance);
+			Assert.Equal(HighlightingEngine.SelectionType.Sentence, page.ReadBy.Key);
+			Assert.Equal(2, ApplicationSettings.Instance.Dictionary.DictionaryType);
+			Bar.Listener.ClickButton("Read by word", "");
+			Assert.Equal(HighlightingEngine.SelectionType.Word, page.ReadBy.Key);
+		}
+
+		[Fact]
+		public void ACaptureItemSetsTheCaptureModeAndWithTheTextReaderTheWordsReadGoThere()
+		{
+			ScreenshotReaderSettings screenshot = ApplicationSettings.Instance.ScreenshotReader;
+			Bar.Listener.ClickButton("Capture by hover", "");
+			Bar.Listener.ClickButton("Use Text Reader for speaking", "");
+			ArrayList toReader = null, toWindow = null;
+			var driver = new ScreenShotDriver();
+			driver.TextForReaderEvent += words => toReader = words;
+			driver.TextObtainedEvent += words => toWindow = words;
+			try
+			{
+				using (Bitmap screen = Tests.OCRUtils.Pages.Draw("Read these words"))
+					driver.ReadArea(screen, new Rectangle(0, 0, 900, 150), screenshot.ScreenshotTo);
+
+				Assert.Equal(Screenshot.CaptureByHover, screenshot.CaptureBy);
+				Assert.Equal(new[] { "Read", "these", "words" }, toReader.Cast<string>().Select(w => w.Trim()));
+				Assert.Null(toWindow);
+			}
+			finally
+			{
+				Bar.Listener.ClickButton("Use Text Reader for speaking", "");
+				Bar.Listener.ClickButton("Capture by drawing rectangle", "");
+			}
+			Assert.Equal(Screenshot.ScreenshotToWindow, screenshot.ScreenshotTo);
+		}
+
+		[Fact]
+		public void AVideoTourUnderAllVideoToursPlaysItsTour()
+		{
+			AppBarListener toolbar = Bar.Listener;
+			var trace = new StringWriter();
+			var listener = new System.Diagnostics.TextWriterTraceListener(trace);
+			System.Diagnostics.Trace.Listeners.Add(listener);
+			try
+			{
+				toolbar.ClickButton("Pronunciation Tutor video tour...", "");
+			}
+			finally
+			{
+				System.Diagnostics.Trace.Listeners.Remove(listener);
+			}
+			// Unlicensed, the tour's version is read from register.ini through kernel32, which Mono lacks.
+			Assert.Contains("at RW8.AppBarListener.PlayVideoTourFromWeb", trace.ToString());
+			Assert.DoesNotContain("No feature for button", trace.ToString());
+		}
+
+		[Fact]
+		public void AboutAndCloseReachTheToolbarWindow()
+		{
+			Bar.Listener.ClickButton("About...", "");
+			Bar.Listener.ClickButton("Close", "");
+
+			Assert.Contains("ShowAboutSettings", Bar.Window.Calls);
+			Assert.Contains("Close", Bar.Window.Calls);
 		}
 
 		static void WriteExamWindow(DateTime start, DateTime end)

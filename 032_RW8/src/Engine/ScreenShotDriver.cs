@@ -18,6 +18,8 @@ namespace RW8
 
 		public event ScreenShotClosedDelegate ScreenShotClosedEvent;
 		public event TextObtainedDelegate TextObtainedEvent;
+		/// <summary>The words read, when they go to the text reader.</summary>
+		public event TextObtainedDelegate TextForReaderEvent;
 
 		private const int BoxWeight = 2;
 
@@ -27,9 +29,10 @@ namespace RW8
 
 		/// <summary>
 		/// Takes a screenshot of the screen, lets the user pick the area to read on it in the way
-		/// ScreenshotReader.CaptureBy names, and reads that area.
+		/// ScreenshotReader.CaptureBy names, and reads that area to where screenshotTo (a
+		/// Screenshot.ScreenshotTo constant) names.
 		/// </summary>
-		public void StartScreenShot()
+		public void StartScreenShot(string screenshotTo)
 		{
 			Rectangle area = Screen.PrimaryScreen.Bounds;
 			Bitmap grab = new Bitmap(area.Width, area.Height);
@@ -40,20 +43,37 @@ namespace RW8
 			using (CaptureForm form = new CaptureForm(grab, ApplicationSettings.Instance.ScreenshotReader.CaptureBy))
 			{
 				form.ShowDialog();
-				ReadArea(grab, form.Chosen);
+				ReadArea(grab, form.Chosen, screenshotTo);
 			}
 		}
 
 		/// <summary>
-		/// Reads the area of the grabbed screen; an empty area reads nothing and closes.
+		/// Reads the area of the grabbed screen: in the screenshot window, to the text reader, or
+		/// into Word (036's OCR to a document); an empty area reads nothing and closes.
 		/// </summary>
-		public void ReadArea(Bitmap grab, Rectangle area)
+		public void ReadArea(Bitmap grab, Rectangle area, string screenshotTo)
 		{
 			area.Intersect(new Rectangle(Point.Empty, grab.Size));
 			if (area.Width < 2 || area.Height < 2)
+			{
 				window_ScreenShotClosedEvent();
+				return;
+			}
+			Bitmap shot = grab.Clone(area, grab.PixelFormat);
+			if (screenshotTo == Screenshot.ScreenshotToMSWord)
+			{
+				new RTFOCR().OCR(shot, ApplicationSettings.Instance.ScreenshotReader.AppendToMsWordDoc);
+				window_ScreenShotClosedEvent();
+			}
+			else if (screenshotTo == Screenshot.ScreenshotToTextReader)
+			{
+				wordBoxes = new OCR().GetWordCoordinates(shot);
+				if (TextForReaderEvent != null)
+					TextForReaderEvent(Words());
+				window_ScreenShotClosedEvent();
+			}
 			else
-				ReadScreenshot(grab.Clone(area, grab.PixelFormat));
+				ReadScreenshot(shot);
 		}
 
 		/// <summary>
@@ -93,11 +113,16 @@ namespace RW8
 
 		private void SendWords()
 		{
+			if (TextObtainedEvent != null)
+				TextObtainedEvent(Words());
+		}
+
+		private ArrayList Words()
+		{
 			ArrayList words = new ArrayList();
 			foreach (OCR.WordXY word in wordBoxes)
 				words.Add(word.Word);
-			if (TextObtainedEvent != null)
-				TextObtainedEvent(words);
+			return words;
 		}
 
 		private void window_ScreenShotClosedEvent()

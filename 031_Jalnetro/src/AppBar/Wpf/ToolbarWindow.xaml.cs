@@ -115,7 +115,7 @@ namespace Jalnetro.AppBar.Wpf
                 { "TalkAndTypeDictation", "Talk&Type", "TalkAndTypeDictation" },
                 { "FactFinder", "Fact Finder", "FactFinder" },
                 { "FactFolder", "Research Folder", "ResearchFolder" },
-                { "Screenshot Reader", "Screenshot Reader", "ScreenshotReader" },
+                { "ScreenshotReader_", "Screenshot Reader", "ScreenshotReader" },
                 { "Scan", "Scan", "Scan" },
                 { "PDFAloud", "PDF Aloud", "PDFAloud" },
                 { "Calculator", "Calculator", "Calculator" },
@@ -337,12 +337,22 @@ namespace Jalnetro.AppBar.Wpf
 
         public void LoadSettingsWindow()
         {
+            OpenSettingsWindow().ShowWindow();
+        }
+
+        public void ShowAboutSettings()
+        {
+            OpenSettingsWindow().ShowWindowAtSpecifiedSettingsSection(SettingsWindow.SectionNames.AboutSettingsSection);
+        }
+
+        private SettingsWindow OpenSettingsWindow()
+        {
             if (settingsWindow == null)
             {
                 settingsWindow = new SettingsWindow(ApplicationSettings.Instance.ApplicationTitle);
                 settingsWindow.Closed += (s, e) => settingsWindow = null;
             }
-            settingsWindow.ShowWindow();
+            return settingsWindow;
         }
 
         public void CloseSettingsWindow()
