@@ -487,7 +487,8 @@ namespace RW8
                         _appbar.ShowAboutSettings();
                         break;
                     case "Close":
-                        // The window's closing runs the clean-up, and the program ends with it.
+                        // The window's closing runs the clean-up; the program ends with its last window.
+                        CloseSettingsWindow();
                         _appbar.Close();
                         break;
                     case "Reset all user settings to defaults":
