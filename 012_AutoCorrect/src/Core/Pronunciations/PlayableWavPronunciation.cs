@@ -40,9 +40,9 @@ namespace AutoCorrect.Core.Pronunciations
             soundPlaying = new TaskCompletionSource<object>();
 
             axMusicPlayer.URL = location;
-            // Loop mode is set here, so completion depends entirely on the player reporting state
-            // 1.
-            axMusicPlayer.settings.setMode("loop", true);
+            // Loop mode is turned off here, so the player reports state 1 when playback ends and
+            // completes the play task.
+            axMusicPlayer.settings.setMode("loop", false);
             axMusicPlayer.controls.play();
 
             return soundPlaying.Task;
