@@ -56,7 +56,7 @@ namespace AutoCorrect.Core.Providers
                         $" AND w2.word_type =  (SELECT word_type  FROM {WordSenseTable}  " +
                         $" WHERE equiv_word = @word  GROUP BY word_type  " +
                         $" ORDER BY sense_no DESC, usage DESC LIMIT 1) ", connection);
-                cmd.Parameters.AddWithValue("@word", word);
+                cmd.Parameters.AddWithValue("@word", word?.ToUpper());
                 using (SQLiteDataReader dataReader = cmd.ExecuteReader())
                 {
                     while (dataReader.Read())
