@@ -58,10 +58,9 @@ namespace AutoCorrect.Core.Restore
             {
                 try
                 {
-                    // Deleting first lets File.Copy proceed without an overwrite flag. File.Delete
-                    // does not throw when the file is absent, so a first restore still works.
-                    File.Delete(destinationPath);
-                    File.Copy(sourcePath, destinationPath);
+                    // Copying with the overwrite flag keeps the existing database in place when the
+                    // source cannot be read. A first restore still works when no destination exists.
+                    File.Copy(sourcePath, destinationPath, true);
                     var result = CreateWindow(ResourceFormatStringCommands.Restore());
                     isTrying = false;
                     return result;
