@@ -99,20 +99,21 @@ namespace AutoCorrect.Database
             // occupies a thread-pool thread.
             var connection = await GetConnection(ct).ConfigureAwait(continueOnCapturedContext: false);
 
-            // If ct is cancelled before the task starts, the delegate never runs and the finally
-            // that releases the slot is skipped, so that slot stays taken.
+            // Cancellation is checked inside the delegate so the finally that releases the slot
+            // always runs, even if ct is cancelled before the task starts.
             return await Task
                     .Run(() =>
                     {
                         try
                         {
+                            ct.ThrowIfCancellationRequested();
                             return toExecute(connection.Value, ct);
                         }
                         finally
                         {
                             ReleaseConnection(connection);
                         }
-                    }, ct)
+                    })
                     .ConfigureAwait(continueOnCapturedContext: false);
         }
 
