@@ -19,10 +19,10 @@ namespace AutoCorrect.Database
         public static string JalnetroFolder = "Jalnetro";
 
         /// <summary>
-        /// Mutable: the no-path CreateDatabase overload replaces it, so every directory lookup
-        /// after that call reads the AutoCorrect key instead of this one.
+        /// Mutable: the no-path CreateDatabase overload sets it again; it starts on the same key, so
+        /// lookups made before that call (the restore at start) read the same root as the database.
         /// </summary>
-        private static string RegistryKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Jalnetro\Global AutoCorrect";
+        private static string RegistryKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Jalnetro\AutoCorrect";
 
         public static string TrueValue = "True";
         public static string FalseValue = "False";
@@ -37,10 +37,10 @@ namespace AutoCorrect.Database
         /// <returns> The sqlLiteConnection to created database </returns>
         public static SQLiteConnection CreateDatabase(Func<Guid> newGuid, TimeSpan uploadDataTimeSpan, string initiallanguage, string schemaVersion)
         {
-            // The path is computed before RegistryKey changes, so it still comes from the key that
-            // was set at the time of the call.
-            var userSettingPath = UserDbPath();
+            // The path is computed after RegistryKey changes, so it comes from the same key that
+            // the folder creation and later lookups read.
             RegistryKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Jalnetro\AutoCorrect";
+            var userSettingPath = UserDbPath();
             return CreateDatabase(userSettingPath, newGuid, uploadDataTimeSpan, initiallanguage, schemaVersion);
         }
 
@@ -207,8 +207,8 @@ namespace AutoCorrect.Database
                     var newDbFolder = GacSubDirectory();
                     ExistsOrCreate(newDbFolder);
                     var locationToCopy = Path.Combine(legacyDbFolder, GacSubFolder);
-                    // GetFiles throws DirectoryNotFoundException if the legacy root exists but
-                    // this subfolder does not.
+                    // Nothing is copied if the legacy root exists but this subfolder does not.
+                    if (Directory.Exists(locationToCopy))
                     foreach (var file in Directory.GetFiles(locationToCopy))
                     {
                         var fileName = Path.GetFileName(file);
