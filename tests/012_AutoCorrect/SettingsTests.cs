@@ -30,7 +30,7 @@ namespace Tests.AutoCorrect
                 Assert.Empty(stored.ProcessNames);
 
                 settings.Set(UserSettingKeys.TtsRate, "fast");
-                Assert.Throws<FormatException>(() => settings.GetOrDefault(UserSettingKeys.TtsRate, 0));
+                Assert.Equal(0, settings.GetOrDefault(UserSettingKeys.TtsRate, 0));
             }
         }
     }

@@ -94,15 +94,22 @@ namespace GlobalAutoCorrect.Core.UserSettings
 
             // The check uses T here but the runtime type on write, so a value saved through a base
             // or interface type may not read back.
-            if(ShouldDeSerialize(typeof(T)))
+            try
             {
-                value = Deserialize<T>(valueAsString);
+                if(ShouldDeSerialize(typeof(T)))
+                {
+                    value = Deserialize<T>(valueAsString);
+                }
+                else
+                {
+                    // Stored text that does not fit T makes this return false.
+                    value = (T)Convert.ChangeType(valueAsString, typeof(T));
+                }
             }
-            else
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is SerializationException)
             {
-                // Throws FormatException or InvalidCastException when the stored text does not fit
-                // T, rather than returning false.
-                value = (T)Convert.ChangeType(valueAsString, typeof(T));
+                value = default(T);
+                return false;
             }
             
             return true;
@@ -116,8 +123,7 @@ namespace GlobalAutoCorrect.Core.UserSettings
         public T GetOrDefault<T>(UserSettingKeys key, T defaultValue)
         {
             T value = default(T);
-            // Only a missing row falls back to the default; a row that fails to convert still
-            // throws.
+            // A missing row or a row that fails to convert falls back to the default.
             if(!TryGet(key, out value))
             {
                 value = defaultValue;
