@@ -245,13 +245,14 @@ namespace AutoCorrect.UI.ViewModels.AddCorrection
         {
             if (!WordSenses.Any())
                 return;
-            WordSenses = await dictionaryProvider.GetExamplesForWordSenses(WordSenses, CorrectWord);
-            WordSenses = await dictionaryProvider.GetSimilarWordsForWordSensesFromWordSenseTable(WordSenses, CorrectWord);
-            // The continuation passes the field wordSenses, not the result of the similar-table
-            // call. This means empty senses are removed from the list as it stood after the
-            // previous step.
-            WordSenses =  await dictionaryProvider.GetSimilarWordsForWordSensesFromSimilarTable(WordSenses, CorrectWord)
-                .ContinueWith(_ => StripEmptyWordSenses(wordSenses));
+            var word = CorrectWord;
+            var senses = await dictionaryProvider.GetExamplesForWordSenses(WordSenses, word);
+            senses = await dictionaryProvider.GetSimilarWordsForWordSensesFromWordSenseTable(senses, word);
+            // Empty senses are removed from the result of the similar-table call. The list is
+            // stored only if the correct word has not changed meanwhile.
+            senses = StripEmptyWordSenses(await dictionaryProvider.GetSimilarWordsForWordSensesFromSimilarTable(senses, word));
+            if (word == CorrectWord)
+                WordSenses = senses;
 
         }
 
@@ -323,7 +324,7 @@ namespace AutoCorrect.UI.ViewModels.AddCorrection
                     }
                 }
             }
-            catch (Core.Pronunciations.PronunciationException)
+            catch (Exception)
             {
                 //ignore any error, as this stuff is optional.
             }
@@ -354,7 +355,7 @@ namespace AutoCorrect.UI.ViewModels.AddCorrection
                     }
                 }
             }
-            catch (Core.Pronunciations.PronunciationException)
+            catch (Exception)
             {
                 //ignore any error, as this stuff is optional.
             }
@@ -385,7 +386,7 @@ namespace AutoCorrect.UI.ViewModels.AddCorrection
                     }
                 }
             }
-            catch (Core.Pronunciations.PronunciationException)
+            catch (Exception)
             {
                 //ignore any error, as this stuff is optional.
             }
@@ -517,12 +518,16 @@ namespace AutoCorrect.UI.ViewModels.AddCorrection
                 // added. The dictionary button is shown only after that, and only if senses
                 // remain, because SetDictionaryButtonToVisible collapses it when the list is
                 // empty.
+                var word = value;
                 this.InitialiseSenses().ContinueWith(async _ => {
+                    if (word != this.CorrectWord)
+                        return;
                         
                     // The empty continuation makes sure the button step still runs when loading
                     // the sense data faults.
                     await this.InitialiseSenseData().ContinueWith(task => {});
-                    this.SetDictionaryButtonToVisible();
+                    if (word == this.CorrectWord)
+                        this.SetDictionaryButtonToVisible();
                 });
                 
                 this.OnPropertyChanged(nameof(this.WordSenses));
@@ -578,7 +583,7 @@ namespace AutoCorrect.UI.ViewModels.AddCorrection
             // If a suggestion equals the incorrect word, case ignored, the word is treated as
             // already spelled correctly. With no suggestion list at all, the ?? makes this default
             // to true.
-            this.IsIncorrectWordSpeltCorrectly = this.PossibleCorrections?.Select(w => w.Correction.ToLower()).Contains(this.incorrectWord.ToLower()) ?? true;
+            this.IsIncorrectWordSpeltCorrectly = this.PossibleCorrections?.Select(w => w.Correction.ToLower()).Contains(this.incorrectWord?.ToLower()) ?? true;
         }
         
         public List<PossibleCorrection> PossibleCorrections
@@ -667,16 +672,17 @@ namespace AutoCorrect.UI.ViewModels.AddCorrection
                 if (correctionsFor == this.IncorrectWord) // check the original sent correction is the same as the text now, if it is not, abort mission!
                 {
                     var currentCorrection = await this.defineCorrection.GetCurrentCorrection(correctionsFor);
+                    if (correctionsFor != this.IncorrectWord)
+                        return;
 
                     this.PossibleCorrections = initialSuggestions;
                     // An existing saved correction for this word wins over the first suggestion,
                     // so reopening the dialog shows what is already stored.
                     if (currentCorrection.IsNullOrEmpty())
                     {
-                        // This assumes at least one suggestion. An empty suggestion list with no
-                        // saved correction would make the index throw, and that exception is not
-                        // an OperationCanceledException.
-                        this.CorrectWord = this.PossibleCorrections[0].Correction;
+                        // With no suggestions and no saved correction, the correct word is
+                        // cleared.
+                        this.CorrectWord = this.PossibleCorrections.FirstOrDefault()?.Correction ?? string.Empty;
                     }
                     else
                     {
@@ -699,14 +705,19 @@ namespace AutoCorrect.UI.ViewModels.AddCorrection
             {
                 // DictionaryWord records which word the senses were fetched for.
                 DictionaryWord = CorrectWord;
+                var word = CorrectWord;
                 
-                List<WordSense> senseIdDetails = await dictionaryProvider.GetWordTypeSenseNumberAndIdForWord(CorrectWord);
+                List<WordSense> senseIdDetails = await dictionaryProvider.GetWordTypeSenseNumberAndIdForWord(word);
+                if (word != CorrectWord)
+                    return;
                 // With no senses found, the dictionary button and pane are hidden instead of
                 // showing an empty dictionary.
                 if (senseIdDetails.Count > 0)
                 {
                     List<WordSense> sensesWithWordDetails =
-                        await dictionaryProvider.GetDefinitionsForWordSenses(senseIdDetails, CorrectWord);
+                        await dictionaryProvider.GetDefinitionsForWordSenses(senseIdDetails, word);
+                    if (word != CorrectWord)
+                        return;
                     WordSenses = sensesWithWordDetails;
                     CurrentWordSense = WordSenses.FirstOrDefault();
                     // The first sense gives the best definition. It is null when that sense has
