@@ -51,6 +51,7 @@ namespace AutoCorrect.UI.ViewModels.PrintModule
             {
                 this.totalWordsToPrint = value;
                 this.OnPropertyChanged("TotalWordsToPrint");
+                this.OnPropertyChanged("ToPrint");
             }
         }
 
