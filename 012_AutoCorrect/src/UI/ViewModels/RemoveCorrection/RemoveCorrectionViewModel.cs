@@ -92,15 +92,25 @@ namespace AutoCorrect.UI.ViewModels.RemoveCorrection
         private async void PlayCorrectWord(object obj)
         {
             playCommand.SetCanExecute(false);
-            if (pronunciationProvider.HasPronunciation(outputWord))
+            try
             {
-                using (var pronunciation = await pronunciationProvider.GetPronciation(outputWord))
+                if (pronunciationProvider.HasPronunciation(outputWord))
                 {
-                    await pronunciation.Play();
+                    using (var pronunciation = await pronunciationProvider.GetPronciation(outputWord))
+                    {
+                        await pronunciation.Play();
+                    }
                 }
             }
-            // Not reached if loading or playback throws, and the command then stays disabled.
-            playCommand.SetCanExecute(true);
+            catch (Exception)
+            {
+                // Pronunciation is optional; a failed load or playback is ignored.
+            }
+            finally
+            {
+                // Re-enabled whether or not loading or playback succeeded.
+                playCommand.SetCanExecute(true);
+            }
         }
 
         private void RemoveCorrection(object obj)
