@@ -55,9 +55,9 @@ namespace AutoCorrect.UI.ViewModels.Settings
         /// </summary>
         public void IncludeOrExcludeApplication(IHotKeyPressContext obj)
         {
-            // On a failed read, userExcludeList stays null and the exclude path creates a new
-            // list.
-            if (userSettingsRepository.TryGet(UserSettingKeys.UserApplicationExcludeList, out ExcludedApplications userExcludeList))
+            // On a failed read or a stored null, userExcludeList is null and the exclude path
+            // creates a new list.
+            if (userSettingsRepository.TryGet(UserSettingKeys.UserApplicationExcludeList, out ExcludedApplications userExcludeList) && userExcludeList != null)
             {
                 // The match ignores case, but the later Remove is case-sensitive, so an entry
                 // stored with different casing is not removed.
