@@ -77,13 +77,21 @@ namespace AutoCorrect.UI.ViewModels.Settings
             string outputLocation,
             bool useWithMsWord)
         {
-            await BuildDictionaries(
-                topics,
-                outputLocation,
-                useWithMsWord);
-            this.Text = ResourceFormatStringCommands
-                .SettingsGeneralDictionaryDictionaryProgressCompleted()
-                .ToString();
+            try
+            {
+                await BuildDictionaries(
+                    topics,
+                    outputLocation,
+                    useWithMsWord);
+                this.Text = ResourceFormatStringCommands
+                    .SettingsGeneralDictionaryDictionaryProgressCompleted()
+                    .ToString();
+            }
+            catch (System.Exception ex)
+            {
+                this.Text = ex.Message;
+            }
+
             this.IsEnabled = true;
         }
 
