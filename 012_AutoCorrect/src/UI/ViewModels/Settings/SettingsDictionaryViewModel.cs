@@ -528,11 +528,14 @@ namespace AutoCorrect.UI.ViewModels.Settings
         private void UnsavedDictionaryChanges(Action nextViewModel)
         {
 
-            // Discarding restores the saved snapshot as the live collection. The available lists
-            // are not restored.
+            // Discarding restores a copy of the saved snapshot and puts every other topic back
+            // into the available lists.
             Action ignoreAction = () =>
             {
-                YourDictionary = previousDictionaryTopics;
+                var allTopics = availableTopicsUnFiltered.Concat(YourDictionary).ToList();
+                availableTopicsUnFiltered = new ObservableCollection<DictionaryWordMapping>(allTopics.Where(x => !previousDictionaryTopics.Contains(x)));
+                YourDictionary = new ObservableCollection<DictionaryWordMapping>(previousDictionaryTopics);
+                SearchFilter = searchFilter;
             };
             shellDialogProvider.ShowDialog(
                     ResourceFormatStringCommands.SettingsGeneralDictionaryUnsavedChangesTitle(),
