@@ -68,9 +68,9 @@ namespace AutoCorrect.UI.ViewModels.ShareMyData
         {
             this.window.Height = 500;
             this.window.Width = 450;
-            // The new prompt gets an empty successAction, so agreeing after going back stores the
-            // setting and closes without running the original callback.
-            this.window.Content = new ShareMyDataViewModel(this.window, userSettings, this.close, delegate { });
+            // The new prompt gets the original successAction, so agreeing after going back stores
+            // the setting and runs the original callback before closing.
+            this.window.Content = new ShareMyDataViewModel(this.window, userSettings, this.close, this.successAction);
         }
     }
 }
