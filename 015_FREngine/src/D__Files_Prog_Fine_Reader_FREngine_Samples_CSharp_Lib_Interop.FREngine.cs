@@ -80,11 +80,11 @@ namespace FREngine
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x13)]
         public virtual extern void SaveImageRegionTo([In, MarshalAs(UnmanagedType.BStr)] string FolderName, [In, MarshalAs(UnmanagedType.Interface)] Region Rects, [In, MarshalAs(UnmanagedType.Interface)] PrepareImageMode PrepareMode = null);
         /// <summary>
-        /// x and y are out-only, so the marshaller sends no input values; whatever the caller held
-        /// before the call is not passed to the engine.
+        /// x and y are in/out: the caller's point on FromPage is passed to the engine and the
+        /// converted point on ToPage comes back in the same variables.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(20)]
-        public virtual extern void ConvertCoordinates([In, ComAliasName("FREngine.ImageTypeEnum")] ImageTypeEnum FromPage, [In, ComAliasName("FREngine.ImageTypeEnum")] ImageTypeEnum ToPage, out int x, out int y);
+        public virtual extern void ConvertCoordinates([In, ComAliasName("FREngine.ImageTypeEnum")] ImageTypeEnum FromPage, [In, ComAliasName("FREngine.ImageTypeEnum")] ImageTypeEnum ToPage, [In, Out] ref int x, [In, Out] ref int y);
         /// <summary>
         /// All four edges and Flags travel by value; the two colours come back as plain ints
         /// through the out parameters.

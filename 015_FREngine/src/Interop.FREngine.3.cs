@@ -33,7 +33,7 @@ namespace FREngine
         void SaveImageRegionTo([In] [MarshalAs(UnmanagedType.BStr)] string FolderName, [In] [MarshalAs(UnmanagedType.Interface)] Region Rects, [In] [MarshalAs(UnmanagedType.Interface)] PrepareImageMode PrepareMode = null);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(20)]
-        void ConvertCoordinates([In] [ComAliasName("FREngine.ImageTypeEnum")] ImageTypeEnum FromPage, [In] [ComAliasName("FREngine.ImageTypeEnum")] ImageTypeEnum ToPage, out int x, out int y);
+        void ConvertCoordinates([In] [ComAliasName("FREngine.ImageTypeEnum")] ImageTypeEnum FromPage, [In] [ComAliasName("FREngine.ImageTypeEnum")] ImageTypeEnum ToPage, [In][Out] ref int x, [In][Out] ref int y);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(21)]
         void GetTextBackgroundColor([In] int Left, [In] int Top, [In] int Right, [In] int Bottom, [In] int Flags, out int TextColor, out int BackgroundColor);
