@@ -67,11 +67,40 @@ namespace FREngine
     internal sealed class IFRDocumentEvents_EventProvider : IFRDocumentEvents_Event, IDisposable
     {
         /// <summary>
-        /// Dispose only suppresses finalization; it does not unadvise helpers or release the
-        /// connection point, so handlers stay attached until removed through the remove accessors.
+        /// Dispose unadvises every helper still attached and releases the connection point, then
+        /// suppresses finalization; a later add calls Init again.
         /// </summary>
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    try
+                    {
+                        if (m_aEventSinkHelpers != null)
+                        {
+                            int tCount = m_aEventSinkHelpers.Count;
+                            for (int i = 0; i < tCount; i++)
+                            {
+                                IFRDocumentEvents_SinkHelper tEventSinkHelper = (IFRDocumentEvents_SinkHelper)m_aEventSinkHelpers[i];
+                                m_ConnectionPoint.Unadvise(tEventSinkHelper.m_dwCookie);
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
 
