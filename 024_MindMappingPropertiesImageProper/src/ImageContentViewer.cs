@@ -77,10 +77,13 @@ namespace Mind_Mapping.Properties.ImageProperty
 					Application.DoEvents();
 	
 					// Open image.
-					Image image = Image.FromFile(m_openFileDialog.FileName);
-					// Keeps the file's own format, taken from RawFormat, rather than converting it
-					// to one fixed format.
-					byte[] imageData = ImageProperty.ConvertImage(image, image.RawFormat);
+					byte[] imageData;
+					using (Image image = Image.FromFile(m_openFileDialog.FileName))
+					{
+						// Keeps the file's own format, taken from RawFormat, rather than converting it
+						// to one fixed format.
+						imageData = ImageProperty.ConvertImage(image, image.RawFormat);
+					}
 					
 					// Set the image.
 					ClearImage();
