@@ -101,10 +101,12 @@ namespace Mind_Mapping.Properties.ImageProperty
             {
                 // Image.FromFile throws if the path is missing or the file is not a readable
                 // image. The exception reaches the caller.
-                Image image = Image.FromFile(linkToImage);
-                ImageFormat imageFormat = ImageProperty.DetermineImageFormat(linkToImage);
+                using (Image image = Image.FromFile(linkToImage))
+                {
+                    ImageFormat imageFormat = ImageProperty.DetermineImageFormat(linkToImage);
 
-                imageData = ImageProperty.ConvertImage(image, imageFormat);
+                    imageData = ImageProperty.ConvertImage(image, imageFormat);
+                }
             }
 
             source = linkToImage;
