@@ -62,10 +62,13 @@ namespace Mind_Mapping.Properties.ImageProperty
                     // Lets the dialog finish repainting before the slower image load starts.
                     Application.DoEvents();
 
-					Image image = Image.FromFile(m_openFileDialog.FileName);
-					ImageFormat imageFormat = ImageProperty.DetermineImageFormat(m_openFileDialog.FileName);
+					Byte[] imageData;
+					using (Image image = Image.FromFile(m_openFileDialog.FileName))
+					{
+						ImageFormat imageFormat = ImageProperty.DetermineImageFormat(m_openFileDialog.FileName);
 
-					Byte[] imageData = ImageProperty.ConvertImage(image, imageFormat);
+						imageData = ImageProperty.ConvertImage(image, imageFormat);
+					}
 
 					this.SetImage(imageData);
 					this.FireContentModifiedEvent();
