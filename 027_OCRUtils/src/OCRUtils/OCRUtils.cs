@@ -718,9 +718,10 @@ namespace OCRUtils
 						
 						try
 						{
-							// This reads the default value of the ClassesRoot key itself. If it is
-							// missing, ToString throws and the catch moves on to the next lookup.
-							string sGetPresetValueOfPDFOpenAction=rk.GetValue("").ToString();
+							// This reads the default value of the .pdf key. If it is
+							// missing, an exception is thrown and the catch moves on to the next lookup.
+							bFailedToFindPresetPDFOpenAction=true;
+							string sGetPresetValueOfPDFOpenAction=rk.OpenSubKey(".pdf").GetValue("").ToString();
 							
 							//STEP ONE:  Get PDF open action;
 							RegistryKey rk2 = Registry.ClassesRoot.OpenSubKey(sGetPresetValueOfPDFOpenAction + @"\Shell\Open\Command");
@@ -742,7 +743,7 @@ namespace OCRUtils
 						try
 						{
 							//STEP 1 NUMBER2.  Get PDF open action;
-							if(!bFailedToFindPresetPDFOpenAction)
+							if(bFailedToFindPresetPDFOpenAction)
 							{
 								// This falls back to the Acrobat document ProgID's Open command.
 								// If that fails, the catch tries its Read command.
@@ -759,7 +760,7 @@ namespace OCRUtils
 							try
 							{
 								//STEP ONE:  Get PDF open action;
-								if(!bFailedToFindPresetPDFOpenAction)
+								if(bFailedToFindPresetPDFOpenAction)
 								{
 									RegistryKey rk4 = Registry.ClassesRoot.OpenSubKey("AcroExch.Document.7\\Shell\\Read\\Command");
 									arguments=strFile;
@@ -786,7 +787,7 @@ namespace OCRUtils
 						// FileName holds the viewer command found in the registry, and Arguments
 						// holds the original document path saved earlier.
 						psi.FileName = strFile;
-						psi.Arguments = arguments;
+						psi.Arguments = "\"" + arguments + "\"";
 						psi.UseShellExecute = true;
 						returnVal= Process.Start ( psi ) != null;
 					}
@@ -1222,6 +1223,7 @@ namespace OCRUtils
 								return;
 							}
 						}
+						srcCollection = FREngineObj.CreateStringsCollection();
 						//Processing pages
 						for(int i = StartPage-1; i <= endPage-1; i++)
 						{
