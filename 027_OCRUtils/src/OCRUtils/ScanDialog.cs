@@ -548,7 +548,7 @@ namespace OCRUtils
                             pnlFile.Visible = false;
                             pnlCamera.Visible = false;
                             pnlScanner.Visible = true;
-                            _inputType = InputType.scanner;
+                            _inputType = chkBookArchiving.Checked ? InputType.book : InputType.scanner;
                             break;
                         case "camera":
                             DetectDevice(strSelect);
@@ -656,12 +656,10 @@ namespace OCRUtils
             {
                 if (!ValidateFilePaths())
                     return;
-                if (!ValidateDevice())
-                {
-                    return;
-                }
-
-
+            }
+            if (!ValidateDevice())
+            {
+                return;
             }
 
             lblError.Text = string.Empty;
@@ -722,7 +720,17 @@ namespace OCRUtils
             bool bRet = false;
             try
             {
-                // Only the text box is checked here, not the list in _sourceFiles.
+                // With several files selected the text box is hidden and _sourceFiles holds the list.
+                if (!txtSource.Visible)
+                {
+                    if (_sourceFiles == null || _sourceFiles.Count == 0)
+                    {
+                        lblError.Text = "Please enter a source file." ;
+                        return bRet;
+                    }
+                    bRet = true;
+                    return bRet;
+                }
                 if (String.IsNullOrEmpty(txtSource.Text))
                 {
                     lblError.Text = "Please enter a source file." ;
@@ -733,6 +741,8 @@ namespace OCRUtils
                     lblError.Text = "We can't find the source file.";
                     return bRet;
                 }
+                _sourceFiles = new ArrayList();
+                _sourceFiles.Add(txtSource.Text.Trim());
                 bRet =true;
             }
             catch (Exception ex)
@@ -751,6 +761,7 @@ namespace OCRUtils
             {
                 switch (_inputType)
                 { 
+                    case InputType.book:
                     case InputType.scanner:
                         // This compares against the placeholder text that DetectDevice writes.
                         // Both strings must change together, or a missing device will pass this
@@ -1105,7 +1116,7 @@ namespace OCRUtils
                 // afterwards does not undo it.
                 if (d.ShowDialog(this, out strDevice) == DialogResult.OK)
                 {
-                    lblScanner.Text = strDevice;
+                    (sender == btnChangeCamera ? lblCamera : lblScanner).Text = strDevice;
                     ApplicationSettings.Instance.Scanning.scanner = strDevice;
                 }
                 
