@@ -139,8 +139,8 @@ namespace Mind_Mapping.Property_Bag
 		}
 
 		/// <summary>
-		/// A check with no notes yet ticked enables delete. Any uncheck disables it, even if other
-		/// notes are still ticked.
+		/// A check with no notes yet ticked enables delete. An uncheck disables it only when no
+		/// other notes remain ticked.
 		/// </summary>
 		private void OnListCheckedStateChanged(bool check)
 		{
@@ -149,7 +149,7 @@ namespace Mind_Mapping.Property_Bag
 				btnDeleteFact.Enabled = true;
 				btnDeleteFact.BackColor = System.Drawing.Color.FromArgb(159, 93, 255);
 			}
-			else if(!check){
+			else if(!check && m_propertyList.CheckedProperties.Length <= 1){
 				btnDeleteFact.Enabled = false;
 				btnDeleteFact.BackColor = System.Drawing.Color.LightGray;
 			}
@@ -793,10 +793,13 @@ namespace Mind_Mapping.Property_Bag
 		/// </summary>
 		private void ExportTickedToWordWaitCallback(Object state)
 		{
-			btnExportFact.Enabled = false;
-			btnExportFact.BackColor = System.Drawing.Color.LightGray;
-			btnDeleteFact.Enabled = false;
-			btnDeleteFact.BackColor = System.Drawing.Color.LightGray;
+			Invoke(new MethodInvoker(delegate
+			{
+				btnExportFact.Enabled = false;
+				btnExportFact.BackColor = System.Drawing.Color.LightGray;
+				btnDeleteFact.Enabled = false;
+				btnDeleteFact.BackColor = System.Drawing.Color.LightGray;
+			}));
 			try
 			{
 				object[] parameters = (object[])state;
@@ -815,10 +818,13 @@ namespace Mind_Mapping.Property_Bag
 			}
 			finally
 			{
-				btnExportFact.Enabled = true;
-				btnExportFact.BackColor = System.Drawing.Color.FromArgb(159, 93, 255);
-				btnDeleteFact.Enabled = true;
-				btnDeleteFact.BackColor = System.Drawing.Color.FromArgb(159, 93, 255);
+				Invoke(new MethodInvoker(delegate
+				{
+					btnExportFact.Enabled = true;
+					btnExportFact.BackColor = System.Drawing.Color.FromArgb(159, 93, 255);
+					btnDeleteFact.Enabled = true;
+					btnDeleteFact.BackColor = System.Drawing.Color.FromArgb(159, 93, 255);
+				}));
 			}
 		}
 
