@@ -214,7 +214,7 @@ namespace RWDiagnostics
 
             try
             {
-                StringBuilder rt = new StringBuilder();
+                StringBuilder rt = new StringBuilder(255);
                 // The version comes from Update.ini in the install folder. A missing file or key
                 // gives an empty version.
                 GetPrivateProfileString("PRODUCTINFO", "Version", "", rt, 255, RwStartupPath + @"\Update.ini");
