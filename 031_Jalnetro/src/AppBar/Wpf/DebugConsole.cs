@@ -25,7 +25,6 @@ namespace Jalnetro.AppBar.Wpf
         public ObservableCollection<DebugMessageInfo> DebugMessages { get; set; }
         public ObservableCollection<DebugMessageInfo> ExceptionMessages { get; set; }
 
-        readonly object messageAddLock = new object();
         readonly object debugListLock = new object();
         readonly object exceptionListLock = new object();
 
@@ -108,9 +107,15 @@ namespace Jalnetro.AppBar.Wpf
             using (var sw = fi.CreateText())
             {
                 sw.WriteLine("Trace Messages");
-                WriteMessagesFromList(DebugMessages, sw);
+                lock (debugListLock)
+                {
+                    WriteMessagesFromList(DebugMessages, sw);
+                }
                 sw.WriteLine("Error Messages");
-                WriteMessagesFromList(ExceptionMessages, sw);
+                lock (exceptionListLock)
+                {
+                    WriteMessagesFromList(ExceptionMessages, sw);
+                }
             }
         }
 
@@ -155,7 +160,7 @@ namespace Jalnetro.AppBar.Wpf
                 Time =  DateTime.Now.ToLongTimeString(),
                 Message = message
             };
-            lock (messageAddLock)
+            lock (isException ? exceptionListLock : debugListLock)
             {
                 if (isException)
                 {
