@@ -4,7 +4,7 @@ using System.Windows;
 
 namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
 {
-    public class AdminPasswordViewModel : Jalnetro.ReadAndWrite.UI.ObservableObject
+    public class AdminPasswordViewModel : Jalnetro.ReadAndWrite.UI.ObservableObject, INotifyPropertyChanged
     {
         public bool DoesAdminAccountExist()
         {
