@@ -118,14 +118,15 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
             if (isNew)
             {
                 sharedUserItem = new RW8.SharedUserItem();
-                // Only a new user gets an empty starting password. Editing an existing user leaves
-                // SecurePassword holding its previous value.
+                // Only a new user gets an empty starting password. Editing an existing user starts
+                // SecurePassword from the loaded password.
                 SecurePassword = string.Empty;
                 _isNew = true;
             }
             else
             {
                 _isNew = false;
+                SecurePassword = _adminSettingsViewModel.Password;
                 sharedUserItem = new RW8.SharedUserItem()
                 {
                     Name = _adminSettingsViewModel.Name,
