@@ -248,6 +248,8 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
         /// </summary>
         private void ContentControl_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.Key != Key.Space)
+                return;
             bool? currentToggleStatus = ((ToggleButton)sender).IsChecked;
             int selectedFeatureCount = 0;
             // find sum result in SelectedFeatureCount in ViewModel
