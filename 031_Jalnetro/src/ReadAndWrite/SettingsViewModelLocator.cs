@@ -333,11 +333,10 @@ namespace Jalnetro.ReadAndWrite
                 }
                 else
                 {
-                    // On later requests this reads toolbarSettingsViewModel, so it throws if the
-                    // toolbar page has never been requested.
+                    // On later requests the workplace theme is read from the toolbar settings, so
+                    // this works whether or not the toolbar page has been requested.
                     this.aboutSettingsViewModel.ShowExpiryDateIfNecessary();
-                    // A null UseWorkplaceTheme is treated as false.
-                    bool useWorkplaceTheme = this.toolbarSettingsViewModel.UseWorkplaceTheme.HasValue ? this.toolbarSettingsViewModel.UseWorkplaceTheme.Value : false;
+                    bool useWorkplaceTheme = ApplicationSettings.Instance.AppBar.UseWorkplaceTheme;
                     this.aboutSettingsViewModel.ShowUserInformation(useWorkplaceTheme);
                 }
 
