@@ -464,7 +464,7 @@ namespace RW8
         internal bool IsPdfAloudInstalled()
         {
             var bRet = false;
-            var lpResult = new StringBuilder();
+            var lpResult = new StringBuilder(260);
             var host = IntPtr.Zero;
             string szResult = "";
             int pos;
@@ -561,7 +561,7 @@ namespace RW8
         internal string IsAdobeInstalled()
         {
             var host = IntPtr.Zero;
-            var lpResult = new StringBuilder();
+            var lpResult = new StringBuilder(260);
             var szResult = "";
             try
             {
@@ -1132,13 +1132,13 @@ namespace RW8
                             if (alToolbarItems.BinarySearch(current) >= 0)
                             {
                                 // Each key is "name:index"; the index after the colon is the
-                                // toolbar position to show or hide. IndexOf matches substrings, so
-                                // "dictionary" also matches an earlier "image dictionary:3" key,
-                                // and the first match in toolbar order wins.
-                                for (int i = 0; i <= alKey.Count; i++)
+                                // toolbar position to show or hide. Only a key whose name part
+                                // equals the button name matches, and the first match in toolbar
+                                // order wins.
+                                for (int i = 0; i < alKey.Count; i++)
                                 {
                                     string strKey = alKey[i].ToString();
-                                    if (strKey.IndexOf(current) != -1)
+                                    if (strKey.StartsWith(current + ":", StringComparison.Ordinal))
                                     {
                                         // Takes the part after the first colon, for example "stop
                                         // speech:14" gives 14, so button names must not contain a
