@@ -19,7 +19,7 @@ namespace RW8
         /// </summary>
         string singleWordRegex = @"(\p{Sc})?\b\w\S*\b%?";
         string sentenceEndRegex = @"[\.\?!\r\n\t].*";
-        string abbreviationsRegex = @"(Mr\.)|(Mrs\.)|(Ms\.)|(Dr\.)|(St\.)|(Prof\.)|(Capt\.)|(Gen\.)|(Sen\.)|(Rev\.)|(i\.e\.)|(N\.B\.)|(NB\.)|(Prof\.)|(Ltd\.)|(plc\.)|(U\.S\.)|(a\.m\.)|(p\.m\.)|(ext\.)|(vs\.)|(Jan\.)|(Feb\.)|(Mar\.)|(Apr\.)|(Jun\.)|(Jul\.)|(Aug\.)|(Sep\.)|(Oct\.)|(Nov\.)|(Dec\.)|(N\.E\.)|(S\.E\.)|(S\.W\.)|(N\.W\.)|(e\.g\.)|(esp\.)|(A\.D\.)|(B\.C\.)|(Fr\.)|(N\.Y\.)|(U\.K\.)|(U\.S\.)|(U\.S\.A\.)";
+        string abbreviationsRegex = @"(Mr\.)|(Mrs\.)|(Ms\.)|(Dr\.)|(St\.)|(Prof\.)|(Capt\.)|(Gen\.)|(Sen\.)|(Rev\.)|(i\.e\.)|(N\.B\.)|(NB\.)|(Prof\.)|(Ltd\.)|(plc\.)|(U\.S\.A\.)|(U\.S\.)|(a\.m\.)|(p\.m\.)|(ext\.)|(vs\.)|(Jan\.)|(Feb\.)|(Mar\.)|(Apr\.)|(Jun\.)|(Jul\.)|(Aug\.)|(Sep\.)|(Oct\.)|(Nov\.)|(Dec\.)|(N\.E\.)|(S\.E\.)|(S\.W\.)|(N\.W\.)|(e\.g\.)|(esp\.)|(A\.D\.)|(B\.C\.)|(Fr\.)|(N\.Y\.)|(U\.K\.)|(U\.S\.)|(U\.S\.A\.)";
 
 
         TextData IJalnetroTextSplitter.GetTextInfo(string text)
