@@ -818,7 +818,8 @@ namespace RW8
 											if (
 												!_settings.FeatureSet.GetFeatureSettingInternal(
 													"Scanning"))
-										_scanningMenu.MenuItems[9].Enabled = false;
+										if (_scanningMenu.MenuItems.Count > 9)
+											_scanningMenu.MenuItems[9].Enabled = false;
 				}
 
 				
@@ -977,12 +978,12 @@ namespace RW8
 					_wordCloudMenu.MenuItems.Add(TH_WORD_CLOUD_OPTIONS, this.MenuClick);
 					_wordCloudMenu.MenuItems.Add("-");
 					_wordCloudMenu.MenuItems.Add(TH_WORDCLOUDVIDEO, this.MenuClick);
-				}
 
-				// Index 2 is Word Cloud Options.
-				if (_settings.CurrentUserState.NetworkUser)
-					if (!_settings.FeatureSet.GetFeatureSettingInternal("Word_Cloud"))
-						_wordCloudMenu.MenuItems[2].Enabled = false;
+					// Index 2 is Word Cloud Options.
+					if (_settings.CurrentUserState.NetworkUser)
+						if (!_settings.FeatureSet.GetFeatureSettingInternal("Word_Cloud"))
+							_wordCloudMenu.MenuItems[2].Enabled = false;
+				}
 
 
 				if (Activation.IsFeatureActivated(FEATURE.VOICENOTE))
