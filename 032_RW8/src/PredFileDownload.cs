@@ -181,6 +181,10 @@ namespace RW8
 							{
 								data = line.Split(',');
 
+								//Skips records without all four values
+								if (data.Length < 4)
+									continue;
+
 								//Adds name value
 								this.lvWordBanks.Items.Add(data[0].ToString());
 
@@ -234,6 +238,10 @@ namespace RW8
 							foreach (string line in Regex.Split(reader.ReadLine(), "<br />"))
 							{
 								data = line.Split(',');
+
+								//Skips records without all four values
+								if (data.Length < 4)
+									continue;
 
 								// Searches each array item for criteria and fills list
 								if ((data[0].ToString().ToUpper().Contains(_criteria.ToUpper())) ||
