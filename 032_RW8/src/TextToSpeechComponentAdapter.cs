@@ -176,7 +176,7 @@ namespace RW8
 
                 // The dialog is shown only for online voices and only once until a speak succeeds.
                 // The highlights are cleared on every failure.
-                if (_voices[PrefVoiceID].voiceInfo.IsOnline && PrefVoiceID != _unavailableOnlineVoiceName)
+                if (_voices.ContainsKey(PrefVoiceID) && _voices[PrefVoiceID].voiceInfo.IsOnline && PrefVoiceID != _unavailableOnlineVoiceName)
                 {
                     _unavailableOnlineVoiceName = PrefVoiceID;
                     var dialog = new MessageBoxDialog();
