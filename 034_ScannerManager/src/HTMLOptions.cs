@@ -162,9 +162,17 @@ namespace ScannerManager
 			{
 				Trace.WriteLine("Error in setwindow contents " + e.Message);
 				// If the Font constructor throws, for example because the family lacks the
-				// requested style, the preview is rebuilt in the regular style.
-				this.richTextBox1.Font = new Font(this.fontListBox.SelectedItem.ToString(), float.Parse(this.FontSizeBox.SelectedItem.ToString()));
-				this.richTextBox1.ForeColor = Color.FromName(this.FontColorPicker.SelectedText);
+				// requested style, the preview is rebuilt in the regular style; if that fails too, the
+				// preview is left as it is.
+				try
+				{
+					this.richTextBox1.Font = new Font(this.fontListBox.SelectedItem.ToString(), float.Parse(this.FontSizeBox.SelectedItem.ToString()));
+					this.richTextBox1.ForeColor = Color.FromName(this.FontColorPicker.SelectedText);
+				}
+				catch(Exception ex)
+				{
+					Trace.WriteLine("Error in setwindow contents " + ex.Message);
+				}
 			}
 		}
 

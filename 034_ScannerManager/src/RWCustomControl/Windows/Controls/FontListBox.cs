@@ -57,7 +57,17 @@ namespace RWCustomControl.Windows.Controls
 			}
 			e.DrawBackground();
 			string name = Items[e.Index].ToString();
-			using (Font font = new Font(name, Font.Size))
+			// A family without a regular style is drawn in the list's own font.
+			Font font;
+			try
+			{
+				font = new Font(name, Font.Size);
+			}
+			catch (ArgumentException)
+			{
+				font = (Font)Font.Clone();
+			}
+			using (font)
 			using (Brush brush = new SolidBrush(e.ForeColor))
 			{
 				e.Graphics.DrawString(name, font, brush, e.Bounds.Location);
