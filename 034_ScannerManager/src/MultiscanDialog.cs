@@ -91,7 +91,8 @@ using Jalnetro_Presentation_Services;
 				{
 					// Together with MaxLength 2 and the digit-only key filter, this limits
 					// accepted start numbers to 6–99.
-					if (int.Parse(CountDownBox.Text) <= 5)
+					int startNumber;
+					if (!int.TryParse(CountDownBox.Text, out startNumber) || startNumber <= 5)
 					{
 						System.Windows.Forms.MessageBox.Show("Please enter a countdown number greater than 5.", "Invalid countdown number", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						CountDownBox.Focus();
@@ -99,7 +100,7 @@ using Jalnetro_Presentation_Services;
 					}
 					else
 					{
-						ApplicationSettings.Instance.Scanning.countdown= int.Parse(CountDownBox.Text);
+						ApplicationSettings.Instance.Scanning.countdown= startNumber;
 					}
 				}
 				else
