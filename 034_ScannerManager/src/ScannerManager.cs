@@ -175,11 +175,11 @@ namespace ScannerManager
                 }
 
 
-                // ret is still overwritten by the scan mode below, so this -1 only survives when
-                // no mode matches.
+                // Without a device name there is nothing to scan with, so the scan stops here.
                 if (WIADeviceName == null)
                 {
                     ret = -1;
+                    return ret;
                 }
 
                 // CAMERA or SCANNER??
@@ -809,7 +809,13 @@ namespace ScannerManager
 
             if (WIAIsACamera == true)
             {
-                if (this.ScanWIACamera() > 0)
+                int camResult = this.ScanWIACamera();
+                if (this.Mulime != null)
+                {
+                    Trace.WriteLine("Unpausing countdown from ScanWIA");
+                    this.Mulime.PauseCountdown(false);
+                }
+                if (camResult > 0)
                 {
                     return PageCounter;
                 }
@@ -900,6 +906,11 @@ namespace ScannerManager
             }
             finally
             {
+                if (this.Mulime != null)
+                {
+                    this.Mulime.PauseCountdown(false);
+                }
+
                 if (item != null)
                 {
                     Marshal.ReleaseComObject(item);
@@ -936,7 +947,7 @@ namespace ScannerManager
 
         /// <summary>
         /// Raised by MultiscanDialog for each requested page. The WIA branch advances PageCounter
-        /// itself because ScanWIA does not.
+        /// after a saved scanner page because ScanWIA does not; the camera path advances it itself.
         /// </summary>
         private void Mulime_ScanFileEvent()
         {
@@ -952,12 +963,15 @@ namespace ScannerManager
 					this.Mulime.DisableScanButton(false);
                 }
 
-                this.ScanWIA();
+                int scanResult = this.ScanWIA();
                 if (this.Mulime != null)
                 {
 					this.Mulime.DisableScanButton(true);
                 }
-                PageCounter++;
+                if (scanResult > 0 && WIAIsACamera == false)
+                {
+                    PageCounter++;
+                }
             }
             else
             {
@@ -1225,6 +1239,22 @@ namespace ScannerManager
                 Trace.WriteLine("Error while scanning - " + exc.Message);
                 AquireInProgress = false;
                 PageCounter = -1;
+                if (device != null)
+                {
+                    try
+                    {
+                        device.Close();
+                    }
+                    catch (System.Exception closeExc)
+                    {
+                        Trace.WriteLine("Error closing device - " + closeExc.Message);
+                    }
+                }
+                if (this.Mulime != null)
+                {
+                    this.Mulime.DisableScanButton(true);
+                    this.Mulime.PauseCountdown(false);
+                }
             }
 
             // Always cleared so that the next scan request is accepted.
