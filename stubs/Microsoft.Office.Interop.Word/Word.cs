@@ -304,6 +304,7 @@ namespace Microsoft.Office.Interop.Word {
         Documents Documents { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
         Document ActiveDocument { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
         Selection Selection { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        bool Visible { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         void Quit([InAttribute(), OptionalAttribute()] ref object SaveChanges, [InAttribute(), OptionalAttribute()] ref object OriginalFormat, [InAttribute(), OptionalAttribute()] ref object RouteDocument);
     }

@@ -93,6 +93,7 @@ namespace ScreenShotOCRUtils
             Progress pWindow = new Progress();
             ProgressViewModel pVM = new ProgressViewModel();
             bool bAppendedToWordDoc = false;
+            IntPtr hbit = IntPtr.Zero;
 
             try
             {
@@ -127,7 +128,7 @@ namespace ScreenShotOCRUtils
                 ReleaseDC(IntPtr.Zero, dc);
 
                 // Pass the Screenshot to the ABBY Engine
-                IntPtr hbit = MyBit.GetHbitmap();
+                hbit = MyBit.GetHbitmap();
                 FREngine.ImageDocument imgDoc = pEngine.OpenBitmap((int)hbit,
                     ih_ScreenshotXAttributes, ih_ScreenshotYAttributes, null);
                 FREngine.Layout layout = pEngine.CreateLayout();
@@ -240,6 +241,7 @@ namespace ScreenShotOCRUtils
                     oDoc.PageSetup.BottomMargin = 72;
                     oDoc.PageSetup.LeftMargin = 72;
                     oDoc.PageSetup.RightMargin = 72;
+                    oWord.Visible = true;
 
                 }
                 // Appends only when Word is running and append was requested. If the append fails,
@@ -251,10 +253,12 @@ namespace ScreenShotOCRUtils
 
                 pWindow.Close();
                 pFRDocument.Close();
+                DeleteObject(hbit);
+                hbit = IntPtr.Zero;
                 ABBYYEngineManager.EngineManager_OLD.GetInstance().KillEngine();
 
-                // Also runs after the new-Word branch above has opened the file.
-                if (!bAppendedToWordDoc)
+                // Skipped when the new-Word branch above has opened the file.
+                if (!bAppendedToWordDoc && (bOpenWordCopiedToAnotherDoc || blnAppendToMSWordDoc))
                 {
                     //If we've made it this far in the function, just launch the file already written to disk.         
                     launchFile(newFileNameWithPath);
@@ -263,10 +267,12 @@ namespace ScreenShotOCRUtils
             }
             catch (Exception ex)
             {
-                // Only the progress window is closed here; the FR document and the engine are left
-                // as they are.
+                // Only the progress window and the bitmap handle are closed here; the FR document and
+                // the engine are left as they are.
                 Trace.WriteLine("Error in method: " + ex.ToString());
                 pWindow.Close();
+                if (hbit != IntPtr.Zero)
+                    DeleteObject(hbit);
             }
 
         }
