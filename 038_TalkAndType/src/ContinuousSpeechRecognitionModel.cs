@@ -86,8 +86,8 @@ namespace TalkAndType
         }
 
         /// <summary>
-        /// Every branch returns its input, so the result always equals systemLanguageTag, en-IE
-        /// included.
+        /// Listed English variants are returned as given; any other tag, en-IE included, gives
+        /// en-GB.
         /// </summary>
         private string GetSystemLocale(string systemLanguageTag)
         {
@@ -99,8 +99,10 @@ namespace TalkAndType
                     return _enGB;
                 case _enAU:
                     return _enAU;
+                case _enUK:
+                    return _enUK;
                 default:
-                    return systemLanguageTag;
+                    return _enGB;
             }
         }
     }
