@@ -215,7 +215,10 @@ namespace TalkAndType
             // Stop kills the speech runtime as well as disposing the recognizer and clears the
             // counters. StopFromTimer only cleans up, because the following InitialiseSTT and
             // Start reuse the runtime.
-            _checkRecognitionIsRunning.Enabled = false;
+            if (_checkRecognitionIsRunning != null)
+            {
+                _checkRecognitionIsRunning.Enabled = false;
+            }
             IsInitialised = false;
             CleanUpSpeechRecognizer();
             CloseSpeechRuntimeExe();
