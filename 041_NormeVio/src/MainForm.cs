@@ -178,6 +178,7 @@ namespace NormeVio
                         this.lstVwUpdates.Items[this.lstVwUpdates.Items.Count - 1].SubItems[1].Text = "Failed to download update " + updatesManager.PatchInfoForInstalledVersion.Name;
                         this.lstVwUpdates.Items[this.lstVwUpdates.Items.Count - 1].ImageKey = "InstallFail";
                         this.lblStatus.Text = "";
+                        btnCheck.Enabled = true;
                         return;
                     }
 
@@ -191,6 +192,8 @@ namespace NormeVio
                     {
                         this.lstVwUpdates.Items[this.lstVwUpdates.Items.Count - 1].SubItems[1].Text = "Update did not install " + updatesManager.PatchInfoForInstalledVersion.Name;
                         this.lstVwUpdates.Items[this.lstVwUpdates.Items.Count - 1].ImageKey = "InstallFail";
+                        this.lblStatus.Text = "";
+                        btnCheck.Enabled = true;
                         return;
                     }
 
@@ -208,12 +211,15 @@ namespace NormeVio
                 else
                 {
                     lblStatus.Text = "You are on the latest version of Read&&Write";
-                    // This is the only place the button is enabled again.
+                    // The button is enabled again here and whenever the chain ends in a failure.
                     btnCheck.Enabled = true;
                 }                
             }
             catch (Exception ex)
             {
+                Console.WriteLine(ex.ToString());
+                lblStatus.Text = "Update failed: " + ex.Message;
+                btnCheck.Enabled = true;
             }
         }
 
