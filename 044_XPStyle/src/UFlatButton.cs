@@ -623,6 +623,7 @@ namespace XPStyle
                 Graphics drawingLayer;
                 drawingLayer = CreateGraphics();
                 Draw(ref drawingLayer, true, down);
+                drawingLayer.Dispose();
             }
             catch (Exception ex)
             {
@@ -1331,6 +1332,7 @@ namespace XPStyle
                     // paint. Only the left button counts, and a toggled button ignores presses.
                     Graphics drawingLayer = CreateGraphics();
                     Draw(ref drawingLayer, true, true);
+                    drawingLayer.Dispose();
                     // Once this is set, OnPaintBackground stops painting until MouseUp.
                     _blnMouseIsDown = true;
                 }
@@ -1354,6 +1356,7 @@ namespace XPStyle
                 {
                     Graphics drawingLayer = CreateGraphics();
                     Draw(ref drawingLayer, Over, false);
+                    drawingLayer.Dispose();
                     _blnMouseIsDown = false;
                     // These reset the leave and re-enter tracking for the next press.
                     _blnLeftwithMouseDown = false;
@@ -1409,6 +1412,7 @@ namespace XPStyle
                                 {
                                     drawingLayer = CreateGraphics();
                                     Draw(ref drawingLayer, Over, false);
+                                    drawingLayer.Dispose();
                                     _blnLeftwithMouseDown = true;
                                     _ReEnteredMouseDown = false;
                                 }
@@ -1419,6 +1423,7 @@ namespace XPStyle
                                 {
                                     drawingLayer = CreateGraphics();
                                     Draw(ref drawingLayer, Over, true);
+                                    drawingLayer.Dispose();
                                     _ReEnteredMouseDown = true;
                                     _blnLeftwithMouseDown = false;
                                 }
@@ -1434,6 +1439,7 @@ namespace XPStyle
                             {
                                 drawingLayer = CreateGraphics();
                                 Draw(ref drawingLayer, Over, false);
+                                drawingLayer.Dispose();
                                 _blnLeftwithMouseDown = true;
                                 _ReEnteredMouseDown = false;
                             }
@@ -1444,6 +1450,7 @@ namespace XPStyle
                             {
                                 drawingLayer = CreateGraphics();
                                 Draw(ref drawingLayer, Over, true);
+                                drawingLayer.Dispose();
                                 _ReEnteredMouseDown = true;
                                 _blnLeftwithMouseDown = false;
                             }
@@ -1497,6 +1504,7 @@ namespace XPStyle
                     Over = false;
                     Graphics drawingLayer = CreateGraphics();
                     Draw(ref drawingLayer, Over, false);
+                    drawingLayer.Dispose();
                     Invalidate();
                 }
                 catch (Exception ex)
@@ -1572,6 +1580,7 @@ namespace XPStyle
                 Graphics drawingLayer;
                 drawingLayer = CreateGraphics();
                 Draw(ref drawingLayer, Over, true);
+                drawingLayer.Dispose();
             }
             try
             {
@@ -1641,6 +1650,7 @@ namespace XPStyle
                         Graphics drawingLayer;
                         drawingLayer = CreateGraphics();
                         Draw(ref drawingLayer, Over, false);
+                        drawingLayer.Dispose();
                     }
                     // The local copy keeps a handler removed on another thread from turning null
                     // between the check and the call.
