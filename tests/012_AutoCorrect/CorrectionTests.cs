@@ -1,14 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using AutoCorrect.Core;
 using AutoCorrect.Core.Filters;
 using AutoCorrect.Core.Formatting;
 using AutoCorrect.Core.IntelligentWordCorrection;
 using AutoCorrect.Core.Notifications;
+using AutoCorrect.Core.Pronunciations;
 using AutoCorrect.Core.Providers;
 using AutoCorrect.Core.Services;
+using AutoCorrect.UI.ViewModels.RemoveCorrection;
+using Castle.DynamicProxy;
 using GlobalAutoCorrect.Core.UserSettings;
 using Xunit;
 using AutoCorrector = AutoCorrect.Core.GlobalAutoCorrect;
@@ -138,6 +142,28 @@ namespace Tests.AutoCorrect
             }
         }
 
+        [Fact]
+        public void PlayButtonOfTheRemoveDialogIsEnabledAgainWhenThePronunciationFailsToPlay()
+        {
+            var previous = SynchronizationContext.Current;
+            var context = new RecordingContext();
+            SynchronizationContext.SetSynchronizationContext(context);
+            try
+            {
+                var dialog = new RemoveCorrectionViewModel("because", new List<string> { "becuase" },
+                    new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IRemoveCorrections>(), new UnplayablePronunciation());
+
+                dialog.PlayCorrectWordCommand.Execute(null);
+
+                Assert.Empty(context.Escaped);
+                Assert.True(dialog.PlayCorrectWordCommand.CanExecute(null));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
         private class Refuse : ICorrectionFilter
         {
             public string Name => "refuse";
@@ -147,6 +173,37 @@ namespace Tests.AutoCorrect
         private class NoSuggestions : ISpellCheck
         {
             public ISuggestedCorrections GetSuggestedCorrections(string incorrectWord, int quantity, int maxDistance) => throw new NotSupportedException();
+        }
+
+        private class UnplayablePronunciation : IPronunciationProvider, IPlayablePronunciation
+        {
+            public bool HasPronunciation(string text) => true;
+            public Task<IPlayablePronunciation> GetPronciation(string text) => Task.FromResult<IPlayablePronunciation>(this);
+            public Task Play() => Task.FromException(new InvalidOperationException("no audio device"));
+            public void UpdateRate(int newRate) { }
+            public void UpdateVolume(int newVolume) { }
+            public void Dispose() { }
+        }
+
+        /// <summary>
+        /// Runs posted work at once and keeps what it throws, as an async void method's exception
+        /// is posted here instead of crashing the test host.
+        /// </summary>
+        private class RecordingContext : SynchronizationContext
+        {
+            public readonly List<Exception> Escaped = new List<Exception>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                try
+                {
+                    d(state);
+                }
+                catch (Exception e)
+                {
+                    Escaped.Add(e);
+                }
+            }
         }
     }
 }

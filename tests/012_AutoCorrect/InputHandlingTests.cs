@@ -7,10 +7,14 @@ using AutoCorrect.Core.Filters;
 using AutoCorrect.Core.Formatting;
 using AutoCorrect.Core.IntelligentWordCorrection;
 using AutoCorrect.Core.Providers;
+using AutoCorrect.UI.MVVM;
 using AutoCorrect.UI.ViewModels;
+using AutoCorrect.UI.ViewModels.Settings;
 using AutoCorrect.Windows;
 using AutoCorrect.Windows.InputHandling;
 using AutoCorrect.Windows.IntelligentWordCorrection;
+using Castle.DynamicProxy;
+using GlobalAutoCorrect.Core.UserSettings;
 using GlobalAutoCorrect.Windows.Hooks;
 using Xunit;
 using AutoCorrector = AutoCorrect.Core.GlobalAutoCorrect;
@@ -200,6 +204,28 @@ namespace Tests.AutoCorrect
             Assert.Equal(new[] { "them", "ten" }, suggestions.More.Select(s => s.Word));
         }
 
+        [Fact]
+        public void ExcludeHotkeyOffersToExcludeTheProgramWhenTheStoredExcludeListIsNull()
+        {
+            using (var db = new UserDatabaseFixture())
+            {
+                db.Settings.Set(UserSettingKeys.UserApplicationExcludeList, SqlUserSettingsRepository.SerializeObject<ExcludedApplications>(null));
+                var provider = new Provider();
+                var hotKeys = new HotKeyRegistry(provider);
+                var visualize = new Calls();
+                new ApplicationExcludeSubModule(db.Settings, new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IVisualize>(visualize), hotKeys);
+                hotKeys.TryRegisterHotKeyKeyBinding(HotKeyNames.DisableProcess, HotKeyModifiers.CONTROL | HotKeyModifiers.SHIFT, HotKeyKeys.X, "Exclude", "Excludes");
+
+                provider.Registered[0].press(new HotKeyPressContext(IntPtr.Zero, "Notepad"));
+
+                var dialog = (MessageAndDialogButtonsViewModel)Assert.Single(visualize.Made).Arguments[0];
+                Assert.Equal("ConfirmExcludeApplication", dialog.Message.FormatString);
+                dialog.Buttons.Single(b => b.IsDefault).Action.Execute(null);
+                Assert.True(db.Settings.TryGet(UserSettingKeys.UserApplicationExcludeList, out ExcludedApplications excluded));
+                Assert.Equal("Notepad", Assert.Single(excluded.ProcessNames));
+            }
+        }
+
         private class Rules : IInputHandlerRules
         {
             public bool ShouldBeWatchingForCorrections { get; set; }
@@ -240,6 +266,15 @@ namespace Tests.AutoCorrect
                 public Unregister(Action unregister) => this.unregister = unregister;
                 public void Dispose() => unregister();
             }
+        }
+
+        /// <summary>
+        /// Records the calls made on an interface proxy and does nothing else.
+        /// </summary>
+        private class Calls : IInterceptor
+        {
+            public readonly List<IInvocation> Made = new List<IInvocation>();
+            public void Intercept(IInvocation invocation) => Made.Add(invocation);
         }
     }
 }
