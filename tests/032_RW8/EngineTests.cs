@@ -54,12 +54,14 @@ namespace Tests.RW8Engine
 			Assert.All(data.Words, w => Assert.Equal(w.Text, text.Substring(w.StartIndex, w.Length)));
 		}
 
-		[Fact]
-		public void TheSplitterEndsSentencesAtStopsButNotAfterAbbreviations()
+		[Theory]
+		[InlineData("Dr. Who came. Bye now", new[] { "Dr. Who came.", "Bye now" })]
+		[InlineData("He lives in the U.S.A. now.", new[] { "He lives in the U.S.A. now." })]
+		public void TheSplitterEndsSentencesAtStopsButNotAfterAbbreviations(string text, string[] expected)
 		{
-			var sentences = new JalnetroTextSplitter().GetSentenceInfoFromText("Dr. Who came. Bye now");
+			var sentences = new JalnetroTextSplitter().GetSentenceInfoFromText(text);
 
-			Assert.Equal(new[] { "Dr. Who came.", "Bye now" }, sentences.Select(s => s.Text));
+			Assert.Equal(expected, sentences.Select(s => s.Text));
 		}
 
 		[Fact]

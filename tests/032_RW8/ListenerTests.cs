@@ -145,6 +145,36 @@ namespace Tests.RW8Listener
 			Assert.Equal(speech.WordPause, SpeechHookListener.Instance.WordPause);
 		}
 
+		[Fact]
+		public void ForANetworkUserWithoutScanningOrWordCloudTheReadAndWriteMenuIsStillBuilt()
+		{
+			AppBarListener listener = Bar.Listener;
+			ApplicationSettings settings = ApplicationSettings.Instance;
+			FeatureSetSettings features = settings.FeatureSet;
+			settings.CurrentUserState.NetworkUser = true;
+			settings.FeatureSet = new FeatureSetSettings();
+			settings.FeatureSet.InternalFeatures.Add(new FeatureItem { sName = "Scanning", sStatus = false });
+			settings.FeatureSet.InternalFeatures.Add(new FeatureItem { sName = "Word_Cloud", sStatus = false });
+			MenuListener menus = null;
+			try
+			{
+				menus = new MenuListener(listener);
+
+				var jalnetro = (ContextMenu)typeof(MenuListener).GetField("_jalnetroMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menus);
+				Assert.Contains(jalnetro.MenuItems.Cast<MenuItem>(), i => i.Text == "General Options...");
+			}
+			finally
+			{
+				settings.CurrentUserState.NetworkUser = false;
+				settings.FeatureSet = features;
+				if (menus != null)
+				{
+					listener.DisplayMenuEvent -= (AppBarListener.DisplayMenuDelegate)Delegate.CreateDelegate(typeof(AppBarListener.DisplayMenuDelegate), menus, "_appBarListener_DisplayMenuEvent");
+					listener.BuildSideMenuEvent -= (AppBarListener.BuildSideMenuDelegate)Delegate.CreateDelegate(typeof(AppBarListener.BuildSideMenuDelegate), menus, "_appBarListener_BuildSideMenuEvent");
+				}
+			}
+		}
+
 		static ContextMenu Menu(string name)
 		{
 			return (ContextMenu)typeof(MenuListener).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Bar.Menus);

@@ -1,3 +1,4 @@
+using System.Reflection;
 using TalkAndType;
 using Xunit;
 
@@ -26,6 +27,19 @@ namespace Tests.TalkAndTypeTests
 		{
 			Assert.False(SpeechCommands.IsCommandOrHighlight("prediction ", out string tag));
 			Assert.False(SpeechCommands.IsTextCommand("prediction "));
+		}
+
+		[Theory]
+		[InlineData("fr-FR", "en-GB")]
+		[InlineData("en-CA", "en-CA")]
+		public void WithBritishEnglishSetTheRecognitionLanguageIsAnEnglishVariantWhateverTheSystemLanguage(string systemTag, string expected)
+		{
+			// GetCurrentLanguage, which the recognizer calls with the system tag, traces through
+			// WPF's dispatcher, which Mono lacks; the mapping it makes is this private step.
+			var model = new ContinuousSpeechRecognitionModel(null, new AppBarSettings { Language = "en-UK" });
+			MethodInfo getLanguageTag = typeof(ContinuousSpeechRecognitionModel).GetMethod("GetLanguageTag", BindingFlags.NonPublic | BindingFlags.Instance);
+
+			Assert.Equal(expected, getLanguageTag.Invoke(model, new object[] { systemTag }));
 		}
 
 		[Fact]
