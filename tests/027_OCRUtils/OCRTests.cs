@@ -22,6 +22,13 @@ namespace Tests.OCRUtils
 				OCR ocr = new OCR();
 				Assert.True(ocr.init());
 				ocr.convertFilesFromImages(OCR.inputTypes.file, output, files, destination);
+			}, window =>
+			{
+				// A multi-page file asks which pages to take: the user takes them all.
+				if (window.GetType().Name == "PageChooser")
+				{
+					window.AcceptButton.PerformClick();
+				}
 			});
 		}
 
@@ -61,6 +68,20 @@ namespace Tests.OCRUtils
 			Assert.Contains("lazy dog", text);
 			// The user's own images are kept.
 			Assert.True(File.Exists(first) && File.Exists(second));
+		}
+
+		[Fact]
+		public void EachPageOfSeveralMultiPageFilesIsConvertedOnce()
+		{
+			string folder = Pages.NewFolder();
+			string first = Pages.WritePdf(folder, "first.pdf", "Alpha one", "Alpha two");
+			string second = Pages.WritePdf(folder, "second.pdf", "Bravo one", "Bravo two");
+			string destination = Path.Combine(folder, "Scan.pdf");
+
+			Convert(new ArrayList { first, second }, OCR.outputTypes.pdf, destination);
+
+			// pdftotext ends each page with a form feed.
+			Assert.Equal(4, Pages.PdfText(destination).Split('\f').Length - 1);
 		}
 
 		[Fact]

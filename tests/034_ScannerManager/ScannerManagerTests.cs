@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Tests.OCRUtils;
 using Xunit;
 
@@ -16,6 +17,47 @@ namespace Tests.ScannerManager
 			int pages = 0;
 			boxes = Pages.RunClosingMessageBoxes(() => pages = global::ScannerManager.ScannerManager.Instance().Scan());
 			return pages;
+		}
+
+		/// <summary>
+		/// A WIA scan of several pages; the user works the multi-page dialog, and ends with one of
+		/// its closing buttons.
+		/// </summary>
+		static int ScanPages(string mode, Action<Form> user, out System.Collections.Generic.List<string> boxes)
+		{
+			var scanning = ApplicationSettings.Instance.Scanning;
+			string scanner = scanning.scanner, multipage = scanning.multipage;
+			bool wia = scanning.wia;
+			scanning.scanner = "Folder scanner";
+			scanning.wia = true;
+			scanning.multipage = mode;
+			try
+			{
+				int pages = 0;
+				boxes = Pages.RunClosingMessageBoxes(() => pages = global::ScannerManager.ScannerManager.Instance().Scan(), window =>
+				{
+					if (window is global::ScannerManager.MultiscanDialog)
+					{
+						user(window);
+					}
+				});
+				return pages;
+			}
+			finally
+			{
+				// The manager keeps the closed dialog, and a later single-page scan would pause its
+				// disposed countdown and fail: the next tests start without it.
+				typeof(global::ScannerManager.ScannerManager).GetField("Mulime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.SetValue(global::ScannerManager.ScannerManager.Instance(), null);
+				scanning.scanner = scanner;
+				scanning.multipage = multipage;
+				scanning.wia = wia;
+			}
+		}
+
+		static void Click(Form dialog, string button)
+		{
+			((Button)dialog.Controls.Find(button, true)[0]).PerformClick();
 		}
 
 		[Fact]
@@ -56,6 +98,62 @@ namespace Tests.ScannerManager
 			Assert.Equal(-1, Scan("Folder scanner", out var boxes));
 
 			Assert.Single(boxes);
+		}
+
+		[Fact]
+		public void AWiaScanWithNoDeviceStopsBeforeTheMultiPageDialog()
+		{
+			Environment.SetEnvironmentVariable("SCANNER_PAGES", Path.Combine(Pages.NewFolder(), "unplugged"));
+			int dialogs = 0;
+
+			int pages = ScanPages("MultiPagePrompt", dialog => { dialogs++; Click(dialog, "Cancel"); }, out var boxes);
+
+			Assert.Equal(-1, pages);
+			Assert.Equal(new[] { "No WIA Devices detected" }, boxes);
+			Assert.Equal(0, dialogs);
+		}
+
+		[Fact]
+		public void APageTheScannerFailsToGiveIsNotCounted()
+		{
+			// The scanner is there, but has no page to give.
+			Environment.SetEnvironmentVariable("SCANNER_PAGES", Pages.NewFolder());
+			Environment.SetEnvironmentVariable("TEMP", Pages.NewFolder());
+
+			int pages = ScanPages("MultiPagePrompt", dialog => { Click(dialog, "PromptScan"); Click(dialog, "PromptFinished"); }, out var boxes);
+
+			Assert.Equal(0, pages);
+		}
+
+		[Fact]
+		public void LettersInTheCountdownBoxAreRefusedWithAMessageOnResume()
+		{
+			Environment.SetEnvironmentVariable("SCANNER_PAGES", Pages.NewFolder());
+			int countdown = ApplicationSettings.Instance.Scanning.countdown;
+			ApplicationSettings.Instance.Scanning.countdown = 30;
+			try
+			{
+				ScanPages("MultiPageCountdown", dialog =>
+				{
+					try
+					{
+						Click(dialog, "CountdownPause");
+						// Pasted, which the box's key filter does not see.
+						dialog.Controls.Find("CountDownBox", true)[0].Text = "ab";
+						Click(dialog, "CountdownPause");
+					}
+					finally
+					{
+						Click(dialog, "Cancel");
+					}
+				}, out var boxes);
+
+				Assert.Equal(new[] { "Invalid countdown number" }, boxes);
+			}
+			finally
+			{
+				ApplicationSettings.Instance.Scanning.countdown = countdown;
+			}
 		}
 	}
 }
