@@ -224,8 +224,8 @@ namespace ScannerManager
                     case "multipageprompt":
                         Trace.WriteLine("Scan Multi prompt");
                         // Pages are scanned from the dialog's ScanFile event, one per event. The
-                        // using block disposes the dialog, but the Mulime field still holds the
-                        // disposed reference after the block.
+                        // using block disposes the dialog, and the field lets it go after the
+                        // block, so a later single-page scan does not pause its countdown.
                         using (Mulime = new MultiscanDialog())
                         {
                             Mulime.ScanFileEvent += new MultiscanDialog.
@@ -242,6 +242,7 @@ namespace ScannerManager
                             }
 
                         }
+                        Mulime = null;
                         break;
                     case "multipagecountdown":
                         Trace.WriteLine("Scan Multi Countdown");
@@ -260,6 +261,7 @@ namespace ScannerManager
                             }
 
                         }
+                        Mulime = null;
                         break;
                     case "multipageadf":
                         Trace.WriteLine("Scan ADF");

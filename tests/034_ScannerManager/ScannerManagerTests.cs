@@ -45,10 +45,6 @@ namespace Tests.ScannerManager
 			}
 			finally
 			{
-				// The manager keeps the closed dialog, and a later single-page scan would pause its
-				// disposed countdown and fail: the next tests start without it.
-				typeof(global::ScannerManager.ScannerManager).GetField("Mulime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.SetValue(global::ScannerManager.ScannerManager.Instance(), null);
 				scanning.scanner = scanner;
 				scanning.multipage = multipage;
 				scanning.wia = wia;
