@@ -173,7 +173,7 @@ namespace HighlightingEngine
 			{
 				for (int currentX = MinX; currentX <= (MinX + Width); currentX++)
 				{
-					// Out of bounds patch #494
+					// Out of bounds patch
 					int workingX = currentX;
 					int workingY = currentY;
 					// Out-of-range coordinates are pinned to the nearest edge pixel rather than

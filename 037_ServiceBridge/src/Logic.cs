@@ -64,7 +64,7 @@ namespace ServiceBridge
             if (processes.Count() == 0)
             {
                 try
-                {    //Fix for TEK-2830
+                {
 
                     if (toolBar!=null)
                     {

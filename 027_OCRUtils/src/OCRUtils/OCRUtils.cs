@@ -328,13 +328,12 @@ namespace OCRUtils
 						// minimum-size route.
 						if(ApplicationSettings.Instance.Scanning.PdfFormat == "FullFont")
 						{
-							//WRWW-839
 							pdfParams.TextExportMode = PDFExportModeEnum.PEM_TextOnly;							
 							pdfParams.Scenario = PDFExportScenarioEnum.PES_MaxQuality;							
 						}
 						else
 						{
-							//WRWW-691:  Changed setting export scenario to MinSize, so that compression is set to highest. The compression was already set
+							//Changed setting export scenario to MinSize, so that compression is set to highest. The compression was already set
 							//to lossy, but the action was ineffective. Now this gives best results (Scanner result PDF dropped from 1.7MB to 375KB)
 							pdfParams.TextExportMode = PDFExportModeEnum.PEM_ImageOnText;
 							pdfParams.Scenario = PDFExportScenarioEnum.PES_MinSize;
@@ -405,7 +404,6 @@ namespace OCRUtils
 			switch(ot)
 			{
 				case outputTypes.word:
-					// WRWW-1514.
 					if (OCR.WordInstalled())
 					{
 						ret = FREngine.FileExportFormatEnum.FEF_DOCX;
@@ -532,11 +530,11 @@ namespace OCRUtils
 							//launch path
 							if (System.Environment.OSVersion.Version.Major==6 && System.Environment.OSVersion.Version.Minor==2 )
 							{
-								arguments=tsFootprintPath+@"\VirtualPDFViewer8.exe";//8.29/04/2020 wrww-2648 Win 8.1 machine
+								arguments=tsFootprintPath+@"\VirtualPDFViewer8.exe";//Win 8.1 machine
 							}
 							else
 							{
-								arguments=tsFootprintPath+@"\VirtualPDFViewer.exe";//8.27/06/2019 wrww-2318
+								arguments=tsFootprintPath+@"\VirtualPDFViewer.exe";
 							}
 								
 							int lastSlashPosition=-1;
@@ -549,7 +547,6 @@ namespace OCRUtils
 							}
 
 							
-							//14/02/2019 v 8.016 wrww-2305
 							System.IntPtr stopPDFAloudExeWin=System.IntPtr.Zero;
 							// Any open viewer window with this class and title is sent WM_CLOSE
 							// before a new one starts, so a previous document is not left showing.
@@ -602,12 +599,11 @@ namespace OCRUtils
 
 							//launch path
 							if(System.Environment.OSVersion.Version.Major==6 && System.Environment.OSVersion.Version.Minor==2)
-							{//wrww-2648
+							{
 								arguments=Application.StartupPath+@"\VirtualPDFViewer8.exe";
 							}
 							else
 							{
-								//8.27/06/2019 wrww-2318
 								arguments=Application.StartupPath+@"\VirtualPDFViewer.exe";
 							}
 
@@ -620,7 +616,6 @@ namespace OCRUtils
 								workingDirectory="\""+workingDirectory+"\"";
 							}
 					
-							//14/02/2019 v 8.016 wrww-2305
 							System.IntPtr stopPDFAloudExeWin=System.IntPtr.Zero;
 							stopPDFAloudExeWin  = FindWindow( "ThunderRT6FormDC", "Jalnetro PDF Viewer" );
 							if(stopPDFAloudExeWin  != System.IntPtr.Zero)
@@ -666,15 +661,14 @@ namespace OCRUtils
 							stopPdfLaunchPath=strFile;
 							stopPdfLaunchPath="\"abc-"+stopPdfLaunchPath+"\"";
 
-							//WRWW-2127.  Win8 support.
+							//Win8 support.
 							//launch path
 							if(System.Environment.OSVersion.Version.Major==6 && System.Environment.OSVersion.Version.Minor==2)
-							{//wrww-2648
+							{
 								arguments = Application.StartupPath + @"\VirtualPDFViewer8.exe";
 							}
 							else
 							{
-								//8.27/06/2019 wrww-2318
 								arguments = Application.StartupPath + @"\VirtualPDFViewer.exe";
 							}
 
@@ -685,7 +679,6 @@ namespace OCRUtils
 								workingDirectory="\""+workingDirectory+"\"";
 							}
 					
-							//14/02/2019 v 8.016 wrww-2305
 							System.IntPtr stopPDFAloudExeWin=System.IntPtr.Zero;
 							stopPDFAloudExeWin  = FindWindow( "ThunderRT6FormDC", "Jalnetro PDF Viewer" );
 							if(stopPDFAloudExeWin  != System.IntPtr.Zero)
@@ -711,7 +704,7 @@ namespace OCRUtils
 					}
 					else
 					{
-						//WRWW-3320.  Try to get PDF open action from registry.
+						//Try to get PDF open action from registry.
 
 						RegistryKey rk = Registry.ClassesRoot;											
 						bool bFailedToFindPresetPDFOpenAction=false;
@@ -731,12 +724,12 @@ namespace OCRUtils
 							// "%1"` placeholder, so the command becomes the viewer path alone. For
 							// example, `"C:\R\AcroRd32.exe" "%1"` becomes `"C:\R\AcroRd32.exe"`. A
 							// command with any other ending loses real characters.
-							strFile=strFile.Substring(0,strFile.Length - 5);//WRWW-690:  Removed final chars, which are number format ( %1) which messes up our argument list.
+							strFile=strFile.Substring(0,strFile.Length - 5);//Removed final chars, which are number format ( %1) which messes up our argument list.
 
 							bFailedToFindPresetPDFOpenAction=false;
 							
 						}
-						catch (Exception)//WRWW-3320.  If we can't find a pre-set pdf open action ignore the error. We will try to find another.
+						catch (Exception)//If we can't find a pre-set pdf open action ignore the error. We will try to find another.
 						{
 						}
 
@@ -752,10 +745,10 @@ namespace OCRUtils
 								strFile= rk3.GetValue("").ToString();
 								// The same five-character trim as above is applied to the Acrobat
 								// ProgID's open command.
-								strFile=strFile.Substring(0,strFile.Length - 5);//WRWW-690:  Removed final chars, which are number format ( %1) which messes up our argument list.
+								strFile=strFile.Substring(0,strFile.Length - 5);//Removed final chars, which are number format ( %1) which messes up our argument list.
 							}
 						}
-						catch (Exception )//WRWW-3320.  If we can't find a pre-set pdf open action ignore the error. We will try to find another.
+						catch (Exception )//If we can't find a pre-set pdf open action ignore the error. We will try to find another.
 						{
 							try
 							{
@@ -767,7 +760,7 @@ namespace OCRUtils
 									strFile= rk4.GetValue("").ToString();
 									// The same five-character trim is applied to the Read verb's
 									// command.
-									strFile=strFile.Substring(0,strFile.Length - 5);//WRWW-690:  Removed final chars, which are number format ( %1) which messes up our argument list.
+									strFile=strFile.Substring(0,strFile.Length - 5);//Removed final chars, which are number format ( %1) which messes up our argument list.
 								}
 							}
 							catch (Exception)
@@ -781,7 +774,6 @@ namespace OCRUtils
 							}
 						}
 				
-						//WRWW-3320
 						//STEP 2
 						System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo();
 						// FileName holds the viewer command found in the registry, and Arguments
@@ -816,12 +808,12 @@ namespace OCRUtils
 							strFile=rk2.GetValue("").ToString();
 							// The same five-character trim as the PDF branch applies here to the
 							// class root's open command.
-							strFile=strFile.Substring(0,strFile.Length - 5);//WRWW-690:  Removed final chars, which are number format ( %1) which messes up our argument list.
+							strFile=strFile.Substring(0,strFile.Length - 5);//Removed final chars, which are number format ( %1) which messes up our argument list.
 
 							bFailedToFindPresetPDFOpenAction=false;
 							
 						}
-						catch (Exception)//WRWW-3320.  If we can't find a pre-set pdf open action ignore the error. We will try to find another.
+						catch (Exception)//If we can't find a pre-set pdf open action ignore the error. We will try to find another.
 						{
 						}
 						try
@@ -832,7 +824,7 @@ namespace OCRUtils
 								RegistryKey rk3 = Registry.ClassesRoot.OpenSubKey("AcroExch.Document.7\\Shell\\Open\\Command");
 								arguments=strFile;
 								strFile= rk3.GetValue("").ToString();
-								strFile=strFile.Substring(0,strFile.Length - 5);//WRWW-690:  Removed final chars, which are number format ( %1) which messes up our argument list.
+								strFile=strFile.Substring(0,strFile.Length - 5);//Removed final chars, which are number format ( %1) which messes up our argument list.
 							}
 						}
 						catch (Exception )
@@ -859,7 +851,7 @@ namespace OCRUtils
 			}
 			catch ( Exception e )
 			{				
-				//fix for the vista bug (WRWW-284)
+				//fix for the vista bug
 				try
 				{
 					// The check matches on message text, so a localised Windows message will not
@@ -992,7 +984,6 @@ namespace OCRUtils
 				case( outputTypes.pdf ):
 					return ".pdf";
 				case( outputTypes.word ):
-					// WRWW-1514.
 					if (OCR.WordInstalled())
 					{
 						return ".docx";
@@ -1001,7 +992,7 @@ namespace OCRUtils
 					{
 						return ".rtf";
 					}
-				case( outputTypes.epub ): //WRWW-2798
+				case( outputTypes.epub ):
 					return ".epub";
 				default:
 					return null;
@@ -1064,7 +1055,6 @@ namespace OCRUtils
 				// Any failing delete ends the loop, and the remaining files are left.
 				for( int x=0; x<strCollection.Count;x++)
 				{
-					// WRWW-1536.Forget tidiness.
 					File.Delete(strCollection.Item(x));
 				}
 			}

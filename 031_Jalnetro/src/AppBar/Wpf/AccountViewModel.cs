@@ -117,7 +117,7 @@ namespace Jalnetro.AppBar.Wpf
         public bool IsSignedOut
         {
             get {
-                // #2792 Hide sign in option when in lockdown
+                // Hide sign in option when in lockdown
                 if (ApplicationSettings.Instance.AppBar.LockDownMode)
                 {
                     return false;
@@ -223,7 +223,7 @@ namespace Jalnetro.AppBar.Wpf
             }
             else
             {
-                //#2618 check license if the account is not signed in - e.g. when the AppBar is starting.
+                //check license if the account is not signed in - e.g. when the AppBar is starting.
                 applicationActivation.CheckLicensing();
 
             }

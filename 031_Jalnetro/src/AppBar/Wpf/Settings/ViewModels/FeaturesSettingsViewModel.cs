@@ -180,7 +180,6 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
                 }
 
 
-                //RW-5532
                 if(CommonControls.LanguageRestriction.GetInstance().IsFeatureLanguageRestricted(_feature, ApplicationSettings.Instance.AppBar.Language))
                 {
                     allowed = false;
