@@ -44,9 +44,9 @@ public class GlobalAutoCorrect : AutoCorrection
         // source tried.
         var attemptedCorrectionEventArgsBuilder = new AttemptedCorrectionsEventArgsBuilder();
         correctedWord = null;
-        // inputWordTida keeps the word exactly as typed, before formatting is stripped, for the
+        // inputWordAsTyped keeps the word exactly as typed, before formatting is stripped, for the
         // comparisons below.
-        var inputWordTida = inputWord;
+        var inputWordAsTyped = inputWord;
         // The formatter chain stores this word's formatting, and RestoreCapitalisation later in
         // this call depends on that stored state.
         RemoveAndRememberCapitalisation(ref inputWord);
@@ -60,23 +60,23 @@ public class GlobalAutoCorrect : AutoCorrection
 
         foreach (var correctionSource in correctionSources)
         {
-            var comparenNulls = false;
+            var typedFormFailed = false;
 
             // For the provider with this exact name, when stripping changed the word, the typed
             // form is tried first. If that fails, the loop stops and no later source is tried.
             if (correctionSource.CorrectionProvider.Name == "Alnero" &&
-                inputWordTida != inputWord)
+                inputWordAsTyped != inputWord)
             {
-                if (!correctionSource.CorrectionProvider.TryCorrect(inputWordTida, out _))
+                if (!correctionSource.CorrectionProvider.TryCorrect(inputWordAsTyped, out _))
                 {
-                    comparenNulls = true;
+                    typedFormFailed = true;
                 }
             }
 
             // This runs on every iteration, so the reported input is always the stripped word with
             // CorrectionMade false until success.
             InitiallySetUpEventArgs(attemptedCorrectionEventArgsBuilder, inputWord);
-            if (comparenNulls)
+            if (typedFormFailed)
             {
                 AddUnsuccessfullProvider(attemptedCorrectionEventArgsBuilder, correctionSource);
                 break;
@@ -111,7 +111,7 @@ public class GlobalAutoCorrect : AutoCorrection
                 // The comparison is against the typed word. For example, "Word." stripped to
                 // "word" and corrected to "word" restores to "Word.", which counts as no change
                 // and stops the loop.
-                if (inputWordTida == correctedWord)
+                if (inputWordAsTyped == correctedWord)
                 {
                     Logging.LogProvider.Log(Logging.LogLevel.Verbose,
                         "Correction same as typed");
