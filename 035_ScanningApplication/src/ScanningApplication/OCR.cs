@@ -691,7 +691,7 @@ namespace ScanningApplication
                 {
                     
                     Microsoft.Win32.RegistryKey classesRoot = Microsoft.Win32.Registry.ClassesRoot;
-                    bool badgerPDFValue = false;
+                    bool useAcrobatOpenCommand = false;
 
                     
                     try
@@ -706,7 +706,7 @@ namespace ScanningApplication
                         // removes a trailing ` "%1"` placeholder; for example `"viewer.exe" "%1"`
                         // becomes `"viewer.exe"`.
                         strFile = strFile.Substring(0, strFile.Length - 5);
-                        badgerPDFValue = false;
+                        useAcrobatOpenCommand = false;
                     }
                     catch (Exception ex)
                     {
@@ -715,7 +715,7 @@ namespace ScanningApplication
 
                     try
                     {
-                        if (badgerPDFValue)
+                        if (useAcrobatOpenCommand)
                         {
                             Microsoft.Win32.RegistryKey keyRoot4 = Microsoft.Win32.Registry.ClassesRoot;
                             Microsoft.Win32.RegistryKey exeCommand4 = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("AcroExch.Document.7\\Shell\\Open\\Command");
