@@ -34,7 +34,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
         private readonly IShowDialog shellDialogProvider;
         private readonly IVisualize visualize;
         private readonly ISystemSoftwareCheck systemSoftwareCheck;
-        private readonly string wordMarcoLocation;
+        private readonly string wordMacroLocation;
         private readonly string dictionaryOutputFileLocation;
 
         public ObservableCollection<DictionaryWordMapping> previousDictionaryTopics;
@@ -52,7 +52,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
             IUserSettingsRepository userSettingsRepository,
             IShowDialog shellDialogProvider,
             IVisualize visualize,
-            string wordMarcoLocation,
+            string wordMacroLocation,
             string dictionaryOutputFileLocation)
         {
             if (provider == null)
@@ -65,8 +65,8 @@ namespace AutoCorrect.UI.ViewModels.Settings
                 throw new ArgumentNullException(nameof(shellDialogProvider));
             if (visualize == null)
                 throw new ArgumentNullException(nameof(visualize));
-            if (string.IsNullOrWhiteSpace(wordMarcoLocation))
-                throw new ArgumentNullException(nameof(wordMarcoLocation));
+            if (string.IsNullOrWhiteSpace(wordMacroLocation))
+                throw new ArgumentNullException(nameof(wordMacroLocation));
             if (string.IsNullOrWhiteSpace(dictionaryOutputFileLocation))
                 throw new ArgumentNullException(nameof(dictionaryOutputFileLocation));
 
@@ -76,7 +76,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
             this.shellDialogProvider = shellDialogProvider;
             this.visualize = visualize;
             this.systemSoftwareCheck = new SystemSoftwareCheck();
-            this.wordMarcoLocation = wordMarcoLocation;
+            this.wordMacroLocation = wordMacroLocation;
             this.dictionaryOutputFileLocation = dictionaryOutputFileLocation;
 
             InitaliseLists(provider, userSettingsRepository);
@@ -99,7 +99,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
             IShowDialog shellDialogProvider,
             IVisualize visualize,
             ISystemSoftwareCheck systemSoftwareCheck,
-            string wordMarcoLocation,
+            string wordMacroLocation,
             string dictionaryOutputFileLocation)
         {
             if (provider == null)
@@ -114,8 +114,8 @@ namespace AutoCorrect.UI.ViewModels.Settings
                 throw new ArgumentNullException(nameof(visualize));
             if (systemSoftwareCheck == null)
                 throw new ArgumentNullException(nameof(systemSoftwareCheck));
-            if (string.IsNullOrWhiteSpace(wordMarcoLocation))
-                throw new ArgumentNullException(nameof(wordMarcoLocation));
+            if (string.IsNullOrWhiteSpace(wordMacroLocation))
+                throw new ArgumentNullException(nameof(wordMacroLocation));
             if (string.IsNullOrWhiteSpace(dictionaryOutputFileLocation))
                 throw new ArgumentNullException(nameof(dictionaryOutputFileLocation));
 
@@ -125,7 +125,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
             this.shellDialogProvider = shellDialogProvider;
             this.visualize = visualize;
             this.systemSoftwareCheck = systemSoftwareCheck;
-            this.wordMarcoLocation = wordMarcoLocation;
+            this.wordMacroLocation = wordMacroLocation;
             this.dictionaryOutputFileLocation = dictionaryOutputFileLocation;
 
             InitaliseLists(provider, userSettingsRepository);
@@ -437,7 +437,7 @@ namespace AutoCorrect.UI.ViewModels.Settings
             var task = Task.Run(() =>
             {
                 Process process = new Process();
-                process.StartInfo.FileName = this.wordMarcoLocation;
+                process.StartInfo.FileName = this.wordMacroLocation;
                 process.StartInfo.UseShellExecute = true;
             
                 process.Start();
