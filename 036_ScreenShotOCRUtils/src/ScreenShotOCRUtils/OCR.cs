@@ -174,9 +174,9 @@ namespace ScreenShotOCRUtils
             {
                 // Only paragraph 0 is read, so text in later paragraphs of a barcode block is
                 // ignored. A block with no paragraphs makes Item(0) throw, and the result is null.
-                ArrayList baarcodes = iterateBarcodeParagraph(ref pEngine, text.Paragraphs.Item(0));
+                ArrayList paragraphBarcodes = iterateBarcodeParagraph(ref pEngine, text.Paragraphs.Item(0));
                 text = null;
-                return baarcodes;
+                return paragraphBarcodes;
             }
             catch (Exception ex)
             {
