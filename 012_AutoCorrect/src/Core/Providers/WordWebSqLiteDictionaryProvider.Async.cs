@@ -61,13 +61,13 @@ namespace AutoCorrect.Core.Providers
                 {
                     while (dataReader.Read())
                     {
-                        definition = dataReader["Definition"].ToString();
+                        definition = dataReader[DefinitionColumn].ToString();
                     }
                 }
             }).ConfigureAwait(false);
             // Hex text becomes bytes, and the bytes become UTF-7 text. For example, "4142" gives
             // the bytes 0x41 and 0x42, which decode to "AB".
-            return Encoding.UTF7.GetString(StringToByteArray(definition));
+            return enc.GetString(StringToByteArray(definition));
         }
 
         /// <summary>
