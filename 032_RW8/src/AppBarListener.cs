@@ -169,7 +169,7 @@ namespace RW8
                 GetScreenSizeRemotely(ref _iDPIScreensWidth, ref _iDPIScreensHeight);
                 // Ratio of the DPI-free width to the DPI-scaled width; for example 2880 / 1920 =
                 // 1.5. Any failure resets it to 1.
-                _dblDPIRatio = (double)((double)_iDPIScreensWidth / (double)SystemInformation.VirtualScreen.Width);
+                _dblDPIRatio = (double)_iDPIScreensWidth / SystemInformation.VirtualScreen.Width;
             }
             catch (Exception ex)
             {

@@ -56,7 +56,7 @@ namespace Mind_Mapping.Properties.TextProperty
             {
             Mind_Mapping.Property_Interfaces.Property property = null;
             // The selection is read while ignoring the given process.
-            Highlighter.Instance.ProcessToIgnore = (int)processToIgnore;
+            Highlighter.Instance.ProcessToIgnore = processToIgnore;
             string text = Highlighter.Instance.GetSelectionText();
             // A null or empty selection gives null. The log entry is still written in that case.
             if ((text != null) && (text.Length > 0))

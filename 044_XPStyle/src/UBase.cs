@@ -104,8 +104,7 @@ namespace XPStyle
         {
             get
             {
-                int contrastRedRet = this.CR;
-                return contrastRedRet;
+                return this.CR;
             }
             set
             {
@@ -127,8 +126,7 @@ namespace XPStyle
         {
             get
             {
-                int contrastGreenRet = this.CG;
-                return contrastGreenRet;
+                return this.CG;
             }
             set
             {
@@ -148,8 +146,7 @@ namespace XPStyle
         {
             get
             {
-                int contrastBlueRet = this.CB;
-                return contrastBlueRet;
+                return this.CB;
             }
             set
             {

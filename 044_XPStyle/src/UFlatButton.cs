@@ -1202,8 +1202,8 @@ namespace XPStyle
                         clLight = new SolidBrush(Color.FromArgb(50, 0, 0, 0));
                         clDarkShadow = new SolidBrush(Color.FromArgb(150, 255, 255, 255));
                     }
-                    g.DrawPath(new Pen(clDarkShadow, (float)3), gPath2);
-                    g.DrawPath(new Pen(clLight, (float)2), gPath3);
+                    g.DrawPath(new Pen(clDarkShadow, 3), gPath2);
+                    g.DrawPath(new Pen(clLight, 2), gPath3);
                 }
                 // SingleBorder, Normal and SingleBorderPopup always get the outer border. Flat and
                 // Popup get it only while hovered.

@@ -175,7 +175,7 @@ namespace ScanningApplication
             }
             catch (Exception er)
             {
-                Trace.WriteLine("Error Scanning from device: " + er.Message.ToString());
+                Trace.WriteLine("Error Scanning from device: " + er.Message);
                 if (viewModel != null)
                     viewModel.Window.Close();
             }
@@ -269,7 +269,7 @@ namespace ScanningApplication
             }
             catch (Exception er)
             {
-                Trace.WriteLine("Error Scanning from device: " +er.Message.ToString());
+                Trace.WriteLine("Error Scanning from device: " +er.Message);
                 if (viewModel != null)
                     viewModel.Window.Close();
             }

@@ -55,7 +55,7 @@ namespace Jalnetro.AppBar.Wpf
 					proposedWindowPos.left = s.WorkingArea.X;
 					// Thickness for a side dock is taken from the appbar's height scaled by (1 -
 					// dockedHeightRatio); e.g. height 400 and ratio 0.75 give 100 pixels.
-					proposedWindowPos.right = s.WorkingArea.X + (int)( Convert.ToDouble( workRect.Height ) * ( 1 - (double)dockedHeightRatio ) );
+					proposedWindowPos.right = s.WorkingArea.X + (int)( Convert.ToDouble( workRect.Height ) * ( 1 - dockedHeightRatio ) );
 				}
 				else
 				{

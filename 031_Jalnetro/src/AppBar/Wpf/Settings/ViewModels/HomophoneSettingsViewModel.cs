@@ -180,7 +180,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.ViewModels
         {
             get
             {
-                bool selectedValue = (bool)homophoneSettings.BasicDatabase;
+                bool selectedValue = homophoneSettings.BasicDatabase;
                 // Defaults to the first entry, All, if nothing matches. The list must not be
                 // empty, or ElementAt throws.
                 KeyValuePair<bool, string> selectedDatabase = HomophoneDatabases.ElementAt(0);

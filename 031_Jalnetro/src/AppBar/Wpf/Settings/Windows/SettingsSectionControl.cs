@@ -71,7 +71,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
 
         protected string GetSearchTextFromContent(AccessText accessText)
         {
-            return accessText.Text.ToString().ToLower();
+            return accessText.Text.ToLower();
         }
 
         protected string GetSearchTextFromHyperLink(Hyperlink hyperLink)
@@ -82,7 +82,7 @@ namespace Jalnetro.AppBar.Wpf.Settings.Windows
 
         protected string GetSearchTextFromTextblock(TextBlock textblock)
         {
-            return textblock.Text.ToString().ToLower();
+            return textblock.Text.ToLower();
         }
     }
 }
