@@ -88,7 +88,7 @@ namespace RW8
         internal Homophones.Homophones _homophones;
         private ScreenReading _screenReading;
         private PredictionInterface.PredictionMain _predManager;
-        private OptionsPanels.Main IOptions;
+        private OptionsPanels.Main _optionsPanels;
         private TalbeDex.clsCalculators2 _calculators2;
         private ScreenShotDriver _ScreenShotDriver;
         private SplashScreen _frmSplash;
@@ -739,8 +739,8 @@ namespace RW8
 
         internal void CloseSettingsWindow()
         {
-            if (IOptions != null)
-                IOptions.CloseAllOptionsPanels();
+            if (_optionsPanels != null)
+                _optionsPanels.CloseAllOptionsPanels();
             _appbar.CloseSettingsWindow();
         }
 
@@ -883,39 +883,39 @@ namespace RW8
         #endregion
 
         #region Options panels and prediction handlers
-        private void IOptions_SpellOptOKEventHandler()
+        private void OptionsPanels_SpellOptOKEventHandler()
         {
             _OptionsPanelOpened = false;
         }
 
-        private void IOptions_SpeechOptOKEventHandler()
+        private void OptionsPanels_SpeechOptOKEventHandler()
         {
             _OptionsPanelOpened = false;
             Speech_PropertyChanged(this, null);
         }
 
-        private void IOptions_ClosingOptEventHandler()
+        private void OptionsPanels_ClosingOptEventHandler()
         {
             _OptionsPanelOpened = false;
         }
 
-        private void IOptions_GenOptOKEventHandler()
+        private void OptionsPanels_GenOptOKEventHandler()
         {
             _OptionsPanelOpened = false;
             ApplyToolbarButtonGroup();
         }
 
-        private void IOptions_SpellOptSpeakCustomWordEvent(string word)
+        private void OptionsPanels_SpellOptSpeakCustomWordEvent(string word)
         {
             _hClass.ScreenRead(word);
         }
 
-        private void IOptions_SpeechOptOpenedEvent()
+        private void OptionsPanels_SpeechOptOpenedEvent()
         {
             _OptionsPanelOpened = true;
         }
 
-        private void IOptions_ParagraphTranslationOptOKEventHandler()
+        private void OptionsPanels_ParagraphTranslationOptOKEventHandler()
         {
             _OptionsPanelOpened = false;
         }

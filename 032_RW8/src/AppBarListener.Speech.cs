@@ -767,16 +767,16 @@ namespace RW8
 
                 // Handlers are removed before CloseAllOptionsPanels, so closing the panels does
                 // not fire OK or closing handlers back into this object.
-                if (IOptions != null)
+                if (_optionsPanels != null)
                 {
-                    IOptions.SpellOptOKEventHandler -= new SpellOptOKEventFired(IOptions_SpellOptOKEventHandler);
-                    IOptions.SpeechOptOKEventHandler -= new SpeechOptOKEventFired(IOptions_SpeechOptOKEventHandler);
-                    IOptions.ClosingOptEventHandler -= new ClosingOptEventFired(IOptions_ClosingOptEventHandler);
-                    IOptions.GenOptOKEventHandler -= new GenOptOKEventFired(IOptions_GenOptOKEventHandler);
-                    IOptions.SpellOptSpeakCustomWordEvent -= new SpeakCustomWordDelegate(IOptions_SpellOptSpeakCustomWordEvent);
-                    IOptions.SpeechOptOpenedEvent -= new SpeechOptOpenedEventFired(IOptions_SpeechOptOpenedEvent);
-                    IOptions.ParagraphTranslationOptOKEventHandler -= new ParagraphTranslationOptOKEventFired(IOptions_ParagraphTranslationOptOKEventHandler);
-                    IOptions.CloseAllOptionsPanels();
+                    _optionsPanels.SpellOptOKEventHandler -= new SpellOptOKEventFired(OptionsPanels_SpellOptOKEventHandler);
+                    _optionsPanels.SpeechOptOKEventHandler -= new SpeechOptOKEventFired(OptionsPanels_SpeechOptOKEventHandler);
+                    _optionsPanels.ClosingOptEventHandler -= new ClosingOptEventFired(OptionsPanels_ClosingOptEventHandler);
+                    _optionsPanels.GenOptOKEventHandler -= new GenOptOKEventFired(OptionsPanels_GenOptOKEventHandler);
+                    _optionsPanels.SpellOptSpeakCustomWordEvent -= new SpeakCustomWordDelegate(OptionsPanels_SpellOptSpeakCustomWordEvent);
+                    _optionsPanels.SpeechOptOpenedEvent -= new SpeechOptOpenedEventFired(OptionsPanels_SpeechOptOpenedEvent);
+                    _optionsPanels.ParagraphTranslationOptOKEventHandler -= new ParagraphTranslationOptOKEventFired(OptionsPanels_ParagraphTranslationOptOKEventHandler);
+                    _optionsPanels.CloseAllOptionsPanels();
                 }
 
                 // Speech recognition has its own try, so a failure there is logged without

@@ -285,7 +285,6 @@ namespace RW8
                     // matches it. All this runs only the first time, while _homophones is null.
                     // Later locale changes need ReloadHomophones.
                     _homophones = Homophones.Homophones.Instance;
-                    // PM #8690
                     switch (_licence.LocaleFromLocaleFolder)
 					{
                         case Jalnetro.ReadAndWrite.Licensing.Locale.ESClassic:
@@ -318,17 +317,17 @@ namespace RW8
         {
             try
             {
-                if (IOptions == null)
+                if (_optionsPanels == null)
                 {
-                    IOptions = new OptionsPanels.Main();
+                    _optionsPanels = new OptionsPanels.Main();
 
-                    IOptions.SpellOptOKEventHandler += new OptionsPanels.SpellOptOKEventFired(IOptions_SpellOptOKEventHandler);
-                    IOptions.SpeechOptOKEventHandler += new OptionsPanels.SpeechOptOKEventFired(IOptions_SpeechOptOKEventHandler);
-                    IOptions.ClosingOptEventHandler += new OptionsPanels.ClosingOptEventFired(IOptions_ClosingOptEventHandler);
-                    IOptions.GenOptOKEventHandler += new OptionsPanels.GenOptOKEventFired(IOptions_GenOptOKEventHandler);
-                    IOptions.SpellOptSpeakCustomWordEvent += new OptionsPanels.SpeakCustomWordDelegate(IOptions_SpellOptSpeakCustomWordEvent);
-                    IOptions.SpeechOptOpenedEvent += new OptionsPanels.SpeechOptOpenedEventFired(IOptions_SpeechOptOpenedEvent);
-                    IOptions.ParagraphTranslationOptOKEventHandler += new OptionsPanels.ParagraphTranslationOptOKEventFired(IOptions_ParagraphTranslationOptOKEventHandler);
+                    _optionsPanels.SpellOptOKEventHandler += new OptionsPanels.SpellOptOKEventFired(OptionsPanels_SpellOptOKEventHandler);
+                    _optionsPanels.SpeechOptOKEventHandler += new OptionsPanels.SpeechOptOKEventFired(OptionsPanels_SpeechOptOKEventHandler);
+                    _optionsPanels.ClosingOptEventHandler += new OptionsPanels.ClosingOptEventFired(OptionsPanels_ClosingOptEventHandler);
+                    _optionsPanels.GenOptOKEventHandler += new OptionsPanels.GenOptOKEventFired(OptionsPanels_GenOptOKEventHandler);
+                    _optionsPanels.SpellOptSpeakCustomWordEvent += new OptionsPanels.SpeakCustomWordDelegate(OptionsPanels_SpellOptSpeakCustomWordEvent);
+                    _optionsPanels.SpeechOptOpenedEvent += new OptionsPanels.SpeechOptOpenedEventFired(OptionsPanels_SpeechOptOpenedEvent);
+                    _optionsPanels.ParagraphTranslationOptOKEventHandler += new OptionsPanels.ParagraphTranslationOptOKEventFired(OptionsPanels_ParagraphTranslationOptOKEventHandler);
                 }
             }
             catch (Exception e)
