@@ -33,7 +33,7 @@ namespace ScannerManager
         private Atalasoft.Twain.TwainController twain;
         private Atalasoft.Twain.TwainUserInterface _userInterface;
         public int PageCounter;
-        private MultiscanDialog Mulime = null;
+        private MultiscanDialog multiscanDialog = null;
         private string WIADeviceName = null;
         private bool WIAIsACamera = false;
         private float BrightnessMultiplier;
@@ -226,11 +226,11 @@ namespace ScannerManager
                         // Pages are scanned from the dialog's ScanFile event, one per event. The
                         // using block disposes the dialog, and the field lets it go after the
                         // block, so a later single-page scan does not pause its countdown.
-                        using (Mulime = new MultiscanDialog())
+                        using (multiscanDialog = new MultiscanDialog())
                         {
-                            Mulime.ScanFileEvent += new MultiscanDialog.
-                            ScanFile(Mulime_ScanFileEvent);
-                            if (Mulime.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            multiscanDialog.ScanFileEvent += new MultiscanDialog.
+                            ScanFile(MultiscanDialog_ScanFileEvent);
+                            if (multiscanDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 ret = PageCounter;
                             }
@@ -242,15 +242,15 @@ namespace ScannerManager
                             }
 
                         }
-                        Mulime = null;
+                        multiscanDialog = null;
                         break;
                     case "multipagecountdown":
                         Trace.WriteLine("Scan Multi Countdown");
-                        using (Mulime = new MultiscanDialog())
+                        using (multiscanDialog = new MultiscanDialog())
                         {
                             PageCounter = 0;
-                            Mulime.ScanFileEvent += new MultiscanDialog.ScanFile(Mulime_ScanFileEvent);
-                            if (Mulime.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            multiscanDialog.ScanFileEvent += new MultiscanDialog.ScanFile(MultiscanDialog_ScanFileEvent);
+                            if (multiscanDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 ret = PageCounter;
                             }
@@ -261,7 +261,7 @@ namespace ScannerManager
                             }
 
                         }
-                        Mulime = null;
+                        multiscanDialog = null;
                         break;
                     case "multipageadf":
                         Trace.WriteLine("Scan ADF");
@@ -673,10 +673,10 @@ namespace ScannerManager
             Trace.WriteLine("In WIA Vista Scanning");
             // Pauses the countdown dialog so that it cannot fire the next page while this one is
             // being acquired. The pause is lifted on each return path below.
-            if (this.Mulime != null)
+            if (this.multiscanDialog != null)
             {
                 Trace.WriteLine("Pausing countdown from ScanWIA");
-                this.Mulime.PauseCountdown(true);
+                this.multiscanDialog.PauseCountdown(true);
             }
 
 
@@ -719,10 +719,10 @@ namespace ScannerManager
                     false, true, false);
 
                     iimg.SaveFile(dest);
-                    if (this.Mulime != null)
+                    if (this.multiscanDialog != null)
                     {
                         Trace.WriteLine("UnPausing countdown from ScanWIA");
-                        this.Mulime.PauseCountdown(false);
+                        this.multiscanDialog.PauseCountdown(false);
                     }
 
                     return 1;
@@ -738,10 +738,10 @@ namespace ScannerManager
                     img.SaveFile(dest);
 
 
-                    if (this.Mulime != null)
+                    if (this.multiscanDialog != null)
                     {
                         Trace.WriteLine("UnPausing countdown from ScanWIA");
-                        this.Mulime.PauseCountdown(false);
+                        this.multiscanDialog.PauseCountdown(false);
                     }
 
 
@@ -759,10 +759,10 @@ namespace ScannerManager
                 Trace.WriteLine("Error during WIA scanning in Vista : " + exc.Message);
                 // $80210009 - transfer was canceled by user usually
                 DeleteFilesOnCancel();
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
                     Trace.WriteLine("UnPausing countdown from ScanWIA");
-                    this.Mulime.PauseCountdown(false);
+                    this.multiscanDialog.PauseCountdown(false);
                 }
                 return -1;
             }
@@ -801,10 +801,10 @@ namespace ScannerManager
 
 
             // Pauses the countdown so that no timed page starts while the device is busy.
-            if (this.Mulime != null)
+            if (this.multiscanDialog != null)
             {
                 Trace.WriteLine("Pausing countdown from ScanWIA");
-                this.Mulime.PauseCountdown(true);
+                this.multiscanDialog.PauseCountdown(true);
             }
 
             // camera - no GUI (well .. all but the initial part that we are having to use due to WIA Scanner and WIA Camera having different interfaces!? -argh!) - uses too much effort for the result, we call it manually now.
@@ -812,10 +812,10 @@ namespace ScannerManager
             if (WIAIsACamera == true)
             {
                 int camResult = this.ScanWIACamera();
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
                     Trace.WriteLine("Unpausing countdown from ScanWIA");
-                    this.Mulime.PauseCountdown(false);
+                    this.multiscanDialog.PauseCountdown(false);
                 }
                 if (camResult > 0)
                 {
@@ -891,10 +891,10 @@ namespace ScannerManager
                 item.Transfer(dest, false);
                 Trace.WriteLine("done. " + dest);
 
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
                     Trace.WriteLine("Unpausing countdown from ScanWIA");
-                    this.Mulime.PauseCountdown(false);
+                    this.multiscanDialog.PauseCountdown(false);
                 }
 
                 return 1;
@@ -908,9 +908,9 @@ namespace ScannerManager
             }
             finally
             {
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
-                    this.Mulime.PauseCountdown(false);
+                    this.multiscanDialog.PauseCountdown(false);
                 }
 
                 if (item != null)
@@ -951,24 +951,24 @@ namespace ScannerManager
         /// Raised by MultiscanDialog for each requested page. The WIA branch advances PageCounter
         /// after a saved scanner page because ScanWIA does not; the camera path advances it itself.
         /// </summary>
-        private void Mulime_ScanFileEvent()
+        private void MultiscanDialog_ScanFileEvent()
         {
             Trace.WriteLine("In Multiscan File Event");
 
             if (ApplicationSettings.Instance.Scanning.wia == true)
             {
                 Trace.WriteLine("Using WIA Scanning");
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
 					// Scan-button call with false before the scan and true after it, as in
 					// PerformAcquire.
-					this.Mulime.DisableScanButton(false);
+					this.multiscanDialog.DisableScanButton(false);
                 }
 
                 int scanResult = this.ScanWIA();
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
-					this.Mulime.DisableScanButton(true);
+					this.multiscanDialog.DisableScanButton(true);
                 }
                 if (scanResult > 0 && WIAIsACamera == false)
                 {
@@ -1045,14 +1045,14 @@ namespace ScannerManager
         /// </summary>
         void PerformAcquire(Atalasoft.Twain.TwainTransferMethod mech)
         {
-            if (this.Mulime != null)
+            if (this.multiscanDialog != null)
             {
-                this.Mulime.DisableScanButton(false);
+                this.multiscanDialog.DisableScanButton(false);
             }
             Trace.WriteLine("In PerformAquire ");
-            if (this.Mulime != null)
+            if (this.multiscanDialog != null)
             {
-                this.Mulime.PauseCountdown(true);
+                this.multiscanDialog.PauseCountdown(true);
             }
 
             // Lets the dialog update before the device search starts.
@@ -1219,18 +1219,18 @@ namespace ScannerManager
                 }
 
 
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
-                    this.Mulime.DisableScanButton(true);
+                    this.multiscanDialog.DisableScanButton(true);
                 }
 
                 // Reset so that the next acquire does not see this run's finish.
                 AquireFinished = false;
                 Trace.WriteLine("Closing device");
                 device.Close();
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
-                    this.Mulime.PauseCountdown(false);
+                    this.multiscanDialog.PauseCountdown(false);
                 }
             }
             catch (System.Exception exc)
@@ -1252,10 +1252,10 @@ namespace ScannerManager
                         Trace.WriteLine("Error closing device - " + closeExc.Message);
                     }
                 }
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
-                    this.Mulime.DisableScanButton(true);
-                    this.Mulime.PauseCountdown(false);
+                    this.multiscanDialog.DisableScanButton(true);
+                    this.multiscanDialog.PauseCountdown(false);
                 }
             }
 
@@ -1331,9 +1331,9 @@ namespace ScannerManager
         /// </summary>
         void PerformAcquireADF(Atalasoft.Twain.TwainTransferMethod mech)
         {
-            if (this.Mulime != null)
+            if (this.multiscanDialog != null)
             {
-                this.Mulime.PauseCountdown(true);
+                this.multiscanDialog.PauseCountdown(true);
             }
 
             Application.DoEvents();
@@ -1446,9 +1446,9 @@ namespace ScannerManager
 
                 AquireFinished = false;
                 device.Close();
-                if (this.Mulime != null)
+                if (this.multiscanDialog != null)
                 {
-                    this.Mulime.PauseCountdown(false);
+                    this.multiscanDialog.PauseCountdown(false);
                 }
 
             }
