@@ -4,8 +4,8 @@ namespace FREngine
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// The signature must match OnRegionProcessed in the analyzer events interface.
+    /// The delegates are hidden from COM and exist only for .NET event wiring.
     /// </summary>
     [ComVisible(false)]
-    public delegate void DIDocumentAnalyzerEvents_OnRegionProcessedEventHandler([In] int RecognitionPassNumber, [In, MarshalAs(UnmanagedType.Interface)] Region Region, [In, Out] ref bool Cancel);
+    public delegate void DIDocumentAnalyzerEvents_OnRecognizerTipEventHandler([In, MarshalAs(UnmanagedType.BStr)] string Tip, [In, Out] ref bool Cancel);
 }
