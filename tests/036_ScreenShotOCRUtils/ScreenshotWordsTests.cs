@@ -26,6 +26,14 @@ namespace Tests.ScreenShotOCRUtils
 				}
 				Assert.True(words[0].RightTopX < words[1].LeftBottomX && words[1].RightTopX < words[2].LeftBottomX);
 			}
+			// A one-letter word at the start of a paragraph keeps its place and box.
+			using (Bitmap screenshot = Pages.Draw("A good reader"))
+			{
+				OCR.WordXY[] words = new OCR().GetWordCoordinates(screenshot).Cast<OCR.WordXY>().ToArray();
+
+				Assert.Equal(new[] { "A", "good", "reader" }, words.Select(w => w.Word.Trim()));
+				Assert.True(words[0].LeftBottomX <= words[0].RightTopX && words[0].RightTopX < words[1].LeftBottomX);
+			}
 		}
 	}
 }

@@ -391,13 +391,12 @@ namespace ScreenShotOCRUtils
 
 
                         // A last kept index of 0 happens for a one-character word at the paragraph
-                        // start. No box is built for it, and it is not added.
+                        // start; the box below is then built from that one character.
                         if (endwordpos[1] == 0)
                         {
                             endwordpos[1] = startwordpos[0];
                         }
-                        //the below gets word boundary rectangle for a word which comprises of more than 1 character
-                        else
+                        //the below gets word boundary rectangle for a word
                         {
                             //get top and bottom characters from a whole word
                             paragraph.GetCharParams(startwordpos[0], pCharParams);
