@@ -99,9 +99,11 @@ namespace Mind_Mapping.Properties.ImageProperty
 
             if (linkToImage != null && CheckForImageFile(linkToImage) == true)
             {
-                // Image.FromFile throws if the path is missing or the file is not a readable
-                // image. The exception reaches the caller.
-                using (Image image = Image.FromFile(linkToImage))
+                // A web link is fetched and any other link is opened as a file. Either throws if
+                // the image is missing or not readable, and the exception reaches the caller.
+                using (Image image = linkToImage.StartsWith("http", StringComparison.OrdinalIgnoreCase)
+                    ? Image.FromStream(new MemoryStream(new System.Net.WebClient().DownloadData(linkToImage)))
+                    : Image.FromFile(linkToImage))
                 {
                     ImageFormat imageFormat = ImageProperty.DetermineImageFormat(linkToImage);
 

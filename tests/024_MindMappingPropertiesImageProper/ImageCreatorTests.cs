@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Jalnetro_Technical_Services.General;
 using Mind_Mapping.Properties.ImageProperty;
@@ -30,6 +32,31 @@ namespace Tests.MindMappingPropertiesImageProperty
             Assert.Equal(new Size(5, 4), Image.FromStream(new MemoryStream(note.Image)).Size);
             Assert.Equal(picture, note.Sources);
             Assert.Null(new ImageCreator().CaptureProperty(DroppedFile(text)));
+
+            // A dropped web link to an image is fetched from the web.
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string link = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            using (var server = new HttpListener())
+            {
+                server.Prefixes.Add(link);
+                server.Start();
+                server.BeginGetContext(request =>
+                {
+                    HttpListenerContext context = server.EndGetContext(request);
+                    byte[] body = File.ReadAllBytes(picture);
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }, null);
+                var dropped = new DataObject("UniformResourceLocator", link + "leaf.png");
+                dropped.SetData(DataFormats.Text, link + "leaf.png");
+
+                var linked = (Mind_Mapping.Properties.ImageProperty.ImageProperty)new ImageCreator().CaptureProperty(new DragDropData(dropped));
+
+                Assert.Equal(new Size(5, 4), Image.FromStream(new MemoryStream(linked.Image)).Size);
+                Assert.Equal(link + "leaf.png", linked.Sources);
+            }
             Directory.Delete(folder, true);
         }
     }
