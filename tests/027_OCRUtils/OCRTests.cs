@@ -55,6 +55,9 @@ namespace Tests.OCRUtils
 					// Each page links that stylesheet, and only the pages there are.
 					Assert.Contains("href=\"Scan-0.css\"", text);
 					Assert.False(File.Exists(Path.Combine(folder, "Scan-2.html")));
+					// Reformatting a page made puts the new header, with its stylesheet link, in it.
+					new HTMLUtils.HTMLUtils().FormatHTMLFiles("Scan-0.html", folder + Path.DirectorySeparatorChar, 2, true);
+					Assert.Contains("<head><META http-equiv", File.ReadAllText(Path.Combine(folder, "Scan-0.html")));
 					break;
 				case OCR.outputTypes.pdf:
 					text = Pages.PdfText(destination);

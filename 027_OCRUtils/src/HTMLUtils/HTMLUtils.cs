@@ -80,9 +80,10 @@ namespace HTMLUtils
                         HTML = theReader.ReadToEnd();
                     }
                     Header = "<head>";
-                    int a = HTML.IndexOf(Header);
+                    int a = HTML.IndexOf(Header, StringComparison.OrdinalIgnoreCase);
                     Header = "</head>";
-                    int b = HTML.IndexOf(Header);
+                    // The pages formatFile writes close the head as "</HEAD>".
+                    int b = HTML.IndexOf(Header, StringComparison.OrdinalIgnoreCase);
                     // Files with no head section are left untouched.
                     if (a != -1 && b != -1)
                     {
