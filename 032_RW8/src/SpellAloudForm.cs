@@ -354,9 +354,8 @@ namespace RW8
 				AdminProhibitSettings ABS = AdminProhibitSettings.Instance;
 
 				string spell=rtfWord.Text;
-				// IsAdminProhibitedWord returns the text after say-like replacements, so any
-				// change to the word means it matched an entry and counts as prohibited.
-				if(spell != IsAdminProhibitedWord(spell))
+				// A word on the administrator's prohibited list, in any case, is not spelt aloud.
+				if(ABS.ProhibitedWords.Exists(word => string.Equals(word, spell, StringComparison.OrdinalIgnoreCase)))
 				{
 					Jalnetro_Presentation_Services.Common_Dialogs.MessageBoxDialog msgDialog = new Jalnetro_Presentation_Services.Common_Dialogs.MessageBoxDialog();
 					msgDialog.MessageText = "The word cannot be spelt aloud as it is prohibited by the Administrator.";

@@ -477,6 +477,44 @@ namespace Tests.RW8Listener
 			Assert.Contains("Close", Bar.Window.Calls);
 		}
 
+		[Fact]
+		public void SpellAloudSpellsAPronunciationAidedWordButNotAProhibitedOne()
+		{
+			Assert.NotNull(Bar.Listener);
+			AdminProhibitSettings.Instance = new AdminProhibitSettings { ProhibitedWords = { "secret" } };
+			var colonel = new PronunciationItem { OriginalWord = "colonel", Pronunciation = "kernel" };
+			NetworkApplicationSettings.Instance.SayLikeSettings.Items.Add(colonel);
+			// Each word whose first letter the engine starts to spell.
+			var spelt = new List<string>();
+			string word = null;
+			HighlightingEngine.SpellAloudDelegate started = letter => { if (letter == 1) spelt.Add(word); };
+			HighlightingEngine.Instance.HighlightLetter += started;
+			try
+			{
+				List<string> boxes = Tests.OCRUtils.Pages.RunClosingMessageBoxes(() =>
+				{
+					var spellAloud = new SpellAloudForm();
+					spellAloud.Show();
+					foreach (string typed in new[] { "colonel", "Secret" })
+					{
+						word = typed;
+						spellAloud.Controls.Find("rtfWord", false)[0].Text = typed;
+						((System.Windows.Forms.Button)spellAloud.Controls.Find("btnPlay", false)[0]).PerformClick();
+					}
+					spellAloud.Close();
+				});
+
+				Assert.Equal(new[] { "colonel" }, spelt);
+				Assert.Single(boxes);
+			}
+			finally
+			{
+				HighlightingEngine.Instance.HighlightLetter -= started;
+				NetworkApplicationSettings.Instance.SayLikeSettings.Items.Remove(colonel);
+				AdminProhibitSettings.Instance = new AdminProhibitSettings();
+			}
+		}
+
 		static void WriteExamWindow(DateTime start, DateTime end)
 		{
 			File.WriteAllText(Path.Combine(UserPath, "ExamSettings.xml"),
