@@ -232,15 +232,14 @@ namespace AutoCorrect.UI.ViewModels.CorrectionModule
             else
             {
                 var newHistoricalCorrection = AddNewCorrectionHistoryWithNewCount(incorrectWord, correctWord, source);
-                // If the misspelling was already recorded under another correct word, that older
-                // row is removed so each misspelling belongs to one row.
-                RemoveCorrectionIfPreviouslyMapped(incorrectWord);
 
-                // The new row is added through the synchronization context because the bound
-                // collection must be changed on the UI thread; it appears after this method
-                // returns.
+                // The bound collection is changed through the synchronization context because it
+                // must be changed on the UI thread; the change appears after this method returns.
                 SynchronizationContext.Post(_ =>
                 {
+                    // If the misspelling was already recorded under another correct word, that
+                    // older row is removed so each misspelling belongs to one row.
+                    RemoveCorrectionIfPreviouslyMapped(incorrectWord);
                     correctionRowViewModels.Add(new CorrectionRowViewModel(newHistoricalCorrection, this, shellDialogProvider, removalCorrectionsService));
                 }, null);
             }
