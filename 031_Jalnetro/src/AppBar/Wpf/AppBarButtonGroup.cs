@@ -347,8 +347,8 @@ namespace Jalnetro.AppBar.Wpf
 
         /// <summary>
         /// The local variable hides the VisibleButtons property, and the query runs again on every
-        /// Count call. Whenever any button is visible, the first visible one becomes active, which
-        /// replaces the user's earlier choice.
+        /// Count call. The user's active button stays while it is visible; once it is hidden, the
+        /// first visible one becomes active.
         /// </summary>
         private void ButtonVisibleChanged()
         {
@@ -365,7 +365,7 @@ namespace Jalnetro.AppBar.Wpf
             {
                 Visibility = Visibility.Visible;
             }
-            if (VisibleButtons.Count() > 0)
+            if (VisibleButtons.Count() > 0 && ActiveButton.Visible == false)
             {
                 SetAsActiveButton(VisibleButtons.First());
             }
