@@ -461,11 +461,7 @@ namespace FREngine {
         LI_Mongol = 1104, // 0x00000450
         LI_Ossetic = 1547, // 0x0000060B
         LI_Kabardian = 1548, // 0x0000060C
-        /// <summary>
-        /// LI_Yiddish and LI_Zulu, further down, both equal 1077. A round trip through this enum
-        /// cannot tell them apart: ToString and Enum.GetName return only one of the two names.
-        /// </summary>
-        LI_Yiddish = 1077, // 0x00000435
+        LI_Yiddish = 1085, // 0x0000043D
         LI_ArmenianEastern = 1067, // 0x0000042B
         /// <summary>
         /// Values with bit 0x8000 set, such as 0x802B, keep the primary language in the low byte

@@ -467,7 +467,7 @@ namespace FREngine {
         /// <summary>
         /// Идиш
         /// </summary>
-        LI_Yiddish = 1077,
+        LI_Yiddish = 1085,
         /// <summary>
         /// Армянский(Восточный)
         /// </summary>
